@@ -1,0 +1,118 @@
+using CodeStage.AntiCheat.ObscuredTypes;
+namespace game
+{
+    /// <summary>
+    /// Script query holding only a variable name, which is written after the ScriptBase fields.
+    /// </summary>
+    public class Script_GetTimeOnLevel : ScriptBase, IMetaStruct
+    {
+        public ConfVarName var = new ConfVarName();
+        public Script_GetTimeOnLevel()
+        {
+        }
+        /// <summary>
+        /// Must stay equal to the value CLASS_ID returns.
+        /// </summary>
+        public static uint STATIC_CLASS_ID = 235961581u;
+        public uint CLASS_ID()
+        {
+            return 235961581u;
+        }
+        public string CLASS_NAME()
+        {
+            return "Script_GetTimeOnLevel";
+        }
+        public void reset()
+        {
+            base.reset();
+            // var is public and could be null here. It is rebuilt so that copyFrom and readFields
+            // can use it directly.
+            if (var == null) {
+                var = new ConfVarName();
+            }
+            var.reset();
+        }
+        public override void copy(IMetaStruct other)
+        {
+            copyFrom((Script_GetTimeOnLevel)(object)other);
+        }
+        public void copyFrom(Script_GetTimeOnLevel other)
+        {
+            reset();
+            base.copyFrom(other);
+            // This copies into this record's own var, so a copy never shares var with its source.
+            var.copyFrom(other.var);
+        }
+        public override IMetaStruct clone()
+        {
+            Script_GetTimeOnLevel script_GetTimeOnLevel = new Script_GetTimeOnLevel();
+            script_GetTimeOnLevel.copy((IMetaStruct)this);
+            return script_GetTimeOnLevel;
+        }
+        public override MetaIoError write(IDataWriter writer)
+        {
+            MetaIoError metaIoError = writer.BeginArray(getFieldsCount());
+            if (metaIoError != 0) {
+                return metaIoError;
+            }
+            metaIoError = writeFields(writer);
+            if (metaIoError != 0) {
+                return metaIoError;
+            }
+            return writer.EndArray();
+        }
+        public override MetaIoError writeFields(IDataWriter writer)
+        {
+            MetaIoError metaIoError = 0;
+            if ((metaIoError = base.writeFields(writer)) != 0) {
+                return metaIoError;
+            }
+            if ((metaIoError = var.write(writer)) != 0) {
+                return metaIoError;
+            }
+            return metaIoError;
+        }
+        public override MetaIoError read(IDataReader reader)
+        {
+            MetaIoError metaIoError = 0;
+            metaIoError = reader.BeginArray();
+            if (metaIoError != 0) {
+                // A BeginArray result of 7 is returned as 8. Other codes pass through unchanged.
+                return metaIoError != (MetaIoError)7 ? metaIoError : (MetaIoError)8;
+            }
+            metaIoError = readFields(reader);
+            if (metaIoError != 0) {
+                return metaIoError;
+            }
+            metaIoError = reader.EndArray();
+            if (metaIoError != 0) {
+                return metaIoError;
+            }
+            return metaIoError;
+        }
+        public override MetaIoError readFields(IDataReader reader)
+        {
+            MetaIoError metaIoError = 0;
+            // Clearing first means a failed var read leaves var in its reset state rather than
+            // holding old data.
+            reset();
+            MetaIoError num = base.readFields(reader);
+            metaIoError = num;
+            if (num != 0) {
+                return metaIoError;
+            }
+            MetaIoError num2 = var.read(reader);
+            metaIoError = num2;
+            if (num2 != 0) {
+                MetaHelper.LogError("Failed read 'Script_GetTimeOnLevel.var', " + metaIoError);
+                return metaIoError;
+            }
+            return metaIoError;
+        }
+        public override int getFieldsCount()
+        {
+            // One field: var.
+            return 1;
+        }
+    }
+}

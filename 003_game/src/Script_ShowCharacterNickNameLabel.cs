@@ -1,0 +1,134 @@
+using CodeStage.AntiCheat.ObscuredTypes;
+namespace game
+{
+    /// <summary>
+    /// Script action holding a target and a show flag. Both are serialized after the ScriptBase
+    /// fields, target first.
+    /// </summary>
+    public class Script_ShowCharacterNickNameLabel : ScriptBase, IMetaStruct
+    {
+        public ConfTarget target = default(ConfTarget);
+        /// <summary>
+        /// The default is 1 both here and in reset. Keep the two in step so fresh records and reset
+        /// records agree.
+        /// </summary>
+        public uint show = 1u;
+        public Script_ShowCharacterNickNameLabel()
+        {
+        }
+        /// <summary>
+        /// Must stay equal to the value CLASS_ID returns.
+        /// </summary>
+        public static uint STATIC_CLASS_ID = 211847104u;
+        public uint CLASS_ID()
+        {
+            return 211847104u;
+        }
+        public string CLASS_NAME()
+        {
+            return "Script_ShowCharacterNickNameLabel";
+        }
+        public void reset()
+        {
+            base.reset();
+            target.reset();
+            // The target restarts at SELF on every reset, and therefore before every copy and
+            // every read.
+            target.type = EnumTargetType.SELF;
+            show = 1u;
+        }
+        public override void copy(IMetaStruct other)
+        {
+            copyFrom((Script_ShowCharacterNickNameLabel)(object)other);
+        }
+        public void copyFrom(Script_ShowCharacterNickNameLabel other)
+        {
+            reset();
+            base.copyFrom(other);
+            target.copyFrom(other.target);
+            show = other.show;
+        }
+        public override IMetaStruct clone()
+        {
+            Script_ShowCharacterNickNameLabel script_ShowCharacterNickNameLabel = new Script_ShowCharacterNickNameLabel();
+            script_ShowCharacterNickNameLabel.copy((IMetaStruct)this);
+            return script_ShowCharacterNickNameLabel;
+        }
+        public override MetaIoError write(IDataWriter writer)
+        {
+            MetaIoError metaIoError = writer.BeginArray(getFieldsCount());
+            if (metaIoError != 0) {
+                return metaIoError;
+            }
+            metaIoError = writeFields(writer);
+            if (metaIoError != 0) {
+                return metaIoError;
+            }
+            return writer.EndArray();
+        }
+        public override MetaIoError writeFields(IDataWriter writer)
+        {
+            MetaIoError metaIoError = 0;
+            if ((metaIoError = base.writeFields(writer)) != 0) {
+                return metaIoError;
+            }
+            if ((metaIoError = target.write(writer)) != 0) {
+                return metaIoError;
+            }
+            // show is written as an unsigned 32-bit value after target. readFields reads it back
+            // in the same position.
+            if ((metaIoError = writer.WriteU32(show)) != 0) {
+                return metaIoError;
+            }
+            return metaIoError;
+        }
+        public override MetaIoError read(IDataReader reader)
+        {
+            MetaIoError metaIoError = 0;
+            metaIoError = reader.BeginArray();
+            if (metaIoError != 0) {
+                // A BeginArray result of 7 is returned as 8. Other codes pass through unchanged.
+                return metaIoError != (MetaIoError)7 ? metaIoError : (MetaIoError)8;
+            }
+            metaIoError = readFields(reader);
+            if (metaIoError != 0) {
+                return metaIoError;
+            }
+            metaIoError = reader.EndArray();
+            if (metaIoError != 0) {
+                return metaIoError;
+            }
+            return metaIoError;
+        }
+        public override MetaIoError readFields(IDataReader reader)
+        {
+            MetaIoError metaIoError = 0;
+            // Clearing first means a failed read leaves every later field at its default: target
+            // SELF, show 1.
+            reset();
+            MetaIoError num = base.readFields(reader);
+            metaIoError = num;
+            if (num != 0) {
+                return metaIoError;
+            }
+            MetaIoError num2 = target.read(reader);
+            metaIoError = num2;
+            if (num2 != 0) {
+                MetaHelper.LogError("Failed read 'Script_ShowCharacterNickNameLabel.target', " + metaIoError);
+                return metaIoError;
+            }
+            MetaIoError num3 = reader.ReadU32(ref show);
+            metaIoError = num3;
+            if (num3 != 0) {
+                MetaHelper.LogError("Failed read 'Script_ShowCharacterNickNameLabel.show', " + metaIoError);
+                return metaIoError;
+            }
+            return metaIoError;
+        }
+        public override int getFieldsCount()
+        {
+            // Two fields: target and show.
+            return 2;
+        }
+    }
+}

@@ -1,0 +1,3 @@
+#pragma warning disable 0219
+namespace game {
+}
