@@ -12,7 +12,7 @@ namespace game {
 		public List<ConfScriptCall> calls;
 
 		public void reset() {
-			if (calls == null) calls = new List<ConfScriptCall>(); else calls.Clear();
+			calls = new List<ConfScriptCall>(); // a new list: a copy of this struct may share the old one
 		}
 		public void copy(IMetaStruct other) {copyFrom((ConfScript) other);}
 		public void copyFrom(ConfScript other) {
@@ -52,7 +52,7 @@ namespace game {
 			int calls_count = 0;
 			if ((err = reader.GetArraySize(ref calls_count)) != MetaIoError.OK) return err;
 			for (; calls_count > 0; --calls_count) {
-				var tmp = new ConfScriptCall();
+				ConfScriptCall tmp = new ConfScriptCall();
 				if ((err = tmp.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfScript.calls', " + err); return err;}
 				calls.Add(tmp);
 			}
@@ -130,7 +130,7 @@ namespace game {
 			int children_count = 0;
 			if ((err = reader.GetArraySize(ref children_count)) != MetaIoError.OK) return err;
 			for (; children_count > 0; --children_count) {
-				var tmp = new ConfScriptCall();
+				ConfScriptCall tmp = new ConfScriptCall();
 				if ((err = tmp.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfScriptCall.children', " + err); return err;}
 				children.Add(tmp);
 			}

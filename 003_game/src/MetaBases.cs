@@ -226,7 +226,7 @@ namespace game {
 			int categories_count = 0;
 			if ((err = reader.GetArraySize(ref categories_count)) != MetaIoError.OK) return err;
 			for (; categories_count > 0; --categories_count) {
-				var tmp = (EnumEquipmentCategory)0;
+				EnumEquipmentCategory tmp = (EnumEquipmentCategory)0;
 				int categories_conv = 0;
 				if ((err = reader.ReadI32(ref categories_conv)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoItem.categories', " + err); return err;}
 				tmp = (EnumEquipmentCategory)categories_conv;
@@ -237,7 +237,7 @@ namespace game {
 			int affix_sockets_count = 0;
 			if ((err = reader.GetArraySize(ref affix_sockets_count)) != MetaIoError.OK) return err;
 			for (; affix_sockets_count > 0; --affix_sockets_count) {
-				var tmp = new ConfAffixSocket();
+				ConfAffixSocket tmp = new ConfAffixSocket();
 				if ((err = tmp.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoItem.affix_sockets', " + err); return err;}
 				affix_sockets.Add(tmp);
 			}

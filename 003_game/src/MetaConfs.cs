@@ -357,7 +357,7 @@ namespace game {
 			int one_of_count = 0;
 			if ((err = reader.GetArraySize(ref one_of_count)) != MetaIoError.OK) return err;
 			for (; one_of_count > 0; --one_of_count) {
-				var tmp = new ConfReward();
+				ConfReward tmp = new ConfReward();
 				if ((err = tmp.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfReward.one_of', " + err); return err;}
 				one_of.Add(tmp);
 			}
@@ -366,7 +366,7 @@ namespace game {
 			int all_count = 0;
 			if ((err = reader.GetArraySize(ref all_count)) != MetaIoError.OK) return err;
 			for (; all_count > 0; --all_count) {
-				var tmp = new ConfReward();
+				ConfReward tmp = new ConfReward();
 				if ((err = tmp.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfReward.all', " + err); return err;}
 				all.Add(tmp);
 			}

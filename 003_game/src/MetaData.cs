@@ -752,7 +752,7 @@ namespace game {
 			int items_count = 0;
 			if ((err = reader.GetArraySize(ref items_count)) != MetaIoError.OK) return err;
 			for (; items_count > 0; --items_count) {
-				var tmp = default(DataItem);
+				DataItem tmp = default(DataItem);
 				if ((err = tmp.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataCollections.items', " + err); return err;}
 				items.Add(tmp);
 			}
@@ -761,7 +761,7 @@ namespace game {
 			int dungeons_count = 0;
 			if ((err = reader.GetArraySize(ref dungeons_count)) != MetaIoError.OK) return err;
 			for (; dungeons_count > 0; --dungeons_count) {
-				var tmp = default(DataDungeon);
+				DataDungeon tmp = default(DataDungeon);
 				if ((err = tmp.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataCollections.dungeons', " + err); return err;}
 				dungeons.Add(tmp);
 			}
