@@ -130,7 +130,7 @@ namespace game
 		static Dictionary<uint, Type> classes;
 
 		/// <summary>A new struct of the class with this id (its STATIC_CLASS_ID), or null.</summary>
-		public static IMetaStruct create(uint class_id)
+		static IMetaStruct create(uint class_id)
 		{
 			if (classes == null)
 			{

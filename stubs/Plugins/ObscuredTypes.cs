@@ -9,7 +9,5 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 
 		public static implicit operator ObscuredFloat(float v) { return new ObscuredFloat(v); }
 		public static implicit operator float(ObscuredFloat v) { return v.value; }
-
-		public override string ToString() { return value.ToString(); }
 	}
 }
