@@ -249,7 +249,7 @@ public abstract class UITweener : MonoBehaviour
 
   protected void Update()
   {
-    factor += (forward ? 1f : -1f) * Time.deltaTime / duration;
+    factor += (forward ? 1f : -1f) * (duration > 0f ? Time.deltaTime / duration : 1f);
     if (forward ? factor >= 1f : factor <= 0f)
     {
       factor = forward ? 1f : 0f;
