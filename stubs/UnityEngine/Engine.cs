@@ -101,20 +101,22 @@ namespace UnityEngine
 			Time.Restart();
 		}
 
-		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+		static readonly Dictionary<(Type, string, bool), MethodInfo> methods = new Dictionary<(Type, string, bool), MethodInfo>();
 
-		// Calls a message method by name on the most-derived type declaring it, public or not.
+		// Calls a message method by name on the most-derived type declaring it, public or not; with an
+		// argument (SendMessage) a one-parameter method is preferred.
 		internal static void Send(MonoBehaviour b, string name, object arg = null)
 		{
-			var key = (b.GetType(), name);
+			var key = (b.GetType(), name, arg != null);
 			if (!methods.TryGetValue(key, out var m))
 			{
+				int want = arg != null ? 1 : 0;
 				for (var t = b.GetType(); m == null && t != typeof(MonoBehaviour); t = t.BaseType)
 					foreach (var mi in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-						if (mi.Name == name && mi.GetParameters().Length <= 1)
+						if (mi.Name == name && mi.GetParameters().Length <= want)
 						{
 							m = mi;
-							if (mi.GetParameters().Length == 0)
+							if (mi.GetParameters().Length == want)
 								break;
 						}
 				methods[key] = m;

@@ -294,7 +294,7 @@ namespace UnityEngine
 				bool engine = type.Assembly == typeof(Object).Assembly;
 				foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsNotSerialized || !engine && (f.IsInitOnly || !f.IsPublic && !f.IsDefined(typeof(SerializeField))))
+					if (f.IsDefined(typeof(NonSerializedAttribute), false) || !engine && (f.IsInitOnly || !f.IsPublic && !f.IsDefined(typeof(SerializeField))))
 						continue;
 					f.SetValue(dst, Map(f.GetValue(src), map));
 				}
