@@ -107,7 +107,6 @@ namespace UnityEngine
 		[System.NonSerialized] float played;
 
 		public AudioClip clip { get; set; }
-		public float volume { get; set; } = 1f;
 		public bool loop { get; set; }
 		public float panLevel { get; set; } = 1f;
 		public bool isPlaying { get; private set; }

@@ -45,8 +45,6 @@ namespace UnityEngine
 			RefreshTree();
 		}
 
-		public bool CompareTag(string t) { return tag == t; }
-
 		// Brings every behaviour of the subtree in line with its live state (Awake, OnEnable, OnDisable).
 		internal void RefreshTree()
 		{
@@ -91,14 +89,6 @@ namespace UnityEngine
 		{
 			foreach (var c in components)
 				if (type.IsInstanceOfType(c))
-					return c;
-			return null;
-		}
-
-		public Component GetComponent(string type)
-		{
-			foreach (var c in components)
-				if (c.GetType().Name == type)
 					return c;
 			return null;
 		}

@@ -40,12 +40,6 @@ namespace UnityEngine
 			Engine.destroy_queue.Add(o);
 		}
 
-		public static void DestroyImmediate(Object o)
-		{
-			if (!IsNull(o))
-				o.DoDestroy();
-		}
-
 		internal virtual void DoDestroy() { destroyed = true; }
 
 		public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
@@ -61,15 +55,6 @@ namespace UnityEngine
 			}
 			var o = (Object)Cloner.ShallowCopy(original);
 			o.instance_id = ++next_id;
-			return o;
-		}
-
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			var o = Instantiate(original);
-			var t = o is GameObject g ? g.transform : ((Component)o).transform;
-			t.position = position;
-			t.rotation = rotation;
 			return o;
 		}
 	}
@@ -89,13 +74,10 @@ namespace UnityEngine
 		public Camera camera { get { return GetComponent<Camera>(); } }
 
 		public T GetComponent<T>() { return go.GetComponent<T>(); }
-		public Component GetComponent(Type t) { return go.GetComponent(t); }
 		public T[] GetComponents<T>() { return go.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return go.GetComponentsInChildren<T>(includeInactive); }
 		public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
-		public bool CompareTag(string t) { return go.tag == t; }
-		public void SendMessage(string method, object value = null) { go.SendMessage(method, value); }
 
 		internal override void DoDestroy()
 		{
@@ -130,7 +112,6 @@ namespace UnityEngine
 				Refresh();
 			}
 		}
-		public bool isActiveAndEnabled { get { return _enabled && go.activeInHierarchy; } }
 		internal virtual void Refresh() { }
 	}
 
@@ -138,8 +119,6 @@ namespace UnityEngine
 	{
 		internal bool awoken, started, on;
 		internal readonly List<Coroutine> coroutines = new List<Coroutine>();
-
-		public bool useGUILayout { get; set; } = true;
 
 		// Awake when the object first becomes active, then OnEnable/OnDisable as the behaviour goes live or not.
 		internal override void Refresh()
@@ -203,17 +182,6 @@ namespace UnityEngine
 			foreach (var c in coroutines)
 				c.done = true;
 			coroutines.Clear();
-		}
-
-		public void Invoke(string method, float delay)
-		{
-			StartCoroutine(InvokeLater(method, delay));
-		}
-
-		IEnumerator InvokeLater(string method, float delay)
-		{
-			yield return new WaitForSeconds(delay);
-			Engine.Send(this, method);
 		}
 	}
 

@@ -135,11 +135,9 @@ namespace UnityEngine
 		public void SetTexture(string n, Texture t) { props[n] = t; }
 		public Texture GetTexture(string n) { return props.TryGetValue(n, out var v) ? v as Texture : null; }
 		public void SetFloat(string n, float v) { props[n] = v; }
-		public float GetFloat(string n) { return props.TryGetValue(n, out var v) && v is float f ? f : 0f; }
 		public void SetColor(string n, Color c) { props[n] = c; }
 		public Color GetColor(string n) { return props.TryGetValue(n, out var v) && v is Color c ? c : Color.white; }
 		public void SetTextureOffset(string n, Vector2 o) { props[n + "_ST_offset"] = o; }
-		public Vector2 GetTextureOffset(string n) { return props.TryGetValue(n + "_ST_offset", out var v) ? (Vector2)v : Vector2.zero; }
 	}
 
 	public class Texture : Object
@@ -167,7 +165,6 @@ namespace UnityEngine
 				throw new ArgumentException("Texture2D.SetPixels: array size does not match the texture");
 			Array.Copy(c, pixels, c.Length);
 		}
-		public Color[] GetPixels() { return (Color[])pixels.Clone(); }
 		// Nothing is uploaded anywhere: the pixels already are the texture.
 		public void Apply() { }
 	}
@@ -180,15 +177,12 @@ namespace UnityEngine
 
 		public bool enabled { get; set; } = true;
 		public int sortingLayerID { get; set; }
-		public int sortingOrder { get; set; }
 
 		public Material sharedMaterial
 		{
 			get { return shared.Length > 0 ? shared[0] : null; }
 			set { shared = new[] { value }; own = false; }
 		}
-
-		public Material[] sharedMaterials { get { return (Material[])shared.Clone(); } set { shared = (Material[])value.Clone(); own = false; } }
 
 		// First read gives this renderer its own copies of the shared materials, as Unity does.
 		public Material[] materials
@@ -271,9 +265,6 @@ namespace UnityEngine
 				return null;
 			}
 		}
-
-		public int pixelWidth { get { return Screen.width; } }
-		public int pixelHeight { get { return Screen.height; } }
 
 		// World units per pixel at view depth z (half the screen height spans orthographicSize or tan(fov/2)*z).
 		float UnitsPerPixel(float z)

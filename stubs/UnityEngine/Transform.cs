@@ -15,7 +15,6 @@ namespace UnityEngine
 		public Vector3 localPosition { get { return local_position; } set { local_position = value; } }
 		public Quaternion localRotation { get { return local_rotation; } set { local_rotation = value; } }
 		public Vector3 localScale { get { return local_scale; } set { local_scale = value; } }
-		public Vector3 localEulerAngles { get { return local_rotation.eulerAngles; } set { local_rotation = Quaternion.Euler(value); } }
 
 		public Vector3 position
 		{
@@ -28,8 +27,6 @@ namespace UnityEngine
 			get { return _parent == null ? local_rotation : _parent.rotation * local_rotation; }
 			set { local_rotation = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * value; }
 		}
-
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 
 		public Vector3 lossyScale
 		{
@@ -49,9 +46,6 @@ namespace UnityEngine
 			return new Vector3(Div(v.x, s.x), Div(v.y, s.y), Div(v.z, s.z));
 		}
 
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-
 		static float Div(float a, float b) { return b == 0 ? 0 : a / b; }
 
 		public void LookAt(Vector3 target) { LookAt(target, Vector3.up); }
@@ -61,15 +55,12 @@ namespace UnityEngine
 			if (dir.sqrMagnitude > 0)
 				rotation = Quaternion.LookRotation(dir, worldUp);
 		}
-		public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
 
 		public Transform parent
 		{
 			get { return _parent; }
 			set { SetParent(value, true); }
 		}
-
-		public Transform root { get { return _parent == null ? this : _parent.root; } }
 
 		// Keeps the world position, rotation and scale when worldPositionStays, as Unity does.
 		public void SetParent(Transform p, bool worldPositionStays = true)
@@ -101,13 +92,6 @@ namespace UnityEngine
 
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int i) { return children[i]; }
-		public bool IsChildOf(Transform p)
-		{
-			for (var t = this; t != null; t = t._parent)
-				if (t == p)
-					return true;
-			return false;
-		}
 
 		// By name or by path "a/b/c" of names below this transform.
 		public Transform Find(string path)
@@ -130,12 +114,6 @@ namespace UnityEngine
 		}
 
 		public Transform FindChild(string path) { return Find(path); }
-
-		public void DetachChildren()
-		{
-			foreach (var c in children.ToArray())
-				c.parent = null;
-		}
 
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 	}
