@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text;
 
 namespace UnityEngine
@@ -121,23 +122,35 @@ namespace UnityEngine
 				smr.sharedMesh = new Mesh { name = "blank" };
 		}
 
+		// Searches the loaded assemblies, then loads the ones they reference and searches again.
 		static Type FindType(string name)
 		{
 			if (types.TryGetValue(name, out var found))
 				return found;
+			found = Search(name);
+			if (found == null)
+			{
+				foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+					foreach (var r in asm.GetReferencedAssemblies())
+						try { Assembly.Load(r); } catch (Exception) { }
+				found = Search(name);
+			}
+			types[name] = found;
+			return found;
+		}
+
+		static Type Search(string name)
+		{
 			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
 			{
 				Type[] all;
 				try { all = asm.GetTypes(); }
-				catch (System.Reflection.ReflectionTypeLoadException e) { all = e.Types; }
+				catch (ReflectionTypeLoadException e) { all = e.Types; }
 				foreach (var t in all)
 					if (t != null && (t.Name == name || t.FullName == name) && typeof(Component).IsAssignableFrom(t) && !t.IsAbstract)
-						found = t;
-				if (found != null)
-					break;
+						return t;
 			}
-			types[name] = found;
-			return found;
+			return null;
 		}
 	}
 }
