@@ -28,6 +28,8 @@ namespace UnityEngine
 			set { local_rotation = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * value; }
 		}
 
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
+
 		public Vector3 lossyScale
 		{
 			get { return _parent == null ? local_scale : Vector3.Scale(_parent.lossyScale, local_scale); }
