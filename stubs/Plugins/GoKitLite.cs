@@ -88,7 +88,7 @@ namespace Prime31.GoKitLite
       return t;
     }
 
-    /// Turns eulerAngles from their value when the tween starts to targetRotation.
+    /// Turns the rotation's Euler angles from their value when the tween starts to targetRotation.
     public Tween rotationTo(Transform trans, float duration, Vector3 targetRotation, float delay = 0, Func<float, float, float> easeFunction = null)
     {
       bool started = false;
@@ -96,10 +96,10 @@ namespace Prime31.GoKitLite
       return customAction(trans, duration, (tfm, f) => {
         if (!started)
         {
-          start = tfm.eulerAngles;
+          start = tfm.rotation.eulerAngles;
           started = true;
         }
-        tfm.eulerAngles = start + (targetRotation - start) * f;
+        tfm.rotation = Quaternion.Euler(start + (targetRotation - start) * f);
       }, delay, easeFunction);
     }
 
