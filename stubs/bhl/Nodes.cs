@@ -1,7 +1,7 @@
 // Stands in for the scripting runtime's behaviour-tree nodes: status, node lifecycle, visitor, values.
 using System.Collections.Generic;
 
-namespace bh {}
+namespace bh { internal static class NamespaceMarker {} }
 
 namespace bhl {
 	/// <summary>
