@@ -177,6 +177,7 @@ namespace UnityEngine
 
 		public bool enabled { get; set; } = true;
 		public int sortingLayerID { get; set; }
+		public int sortingOrder { get; set; }
 
 		public Material sharedMaterial
 		{
