@@ -29,7 +29,12 @@ namespace game
         public static AssetRef Find(string name)
         {
             AssetRef a;
-            return loaded.TryGetValue(name, out a) ? a : null;
+            if (!loaded.TryGetValue(name, out a))
+                return null;
+            // An asset destroyed with its scene is no longer loaded.
+            if (a.obj == null)
+                loaded.Remove(name);
+            return a.obj != null ? a : null;
         }
 
         /// <summary>

@@ -1,0 +1,202 @@
+using System.Collections.Generic;
+using game;
+using UnityEngine;
+using Xunit;
+
+namespace tests
+{
+    // The windows of the first commit, opened through the game's window framework on a started game.
+    [Collection("Engine")]
+    public class UiTests
+    {
+        static G StartGame()
+        {
+            Engine.Reset();
+            var g = host.Program.Start(1);
+            Engine.Step();
+            return g;
+        }
+
+        static void Click(GameObject btn)
+        {
+            btn.SendMessage("OnClick");
+        }
+
+        static string Text(UIWindowBase w, string path)
+        {
+            return w.GetChild(path).GetComponent<UILabel>().text;
+        }
+
+        [Fact]
+        public void ConnectingScreenCountsPushes()
+        {
+            StartGame();
+            var s = ConnectingScreen.Push();
+            Assert.Same(s, ConnectingScreen.Push());
+            Engine.Step();
+            Assert.Equal("Connecting...", Text(s, "txt_loading"));
+            ConnectingScreen.Pop();
+            Assert.NotNull(UI.Find<ConnectingScreen>());
+            ConnectingScreen.Pop();
+            Assert.Null(UI.Find<ConnectingScreen>());
+            ConnectingScreen.Pop();
+            Engine.Step();
+
+            // Closed by other means with two pushes pending: the count starts again.
+            ConnectingScreen.Push();
+            ConnectingScreen.Push();
+            UI.Close<ConnectingScreen>();
+            ConnectingScreen.Push();
+            ConnectingScreen.Pop();
+            Assert.Null(UI.Find<ConnectingScreen>());
+        }
+
+        [Fact]
+        public void ErrorDialogShowsTextsAndRunsOk()
+        {
+            StartGame();
+            UI.ShowError("Error", "Failed to join community");
+            Engine.Step();
+            var w = UI.Find<ErrorMessageUI>();
+            Assert.Equal("Error", Text(w, "txt_title"));
+            Assert.Equal("Failed to join community", Text(w, "txt_description"));
+            Assert.Equal("Ok", Text(w, "txt_ok_btn"));
+            Assert.True(w.GetChild("close_btn").activeSelf);
+            Assert.Equal(UI.depth_counter + 1000, w.GetComponent<UIPanel>().depth);
+            Click(w.GetChild("close_btn"));
+            Assert.Null(UI.Find<ErrorMessageUI>());
+
+            GameObject got = null;
+            w = UI.Open<ErrorMessageUI>(e => { e.ok_title = "Retry"; e.show_close = false; e.onOk = go => got = go; });
+            Engine.Step();
+            Assert.Equal("Retry", Text(w, "txt_ok_btn"));
+            Assert.False(w.GetChild("close_btn").activeSelf);
+            Click(w.GetChild("ok_btn"));
+            Assert.Same(w.GetChild("ok_btn"), got);
+            Assert.Null(UI.Find<ErrorMessageUI>());
+        }
+
+        [Fact]
+        public void BannedMessageComesBack()
+        {
+            StartGame();
+            BannedMessageUI.Show();
+            BannedMessageUI.Show();
+            Engine.Step();
+            var w = UI.Find<BannedMessageUI>();
+            Assert.Equal("You are banned", Text(w, "txt_title"));
+            Assert.EndsWith(Settings.SUPPORT_EMAIL, Text(w, "txt_mail"));
+            UI.Close(w);
+            Assert.Null(UI.Find<BannedMessageUI>());
+            Engine.Step();
+            Engine.Step();
+            Assert.NotNull(UI.Find<BannedMessageUI>());
+            Assert.NotSame(w, UI.Find<BannedMessageUI>());
+        }
+
+        [Fact]
+        public void QuitAlertPausesAndRestoresInput()
+        {
+            var g = StartGame();
+            Assert.False(g.IsInTown());
+            UI.input_enabled = false;
+            QuitAlertUI.Show();
+            Engine.Step();
+            QuitAlertUI.Show();
+            var w = UI.Find<QuitAlertUI>();
+            Assert.Equal("Resume Game", Text(w, "resume_btn/txt_resume_btn"));
+            Assert.Equal("Do you really want to quit the game?", Text(w, "txt_options_btn"));
+            Assert.Equal(UI.depth_counter + 1001, w.GetComponent<UIPanel>().depth);
+            Assert.Equal(0, G.time_scale);
+            Assert.True(UI.input_enabled);
+            Click(w.GetChild("resume_btn"));
+            Assert.Null(UI.Find<QuitAlertUI>());
+            Assert.False(UI.input_enabled);
+            Engine.Step();
+            Assert.Equal(1, G.time_scale);
+            UI.input_enabled = true;
+        }
+
+        [Fact]
+        public void ChangeLevelViewMovesTheMarker()
+        {
+            StartGame();
+            var root = Assets.Get("level_progress_window").Instantiate();
+            var lv = new ChangeLevelView(root);
+            lv.Init(5, 3, 2, "Level 3");
+            // The track holds progress, the two templates and the shine, then the clones in order.
+            var track = root.GetChild("track").transform;
+            Assert.False(track.GetChild(1).gameObject.activeSelf);
+            Assert.False(track.GetChild(2).gameObject.activeSelf);
+            var slots = new List<GameObject>();
+            GameObject hidden = null;
+            for (int i = 4; i < track.childCount; i++)
+                if (track.GetChild(i).gameObject.activeSelf)
+                    slots.Add(track.GetChild(i).gameObject);
+                else
+                    hidden = track.GetChild(i).gameObject;
+            Assert.Equal(new float[] { -200, -100, 0, 100, 200 }, slots.ConvertAll(o => o.transform.localPosition.x));
+            Assert.Equal(new[] { "level_complete", "level_complete", "level_incomplete", "level_incomplete", "level_incomplete" }, slots.ConvertAll(o => o.name));
+            Assert.Equal("level_complete", hidden.name);
+            var dest = slots[2];
+            Assert.Equal(0, hidden.transform.localPosition.x);
+            Assert.Equal(0, root.GetChildRecursive("blick").transform.localPosition.x);
+            Assert.Equal(-100, root.GetChild("current").transform.localPosition.x);
+            var progress = root.GetChildRecursive("progress").GetComponent<UISprite>();
+            Assert.Equal(133f / 466f, progress.fillAmount, 4);
+            Assert.Equal("Travelling to Level 3", root.GetChild("txt_description").GetComponent<UILabel>().text);
+
+            lv.Start();
+            Engine.Run(50);
+            Assert.True(lv.Update());
+            Assert.Equal(0, root.GetChild("current").transform.localPosition.x, 3);
+            Assert.Equal(0.5f, progress.fillAmount, 3);
+            Assert.True(hidden.activeSelf);
+            Assert.False(dest.activeSelf);
+        }
+
+        [Fact]
+        public void ChangeLevelScreenOpensStartLevel()
+        {
+            StartGame();
+            UI.Open<ChangeLevelUI>();
+            Engine.Run(30);
+            Assert.NotNull(UI.Find<ChangeLevelUI>());
+            Engine.Run(60);
+            Assert.Null(UI.Find<ChangeLevelUI>());
+            Assert.NotNull(UI.Find<StartLevelUI>());
+        }
+
+        [Fact]
+        public void LoadingScreenRotatesTipsAndShowsProgress()
+        {
+            var g = StartGame();
+            var tips = new[] { "loading_banners_Atlas", "loading_banner_box_Atlas", "loading_banner_friends_Atlas", "loading_banner_upgrade_Atlas",
+                "loading_banner_weapons_Atlas", "loading_banner_dust", "loading_banner_evolution", "loading_banner_aura_Atlas", "loading_banner_booster_Atlas" };
+            foreach (var t in tips)
+                Resources.Load<GameObject>(t).GetComponent<UIAtlas>().spriteList.Add(new UISpriteData { name = "tip", width = 300, height = 100 });
+
+            var w = UI.Open<ChangeLevelWithInfoUI>();
+            w.GetChild("info_banner").GetComponent<UISprite>().width = 600;
+            g.load_info = new AssetsLoadInfo { step = 1, total = 2, local_download_progress = 0.5f };
+            Engine.Run(3);
+            int shown = System.Array.FindIndex(tips, t => Assets.Find(t) != null);
+            Assert.Equal(shown, System.Array.FindLastIndex(tips, t => Assets.Find(t) != null));
+            Assert.Equal("Loading...", Text(w, "progress_bar/txt_loading"));
+            Assert.Equal(0.25f, w.GetChild("progress_bar/progress").GetComponent<UISprite>().fillAmount);
+            var banner = w.GetChild("info_banner").GetComponent<UISprite>();
+            Assert.Equal("tip", banner.spriteName);
+            Assert.Equal(600, banner.width);
+            Assert.Equal(200, banner.height);
+            UI.Close(w);
+            Assert.Null(banner.atlas);
+            Assert.Null(Assets.Find(tips[shown]));
+
+            // The next opening shows the next tip.
+            w = UI.Open<ChangeLevelWithInfoUI>();
+            Engine.Run(2);
+            Assert.NotNull(Assets.Find(tips[(shown + 1) % tips.Length]));
+            UI.Close(w);
+        }
+    }
+}
