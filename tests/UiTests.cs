@@ -198,5 +198,78 @@ namespace tests
             Assert.NotNull(Assets.Find(tips[(shown + 1) % tips.Length]));
             UI.Close(w);
         }
+
+        public class JobsWindow : UIWindow<JobsWindow>
+        {
+            public static readonly new string[] PREFABS = new string[] { "test_craft_jobs" };
+        }
+
+        static CraftJob Job(uint id, float seconds_left)
+        {
+            var potion = new temp.InventoryItem { proto = new ProtoItem { strid = "potion" }, amount = 2 };
+            return new CraftJob { id = id, product = potion, boost_cost = 5, duration = 60, seconds_left = seconds_left };
+        }
+
+        [Fact]
+        public void CraftJobSlotsFollowTheJobs()
+        {
+            StartGame();
+            var w = UI.Open<JobsWindow>();
+            var prod = new CraftProduction { MAX_SLOTS = 6, TOTAL_SLOTS = 4 };
+            prod.jobs.Add(Job(7, 30));
+            prod.jobs.Add(Job(8, 0));
+            var jv = new JobsView(w, prod, null);
+            jv.RefreshJobs(null, null, null);
+
+            // slot1 runs, slot2 is ready, slot3 and slot4 are free, slot5 and slot6 are locked.
+            Assert.True(w.GetChild("slot1/mask").activeSelf);
+            Assert.True(w.GetChild("slot_1_job_btn").activeSelf);
+            Assert.Equal("5", Text(w, "slot_1_job_btn/txt_job_btn"));
+            Assert.False(w.GetChild("slot_1_take_btn").activeSelf);
+            Assert.Equal(7u, w.GetChild("slot1").GetComponent<IdRef>().id);
+            Assert.False(w.GetChild("slot2/mask").activeSelf);
+            Assert.True(w.GetChild("slot2/selection").activeSelf);
+            Assert.True(w.GetChild("slot_2_take_btn").activeSelf);
+            Assert.Equal("Take", Text(w, "slot_2_take_btn/txt_job_btn"));
+            Assert.Equal(8u, w.GetChild("slot_2_take_btn").GetComponent<IdRef>().id);
+            Assert.False(w.GetChild("slot_3_job_btn").activeSelf);
+            Assert.False(w.GetChild("slot3/lock").activeSelf);
+            Assert.Equal(new uint[] { 4, 5 }, new[] { w.GetChild("slot_5_job_btn").GetComponent<IdRef>().id, w.GetChild("slot_6_job_btn").GetComponent<IdRef>().id });
+            Assert.True(w.GetChild("slot6/lock").activeSelf);
+            Assert.Equal(CostCalc.GetUpgradeExtraSlotPrice().ToString(), Text(w, "slot_6_job_btn/txt_job_btn"));
+
+            jv.UpdateCraftJobs(w.gameObject);
+            Assert.Equal("0:30", Text(w, "slot1/txt_job_time"));
+            Assert.False(w.GetChild("slot1/icon").GetComponent<Collider>().enabled);
+            Assert.True(w.GetChild("slot2/icon").GetComponent<Collider>().enabled);
+            Assert.Equal(3000 + UI.depth_counter, w.GetChild("slot2/selection").GetComponent<SetRenderQueue>().renderQueue);
+
+            // While the production upgrades only the first slot of the second row shows.
+            prod.upgrade.Add(Job(9, 40));
+            jv.RefreshJobs(null, null, null);
+            for (int i = 1; i <= 6; i++)
+                Assert.Equal(i == 4, w.GetChild("slot" + i).activeSelf);
+            Assert.Equal(9u, w.GetChild("slot_4_job_btn").GetComponent<IdRef>().id);
+        }
+
+        [Fact]
+        public void BoostingTheUpgradePaysDiamonds()
+        {
+            var g = StartGame();
+            var w = UI.Open<JobsWindow>();
+            var prod = new CraftProduction { MAX_SLOTS = 6, TOTAL_SLOTS = 4 };
+            var job = Job(9, 40);
+            prod.upgrade.Add(job);
+            new JobsView(w, prod, null).RefreshJobs(null, null, null);
+            var diamonds = new ProtoItem { id = (uint)EnumStock.DIAMONDS };
+            var inv = g.player.inventory;
+            Assert.True(inv.Add(new temp.InventoryItem { proto = diamonds, amount = 4 }));
+            Click(w.GetChild("slot_4_job_btn"));
+            Assert.Equal(40, job.seconds_left);
+            Assert.True(inv.Add(new temp.InventoryItem { proto = diamonds, amount = 2 }));
+            Click(w.GetChild("slot_4_job_btn"));
+            Assert.True(job.ready);
+            Assert.Equal(1u, inv.GetTotalAmount((uint)EnumStock.DIAMONDS));
+        }
     }
 }

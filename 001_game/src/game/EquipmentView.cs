@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace game
 {
-    public class EquipmentView<InvView> where InvView : InventoryViewStub, new()
+    public partial class EquipmentView<InvView> where InvView : InventoryViewStub, new()
     {
         /// <summary>
         /// The view edits player, a separate copy or the source itself. eq_source is the character

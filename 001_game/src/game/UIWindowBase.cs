@@ -83,9 +83,9 @@ namespace game
             if (icon != null)
             {
                 icon.SetActive(!empty);
-                var sprite = icon.FindChild("icon");
+                var sprite = (icon.FindChild("icon") ?? icon).GetComponent<UISprite>();
                 if (!empty && sprite != null)
-                    sprite.GetComponent<UISprite>().spriteName = item.proto.strid;
+                    sprite.spriteName = item.proto.strid;
             }
             var amount = slot.FindChild("txt_amount");
             if (amount != null)
