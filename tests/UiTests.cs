@@ -271,5 +271,80 @@ namespace tests
             Assert.True(job.ready);
             Assert.Equal(1u, inv.GetTotalAmount((uint)EnumStock.DIAMONDS));
         }
+
+        public class EquipWindow : UIWindow<EquipWindow>
+        {
+            public static readonly new string[] PREFABS = new string[] { "test_equipment" };
+        }
+
+        [Fact]
+        public void EquipmentScreenEquipsAndDragsBack()
+        {
+            var g = StartGame();
+            // A character with a main hand (its sword) and an off-hand slot, and a shield in the bag.
+            var proto = (ProtoUnit)g.player.proto.clone();
+            proto.equipment_slots.Add(new ConfEquipmentSlot { name = EnumEquipmentSlot.NONE });
+            proto.equipment_slots.Add(new ConfEquipmentSlot { name = EnumEquipmentSlot.OFFHAND });
+            var ch = g.NewPlayer(proto);
+            ch.name = "Hero";
+            var shield = new ProtoWeapon { strid = "@item/shield", equipment_slot = EnumEquipmentSlot.OFFHAND };
+            shield.categories.Add(EnumEquipmentCategory.SHIELD);
+            Assert.True(ch.inventory.Add(new temp.InventoryItem { proto = shield, amount = 1 }));
+
+            var w = UI.Open<EquipWindow>();
+            var offhand = w.GetChild("equipment/right_side/OFFHAND");
+            var atlas = new GameObject("atlas").AddComponent<UIAtlas>();
+            atlas.spriteList.Add(new UISpriteData { name = "shield_icon" });
+            offhand.GetChild("background_icon").GetComponent<UISprite>().atlas = atlas;
+            var view = new EquipmentView<InventoryViewStub>();
+            view.Init(w, ch, "equipment", "inventory");
+            view.LateUpdate();
+
+            Assert.Equal("Hero", Text(w, "equipment/txt_name"));
+            Assert.Equal(ch.TotalPower().ToString(), Text(w, "equipment/txt_rating"));
+            Assert.Equal(fmt.FmtKiloAfterMin((uint)ch.combat.armor), Text(w, "equipment/txt_armor"));
+            Assert.False(offhand.GetChild("icon").activeSelf);
+            Assert.Empty(view.eslots);
+            int idx = 0;
+            while (ch.inventory.GetSlot(idx).proto != shield)
+                idx++;
+            var bag_slot = w.GetChild("inventory/grid/slot" + (idx + 1));
+            Assert.True(bag_slot.GetChild("icon").activeSelf);
+            Assert.Equal("@item/shield", bag_slot.GetChild("icon").GetComponent<UISprite>().spriteName);
+
+            // A double click in the bag equips the shield; the next Update writes it back and redraws.
+            bag_slot.SendMessage("OnDoubleClick");
+            view.Update();
+            Assert.Same(shield, ch.equipment.FindSlot(EnumEquipmentSlot.OFFHAND).item.proto);
+            Assert.True(offhand.GetChild("icon").activeSelf);
+            Assert.Equal(Color.white, offhand.GetChild("icon/icon").GetComponent<UISprite>().color);
+            Assert.Same(shield, offhand.GetComponent<InventoryItemRef>().item.proto);
+            Assert.Equal("shield_icon", offhand.GetChild("background_icon").GetComponent<UISprite>().spriteName);
+            Assert.Same(offhand, Assert.Single(view.eslots));
+            var ddi = offhand.GetComponent<DragDropEquipmentItem>();
+            Assert.True(ddi.enabled && ddi.can_drop);
+            Assert.False(bag_slot.GetChild("icon").activeSelf);
+
+            // Dragged onto the bag, the shield goes back; the slot fades while its copy is dragged.
+            var bag_surf = w.GetChild("inventory/inventory_drag_surf");
+            UICamera.hoveredObject = bag_surf;
+            offhand.SendMessage("OnDragStart");
+            Assert.True(UI.is_dragging);
+            Assert.True(bag_surf.activeSelf);
+            Assert.Equal(0.5f, offhand.GetChild("icon/icon").GetComponent<UISprite>().alpha);
+            Assert.Equal(1, UI.top_layer.transform.childCount);
+            offhand.SendMessage("OnDragEnd");
+            Assert.False(UI.is_dragging);
+            Assert.False(bag_surf.activeSelf);
+            Assert.Equal(1f, offhand.GetChild("icon/icon").GetComponent<UISprite>().alpha);
+            view.Update();
+            Assert.True(ch.equipment.FindSlot(EnumEquipmentSlot.OFFHAND).Empty());
+            Assert.Contains(System.Linq.Enumerable.Range(0, ch.inventory.TOTAL_SLOTS), i => ch.inventory.GetSlot(i).proto == shield);
+            Assert.False(offhand.GetChild("icon").activeSelf);
+            Assert.Empty(view.eslots);
+            Engine.Step();
+            Assert.Equal(0, UI.top_layer.transform.childCount);
+            view.Destruct();
+        }
     }
 }

@@ -21,7 +21,10 @@ namespace game
             this.with_new_version_content = with_new_version_content;
             eq_source = source;
 
-            player = Entity.New<Character>();
+            var go = Entity.NewGameObject();
+            go.AddComponent<CharacterController>();
+            go.AddComponent<Animator>();
+            player = go.AddComponent<Character>();
             player.Init(source.proto);
             player.name = source.name;
             SyncPlayer(source);

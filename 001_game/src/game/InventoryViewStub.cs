@@ -1,5 +1,4 @@
-// Inventory grid of a window: slot1..slotN under its path each show the inventory slot of that
-// index.
+// Inventory grid of a window: slot1..slotN under its path show the inventory's first N slots.
 using UnityEngine;
 
 namespace game
@@ -22,7 +21,7 @@ namespace game
 
         public void RefreshInventory(UIEventListener.VoidDelegate on_click, UIEventListener.VoidDelegate on_dbl)
         {
-            for (int i = 0; ; i++)
+            for (int i = 0; i < inv.TOTAL_SLOTS; i++)
             {
                 var slot = root.FindChild(path + "/slot" + (i + 1));
                 if (slot == null)
