@@ -73,6 +73,7 @@ namespace game
             var prefabs = (string[])typeof(T).GetField("PREFABS", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy).GetValue(null);
             for (int i = 1; i < prefabs.Length; i++)
                 Assets.Get(prefabs[i]);
+            windows.RemoveAll(o => o == null);
             var go = Entity.NewGameObject(prefabs[0]);
             ChangeParent(go, root.gameObject);
             var w = go.GetComponent<T>() ?? go.AddComponent<T>();
