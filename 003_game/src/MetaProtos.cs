@@ -1014,11 +1014,13 @@ namespace game {
 		public override string CLASS_NAME() {return "ProtoWorldRegion";}
 		public uint auto_open = 0;
 		public List<uint> locations = new List<uint>();
+		public uint locked_by_gate = 0;
 
 		public override void reset() {
 			base.reset();
 			auto_open = 0;
 			if (locations == null) locations = new List<uint>(); else locations.Clear();
+			locked_by_gate = 0;
 		}
 		public override void copy(IMetaStruct other) {copyFrom((ProtoWorldRegion) other);}
 		public void copyFrom(ProtoWorldRegion other) {
@@ -1026,6 +1028,7 @@ namespace game {
 			base.copyFrom(other);
 			auto_open = other.auto_open;
 			if (other.locations != null) locations.AddRange(other.locations);
+			locked_by_gate = other.locked_by_gate;
 		}
 		public override IMetaStruct clone() {
 			ProtoWorldRegion clone = new ProtoWorldRegion();
@@ -1047,6 +1050,7 @@ namespace game {
 				if ((err = writer.WriteU32(locations[i])) != MetaIoError.OK) return err;
 			}
 			if ((err = writer.EndArray()) != MetaIoError.OK) return err;
+			if ((err = writer.WriteU32(locked_by_gate)) != MetaIoError.OK) return err;
 			return err;
 		}
 		public override MetaIoError read(IDataReader reader) {
@@ -1069,9 +1073,10 @@ namespace game {
 				locations.Add(tmp);
 			}
 			if ((err = reader.EndArray()) != MetaIoError.OK) return err;
+			if ((err = reader.ReadU32(ref locked_by_gate)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoWorldRegion.locked_by_gate', " + err); return err;}
 			return err;
 		}
-		public override int getFieldsCount() { return base.getFieldsCount() + 2; }
+		public override int getFieldsCount() { return base.getFieldsCount() + 3; }
 	}
 
 	/// <summary>
@@ -1215,11 +1220,23 @@ namespace game {
 		public override string CLASS_NAME() {return "ProtoDungeon";}
 		public uint auto_open = 0;
 		public uint stars_required = 0;
+		public uint hidden = 0;
+		public uint never_show = 0;
+		public string map_id = string.Empty;
+		public List<uint> levels = new List<uint>();
+		public List<ConfDungeonDifficulty> difficulty = new List<ConfDungeonDifficulty>();
+		public ConfAtlasItem banner = new ConfAtlasItem();
 
 		public override void reset() {
 			base.reset();
 			auto_open = 0;
 			stars_required = 0;
+			hidden = 0;
+			never_show = 0;
+			map_id = string.Empty;
+			if (levels == null) levels = new List<uint>(); else levels.Clear();
+			if (difficulty == null) difficulty = new List<ConfDungeonDifficulty>(); else difficulty.Clear();
+			if (banner == null) banner = new ConfAtlasItem(); else banner.reset();
 		}
 		public override void copy(IMetaStruct other) {copyFrom((ProtoDungeon) other);}
 		public void copyFrom(ProtoDungeon other) {
@@ -1227,6 +1244,12 @@ namespace game {
 			base.copyFrom(other);
 			auto_open = other.auto_open;
 			stars_required = other.stars_required;
+			hidden = other.hidden;
+			never_show = other.never_show;
+			map_id = other.map_id;
+			if (other.levels != null) levels.AddRange(other.levels);
+			for (int i = 0; other.difficulty != null && i < other.difficulty.Count; ++i) { var tmp = new ConfDungeonDifficulty(); tmp.copyFrom(other.difficulty[i]); difficulty.Add(tmp); }
+			banner.copyFrom(other.banner);
 		}
 		public override IMetaStruct clone() {
 			ProtoDungeon clone = new ProtoDungeon();
@@ -1244,6 +1267,20 @@ namespace game {
 			if ((err = base.writeFields(writer)) != MetaIoError.OK) return err;
 			if ((err = writer.WriteU32(auto_open)) != MetaIoError.OK) return err;
 			if ((err = writer.WriteU32(stars_required)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteU32(hidden)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteU32(never_show)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteString(map_id)) != MetaIoError.OK) return err;
+			if ((err = writer.BeginArray(levels == null ? 0 : levels.Count)) != MetaIoError.OK) return err;
+			for (int i = 0; levels != null && i < levels.Count; ++i) {
+				if ((err = writer.WriteU32(levels[i])) != MetaIoError.OK) return err;
+			}
+			if ((err = writer.EndArray()) != MetaIoError.OK) return err;
+			if ((err = writer.BeginArray(difficulty == null ? 0 : difficulty.Count)) != MetaIoError.OK) return err;
+			for (int i = 0; difficulty != null && i < difficulty.Count; ++i) {
+				if ((err = difficulty[i].write(writer)) != MetaIoError.OK) return err;
+			}
+			if ((err = writer.EndArray()) != MetaIoError.OK) return err;
+			if ((err = banner.write(writer)) != MetaIoError.OK) return err;
 			return err;
 		}
 		public override MetaIoError read(IDataReader reader) {
@@ -1258,9 +1295,31 @@ namespace game {
 			if ((err = base.readFields(reader)) != MetaIoError.OK) return err;
 			if ((err = reader.ReadU32(ref auto_open)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoDungeon.auto_open', " + err); return err;}
 			if ((err = reader.ReadU32(ref stars_required)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoDungeon.stars_required', " + err); return err;}
+			if ((err = reader.ReadU32(ref hidden)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoDungeon.hidden', " + err); return err;}
+			if ((err = reader.ReadU32(ref never_show)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoDungeon.never_show', " + err); return err;}
+			if ((err = reader.ReadString(ref map_id)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoDungeon.map_id', " + err); return err;}
+			if ((err = reader.BeginArray()) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoDungeon.levels', " + err); return err;}
+			int levels_count = 0;
+			if ((err = reader.GetArraySize(ref levels_count)) != MetaIoError.OK) return err;
+			for (; levels_count > 0; --levels_count) {
+				uint tmp = 0;
+				if ((err = reader.ReadU32(ref tmp)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoDungeon.levels', " + err); return err;}
+				levels.Add(tmp);
+			}
+			if ((err = reader.EndArray()) != MetaIoError.OK) return err;
+			if ((err = reader.BeginArray()) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoDungeon.difficulty', " + err); return err;}
+			int difficulty_count = 0;
+			if ((err = reader.GetArraySize(ref difficulty_count)) != MetaIoError.OK) return err;
+			for (; difficulty_count > 0; --difficulty_count) {
+				ConfDungeonDifficulty tmp = new ConfDungeonDifficulty();
+				if ((err = tmp.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoDungeon.difficulty', " + err); return err;}
+				difficulty.Add(tmp);
+			}
+			if ((err = reader.EndArray()) != MetaIoError.OK) return err;
+			if ((err = banner.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoDungeon.banner', " + err); return err;}
 			return err;
 		}
-		public override int getFieldsCount() { return base.getFieldsCount() + 2; }
+		public override int getFieldsCount() { return base.getFieldsCount() + 8; }
 	}
 
 	public class ProtoGate : ProtoBaseLocation, IMetaStruct {
@@ -1317,16 +1376,28 @@ namespace game {
 		public override uint CLASS_ID() {return 211658121u;}
 		public override string CLASS_NAME() {return "ProtoTreasureSearchDungeon";}
 		public uint auto_open = 0;
+		public uint availible_after = 0;
+		public List<uint> levels = new List<uint>();
+		public List<ConfDungeonDifficulty> difficulty = new List<ConfDungeonDifficulty>();
+		public ConfAtlasItem banner = new ConfAtlasItem();
 
 		public override void reset() {
 			base.reset();
 			auto_open = 0;
+			availible_after = 0;
+			if (levels == null) levels = new List<uint>(); else levels.Clear();
+			if (difficulty == null) difficulty = new List<ConfDungeonDifficulty>(); else difficulty.Clear();
+			if (banner == null) banner = new ConfAtlasItem(); else banner.reset();
 		}
 		public override void copy(IMetaStruct other) {copyFrom((ProtoTreasureSearchDungeon) other);}
 		public void copyFrom(ProtoTreasureSearchDungeon other) {
 			reset();
 			base.copyFrom(other);
 			auto_open = other.auto_open;
+			availible_after = other.availible_after;
+			if (other.levels != null) levels.AddRange(other.levels);
+			for (int i = 0; other.difficulty != null && i < other.difficulty.Count; ++i) { var tmp = new ConfDungeonDifficulty(); tmp.copyFrom(other.difficulty[i]); difficulty.Add(tmp); }
+			banner.copyFrom(other.banner);
 		}
 		public override IMetaStruct clone() {
 			ProtoTreasureSearchDungeon clone = new ProtoTreasureSearchDungeon();
@@ -1343,6 +1414,18 @@ namespace game {
 			MetaIoError err = MetaIoError.OK;
 			if ((err = base.writeFields(writer)) != MetaIoError.OK) return err;
 			if ((err = writer.WriteU32(auto_open)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteU32(availible_after)) != MetaIoError.OK) return err;
+			if ((err = writer.BeginArray(levels == null ? 0 : levels.Count)) != MetaIoError.OK) return err;
+			for (int i = 0; levels != null && i < levels.Count; ++i) {
+				if ((err = writer.WriteU32(levels[i])) != MetaIoError.OK) return err;
+			}
+			if ((err = writer.EndArray()) != MetaIoError.OK) return err;
+			if ((err = writer.BeginArray(difficulty == null ? 0 : difficulty.Count)) != MetaIoError.OK) return err;
+			for (int i = 0; difficulty != null && i < difficulty.Count; ++i) {
+				if ((err = difficulty[i].write(writer)) != MetaIoError.OK) return err;
+			}
+			if ((err = writer.EndArray()) != MetaIoError.OK) return err;
+			if ((err = banner.write(writer)) != MetaIoError.OK) return err;
 			return err;
 		}
 		public override MetaIoError read(IDataReader reader) {
@@ -1356,8 +1439,28 @@ namespace game {
 			reset();
 			if ((err = base.readFields(reader)) != MetaIoError.OK) return err;
 			if ((err = reader.ReadU32(ref auto_open)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoTreasureSearchDungeon.auto_open', " + err); return err;}
+			if ((err = reader.ReadU32(ref availible_after)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoTreasureSearchDungeon.availible_after', " + err); return err;}
+			if ((err = reader.BeginArray()) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoTreasureSearchDungeon.levels', " + err); return err;}
+			int levels_count = 0;
+			if ((err = reader.GetArraySize(ref levels_count)) != MetaIoError.OK) return err;
+			for (; levels_count > 0; --levels_count) {
+				uint tmp = 0;
+				if ((err = reader.ReadU32(ref tmp)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoTreasureSearchDungeon.levels', " + err); return err;}
+				levels.Add(tmp);
+			}
+			if ((err = reader.EndArray()) != MetaIoError.OK) return err;
+			if ((err = reader.BeginArray()) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoTreasureSearchDungeon.difficulty', " + err); return err;}
+			int difficulty_count = 0;
+			if ((err = reader.GetArraySize(ref difficulty_count)) != MetaIoError.OK) return err;
+			for (; difficulty_count > 0; --difficulty_count) {
+				ConfDungeonDifficulty tmp = new ConfDungeonDifficulty();
+				if ((err = tmp.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoTreasureSearchDungeon.difficulty', " + err); return err;}
+				difficulty.Add(tmp);
+			}
+			if ((err = reader.EndArray()) != MetaIoError.OK) return err;
+			if ((err = banner.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoTreasureSearchDungeon.banner', " + err); return err;}
 			return err;
 		}
-		public override int getFieldsCount() { return base.getFieldsCount() + 1; }
+		public override int getFieldsCount() { return base.getFieldsCount() + 5; }
 	}
 }
