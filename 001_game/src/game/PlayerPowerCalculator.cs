@@ -84,7 +84,7 @@ namespace game
 				return 0;
 			}
 
-			return 1 + Mathf.Log(dps / BASE_DPS) / Mathf.Log(DPS_GROWTH);
+			return 1 + System.MathF.Log(dps / BASE_DPS) / System.MathF.Log(DPS_GROWTH);
 		}
 
 		public static float GetBaseEffectAttackForNominalLevel(int level)
@@ -103,7 +103,7 @@ namespace game
 				Dungeon d = G.self.dungeons[i] as Dungeon;
 				for(int j = 0; d != null && j < d.difficults_done && j < d.proto.difficulty.Count; ++j)
 				{
-					max = Mathf.Max(max, (int)d.proto.difficulty[j].level);
+					max = System.Math.Max(max, (int)d.proto.difficulty[j].level);
 				}
 			}
 
