@@ -49,6 +49,14 @@ public static class Entity
 		ReleaseGameObject(c.gameObject);
 	}
 
+	public static T Reuse<T>(string prefab) where T : EntityRoot, IReusable
+	{
+		T e = ReuseGameObject(prefab, StrictTypeCheck<T>).AddComponentOnce<T>();
+		e.enabled = true;
+		e.Purge();
+		return e;
+	}
+
 	public static GameObject NewGameObject(string prefab = "")
 	{
 		if (prefab.Length > 0)
