@@ -39,45 +39,10 @@ public static partial class GameExtensions
 		return c;
 	}
 
-	/// <summary>
-	/// The child at a slash path under go, or null.
-	/// </summary>
-	public static GameObject FindChild(this GameObject go, string path)
+	public static GameObject GetParent(this GameObject go)
 	{
-		Transform t = go.transform.Find(path);
-		return t == null ? null : t.gameObject;
-	}
-
-	public static GameObject GetChild(this GameObject go, string path)
-	{
-		GameObject c = go.FindChild(path);
-		Error.Verify(c != null, "No child {0} under {1}", path, go.name);
-		return c;
-	}
-
-	/// <summary>
-	/// The first descendant (depth first) with this name, or null.
-	/// </summary>
-	public static GameObject FindChildRecursive(this GameObject go, string name)
-	{
-		Transform t = go.transform;
-		for(int i = 0; i < t.childCount; ++i)
-		{
-			GameObject c = t.GetChild(i).gameObject;
-			if(c.name == name)
-				return c;
-			c = c.FindChildRecursive(name);
-			if(c != null)
-				return c;
-		}
-		return null;
-	}
-
-	public static GameObject GetChildRecursive(this GameObject go, string name)
-	{
-		GameObject c = go.FindChildRecursive(name);
-		Error.Verify(c != null, "No child {0} under {1}", name, go.name);
-		return c;
+		Transform p = go.transform.parent;
+		return p == null ? null : p.gameObject;
 	}
 
 	public static void SetLayerRecursively(this GameObject go, int layer)
@@ -109,9 +74,9 @@ public static partial class GameExtensions
 	public static void RestrictWithinScreen(this GameObject go, string child)
 	{
 		UIWidget w = go.GetChild(child).GetComponent<UIWidget>();
-		Vector3[] corners = w.worldCorners;
-		Vector3 min = UI.camera.WorldToScreenPoint(corners[0]);
-		Vector3 max = UI.camera.WorldToScreenPoint(corners[2]);
+		// The widget is centred on its transform and measured in local units.
+		Vector3 min = UI.camera.WorldToScreenPoint(w.transform.TransformPoint(new Vector3(-w.width * 0.5f, -w.height * 0.5f, 0)));
+		Vector3 max = UI.camera.WorldToScreenPoint(w.transform.TransformPoint(new Vector3(w.width * 0.5f, w.height * 0.5f, 0)));
 		Vector3 shift = Vector3.zero;
 		if(min.x < 0)
 			shift.x = -min.x;

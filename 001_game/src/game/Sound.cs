@@ -16,25 +16,51 @@ public static class Sound
 		return ac == null ? null : ac.FindRandom(sfx.clip);
 	}
 
+	// A child object of go carrying the audio source of one channel.
+	static AudioSource Channel(GameObject go, string name)
+	{
+		GameObject c = go.FindChild(name);
+		if(c == null)
+		{
+			c = new GameObject(name);
+			c.transform.parent = go.transform;
+			c.transform.localPosition = Vector3.zero;
+		}
+		return c.AddComponentOnce<AudioSource>();
+	}
+
+	static void Start(AudioSource s, AudioClip clip, bool loop)
+	{
+		s.clip = clip;
+		s.loop = loop;
+		s.Play();
+	}
+
 	/// <summary>
 	/// At a world position.
 	/// </summary>
 	public static void Play(GameObject go, Vector3 pos, ConfSound sfx)
 	{
 		AudioClip clip = PickClip(go, sfx);
-		if(clip != null)
-			AudioSource.PlayClipAtPoint(clip, pos);
+		if(clip == null)
+			return;
+		AudioSource s = Channel(go, "sfx");
+		s.transform.position = pos;
+		s.panLevel = 1;
+		Start(s, clip, sfx.loop != 0);
 	}
 
 	/// <summary>
-	/// On the object's own audio source number source, without a position.
+	/// Without a position (2D), on the object's channel number channel.
 	/// </summary>
-	public static void Play(GameObject go, ConfSound sfx, int source)
+	public static void Play(GameObject go, ConfSound sfx, int channel)
 	{
 		AudioClip clip = PickClip(go, sfx);
-		AudioSource[] sources = go.GetComponents<AudioSource>();
-		if(clip != null && source < sources.Length)
-			sources[source].PlayOneShot(clip);
+		if(clip == null)
+			return;
+		AudioSource s = Channel(go, "sfx" + channel);
+		s.panLevel = 0;
+		Start(s, clip, sfx.loop != 0);
 	}
 
 	/// <summary>
@@ -43,12 +69,8 @@ public static class Sound
 	public static void Play(GameObject clips, GameObject source, ConfSound sfx, bool loop)
 	{
 		AudioClip clip = PickClip(clips, sfx);
-		if(clip == null || source == null)
-			return;
-		AudioSource s = source.AddComponentOnce<AudioSource>();
-		s.clip = clip;
-		s.loop = loop;
-		s.Play();
+		if(clip != null && source != null)
+			Start(source.AddComponentOnce<AudioSource>(), clip, loop);
 	}
 }
 }

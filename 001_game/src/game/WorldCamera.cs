@@ -32,13 +32,14 @@ public class WorldCamera : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The ground point under a viewport point.
+	/// The ground point under a viewport point (0..1 across the screen).
 	/// </summary>
 	public Vector3 ViewportToGround(float x, float y)
 	{
-		Ray ray = camera.ViewportPointToRay(new Vector3(x, y, 0));
-		float d = ray.direction.y == 0 ? 0 : -ray.origin.y / ray.direction.y;
-		return ray.origin + ray.direction * d;
+		Vector3 near = camera.ScreenToWorldPoint(new Vector3(x * Screen.width, y * Screen.height, 1));
+		Vector3 dir = camera.ScreenToWorldPoint(new Vector3(x * Screen.width, y * Screen.height, 2)) - near;
+		float d = dir.y == 0 ? 0 : -near.y / dir.y;
+		return near + dir * d;
 	}
 
 	public Vector3 GetCenter()
@@ -69,8 +70,8 @@ public class WorldCamera : MonoBehaviour
 
 	bool InView(Vector3 p)
 	{
-		Vector3 v = camera.WorldToViewportPoint(p);
-		return v.z > 0 && v.x >= 0 && v.x <= 1 && v.y >= 0 && v.y <= 1;
+		Vector3 v = camera.WorldToScreenPoint(p);
+		return v.z > 0 && v.x >= 0 && v.x <= Screen.width && v.y >= 0 && v.y <= Screen.height;
 	}
 
 	/// <summary>

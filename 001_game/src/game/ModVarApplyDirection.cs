@@ -1,0 +1,1 @@
+namespace game { public enum ModVarApplyDirection { FORWARD, BACKWARD } }
