@@ -6,11 +6,15 @@ namespace game
 /// Isometric draw order: the renderers under this object are sorted by depth, nearer (smaller z)
 /// drawn later.
 /// </summary>
-public class Iso : MonoBehaviour, IReusable
+public class Iso : MonoBehaviour, IReusable, IReleasable
 {
 	const float ORDER_PER_UNIT = 10f;
 
 	public void Purge()
+	{
+	}
+
+	public void OnRelease()
 	{
 	}
 

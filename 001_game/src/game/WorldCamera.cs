@@ -112,12 +112,12 @@ public class WorldCamera : MonoBehaviour
 		for(int i = 0; i < 20; ++i)
 		{
 			float mid = (lo + hi) * 0.5f;
-			if(InView(Vector3.Lerp(from, to, mid)))
+			if(InView(from + (to - from) * mid))
 				hi = mid;
 			else
 				lo = mid;
 		}
-		return Vector3.Lerp(from, to, hi);
+		return from + (to - from) * hi;
 	}
 }
 }
