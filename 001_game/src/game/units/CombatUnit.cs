@@ -58,8 +58,8 @@ public class CombatUnit : EntityComponent, IReusable
     public delegate void OnModifiersChangedCb(CombatUnit cu);
     public OnModifiersChangedCb on_modifiers_changed;
 
-    public uint HP { get { return (uint)Mathf.CeilToInt(hp); } }
-    public uint HP_MAX { get { return (uint)Mathf.CeilToInt(base_max_health * global_hp_tweak.Get()); } }
+    public uint HP { get { return (uint)Mathf.Ceil(hp); } }
+    public uint HP_MAX { get { return (uint)Mathf.Ceil(base_max_health * global_hp_tweak.Get()); } }
     public float HP_PERCENT { get { return GetHPPercent(); } }
 
     public void Purge()

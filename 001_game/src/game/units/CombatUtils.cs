@@ -40,13 +40,14 @@ public static class TargetUtils
 }
 
 /// <summary>
-/// A script's reference to an object of the scene by its path.
+/// A script's reference to an object of the scene by its path (the same lookup as
+/// ScriptUtils.ResolvePath).
 /// </summary>
 public class ObjectSearchRef
 {
     public static GameObject Resolve(string path)
     {
-        return GameObject.Find(path);
+        return ScriptUtils.ResolvePath(path);
     }
 }
 
@@ -102,7 +103,9 @@ public class Projectile : MonoBehaviour
 
     void Update()
     {
-        transform.position = Vector3.MoveTowards(transform.position, dest, speed * Time.deltaTime);
+        var d = dest - transform.position;
+        float step = speed * Time.deltaTime;
+        transform.position = d.magnitude <= step ? dest : transform.position + d.normalized * step;
     }
 }
 
@@ -134,7 +137,7 @@ public class AttacksIntentions
             }
             var fwd = origin.forward;
             fwd.y = 0;
-            return Vector3.Angle(fwd, d) <= angle * 0.5f;
+            return Vector3.Dot(fwd.normalized, d.normalized) >= Mathf.Cos(angle * 0.5f * Mathf.Deg2Rad);
         }
     }
 

@@ -163,7 +163,7 @@ public class Inventory : EntityComponent, IReusable
         if (!CanUpgradeSlots()) {
             return;
         }
-        open_slots = Mathf.Min(open_slots + upgrade_step, items.Length);
+        open_slots = System.Math.Min(open_slots + upgrade_step, items.Length);
         Fire(InventoryEventType.UPGRADE_SLOTS, new InventoryItem(), -1);
     }
 
@@ -174,7 +174,7 @@ public class Inventory : EntityComponent, IReusable
     {
         var conf = G.conf.Get<ConfInventoryUpgrade>(G.conf.ValidID(upgrade_conf));
         int done = upgrade_step == 0 ? 0 : (open_slots - init_slots) / upgrade_step;
-        return conf.prices[Mathf.Min(done, conf.prices.Count - 1)];
+        return conf.prices[System.Math.Min(done, conf.prices.Count - 1)];
     }
 
     void Fire(InventoryEventType type, InventoryItem item, int slot)

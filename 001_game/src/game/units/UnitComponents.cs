@@ -222,7 +222,7 @@ public class BoosterIconManager : EntityComponent, IReusable
     {
         public string name;
         public ConfBoosterIconInfo info;
-        public int counter;
+        public uint counter;
         public float progress;
         public Color blink_color;
         public float blink_time = -1;
@@ -264,7 +264,7 @@ public class BoosterIconManager : EntityComponent, IReusable
         }
     }
 
-    public void UpdateIcon(string name, int counter, float progress)
+    public void UpdateIcon(string name, uint counter, float progress)
     {
         var ic = Find(name);
         if (ic != null) {
