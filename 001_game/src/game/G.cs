@@ -58,6 +58,7 @@ public partial class G : MonoBehaviour
 
 	void Start()
 	{
+		Platform.Init(Settings.IS_AMAZON_BUILD);
 		conf = LoadConfigs(Path.Combine(AppContext.BaseDirectory, Settings.DATA_FILE));
 
 		GameObject cam = new GameObject("world_camera");
@@ -80,6 +81,8 @@ public partial class G : MonoBehaviour
 		UpdateWorld();
 		UpdateUnits();
 		UpdateStats();
+		// Finished background tasks hand their results over on the main thread.
+		ThreadPoolHelper.Merge();
 		VFX.UpdateAll();
 	}
 
