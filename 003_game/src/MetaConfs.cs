@@ -581,12 +581,15 @@ namespace game {
 		public static uint STATIC_CLASS_ID = 19764979u;
 		public uint CLASS_ID() {return 19764979u;}
 		public string CLASS_NAME() {return "ConfPromoEvent";}
+		public int tag;
 
 		public void reset() {
+			tag = 0;
 		}
 		public virtual void copy(IMetaStruct other) {copyFrom((ConfPromoEvent) other);}
 		public void copyFrom(ConfPromoEvent other) {
 			reset();
+			tag = other.tag;
 		}
 		public virtual IMetaStruct clone() {
 			ConfPromoEvent clone = new ConfPromoEvent();
@@ -601,6 +604,7 @@ namespace game {
 		}
 		public virtual MetaIoError writeFields(IDataWriter writer) {
 			MetaIoError err = MetaIoError.OK;
+			if ((err = writer.WriteI32(tag)) != MetaIoError.OK) return err;
 			return err;
 		}
 		public virtual MetaIoError read(IDataReader reader) {
@@ -612,9 +616,10 @@ namespace game {
 		public virtual MetaIoError readFields(IDataReader reader) {
 			MetaIoError err = MetaIoError.OK;
 			reset();
+			if ((err = reader.ReadI32(ref tag)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfPromoEvent.tag', " + err); return err;}
 			return err;
 		}
-		public virtual int getFieldsCount() { return 0; }
+		public virtual int getFieldsCount() { return 1; }
 	}
 
 	public class ConfExtraRating : IMetaStruct {
