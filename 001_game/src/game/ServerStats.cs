@@ -72,8 +72,8 @@ namespace game
             events = new Queue<IStatsEvent>();
             ewriter = new EventsWriter(file, 512000); // 0.5 MBytes
 
-            th_write = new Thread(new ThreadStart(() => { _runWrite(); }));
-            th_send  = new Thread(new ThreadStart(() => { _runSend(); }));
+            th_write = new Thread(new ThreadStart(() => { _runWrite(); })) { IsBackground = true };
+            th_send  = new Thread(new ThreadStart(() => { _runSend(); })) { IsBackground = true };
 
             th_write.Start();
             th_send.Start();
@@ -81,11 +81,8 @@ namespace game
 
         public void Destroy()
         {
-            if(th_write!=null)
-                th_write.Abort();
-
-            if(th_send!=null)
-                th_send.Abort();
+            // .NET has no Thread.Abort: the threads leave their loops once is_inited is false
+            is_inited = false;
         }
 
         public void OnPause()
