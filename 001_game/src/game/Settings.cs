@@ -19,9 +19,9 @@ namespace game
         public static readonly bool SKIP_TUTORIAL = false;
         public static readonly bool USE_ASSETS_FROM_EDITOR = false;
         public static readonly string RPC_GATEWAY = "https://server.example/gateway";
-        public static readonly string URL_LOG_ERR = StatServer.Url("http://server.example/rpggp/cerr.php");
-        public static readonly string URL_STAT = StatServer.Url("http://server.example/rpggp/stat.php");
-        public static readonly string URL_LOG_INFO = StatServer.Url("http://server.example/rpggp/log_info.php");
+        public static readonly string URL_LOG_ERR = StatServerAddress.Url("http://server.example/rpggp/cerr.php");
+        public static readonly string URL_STAT = StatServerAddress.Url("http://server.example/rpggp/stat.php");
+        public static readonly string URL_LOG_INFO = StatServerAddress.Url("http://server.example/rpggp/log_info.php");
         public static readonly string URL_FUPLOAD = "/server/www/fupload.php";
         public static readonly string SERVER_STAT_PASS = "YOUR_STAT_SERVER_PASSWORD";
         public static readonly string CHAT_WS = "wss://server.example/chat";

@@ -41,7 +41,7 @@ namespace game
     /// http://127.0.0.1:8123) takes the place of the host in Settings' stat and log addresses.
     /// Without it the addresses are empty and nothing is posted.
     /// </summary>
-    public static class StatServer
+    public static class StatServerAddress
     {
         public static readonly string ENV = "RPG_STAT_SERVER";
 
