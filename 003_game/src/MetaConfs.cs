@@ -7,14 +7,17 @@ namespace game {
 		public uint CLASS_ID() {return 129851551u;}
 		public string CLASS_NAME() {return "ConfTarget";}
 		public EnumTargetType type;
+		public EnumParty party;
 
 		public void reset() {
 			type = (EnumTargetType)0;
+			party = (EnumParty)0;
 		}
 		public void copy(IMetaStruct other) {copyFrom((ConfTarget) other);}
 		public void copyFrom(ConfTarget other) {
 			reset();
 			type = other.type;
+			party = other.party;
 		}
 		public IMetaStruct clone() {
 			ConfTarget clone = new ConfTarget();
@@ -30,6 +33,7 @@ namespace game {
 		public MetaIoError writeFields(IDataWriter writer) {
 			MetaIoError err = MetaIoError.OK;
 			if ((err = writer.WriteI32((int)type)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteI32((int)party)) != MetaIoError.OK) return err;
 			return err;
 		}
 		public MetaIoError read(IDataReader reader) {
@@ -44,9 +48,12 @@ namespace game {
 			int type_conv = 0;
 			if ((err = reader.ReadI32(ref type_conv)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfTarget.type', " + err); return err;}
 			type = (EnumTargetType)type_conv;
+			int party_conv = 0;
+			if ((err = reader.ReadI32(ref party_conv)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfTarget.party', " + err); return err;}
+			party = (EnumParty)party_conv;
 			return err;
 		}
-		public int getFieldsCount() { return 1; }
+		public int getFieldsCount() { return 2; }
 	}
 
 	public struct ConfVec3 : IMetaStruct {

@@ -190,4 +190,38 @@ namespace game {
 		}
 		public override int getFieldsCount() { return base.getFieldsCount() + 3; }
 	}
+
+	public class Script_ProjectileFire : ScriptBase, IMetaStruct {
+		public ConfTarget target = default(ConfTarget);
+
+		public override void reset() {
+			base.reset();
+			target.reset();
+		}
+		public override void copy(IMetaStruct other) {copyFrom((Script_ProjectileFire) other);}
+		public void copyFrom(Script_ProjectileFire other) {
+			reset();
+			base.copyFrom(other);
+			target.copyFrom(other.target);
+		}
+		public override IMetaStruct clone() {
+			Script_ProjectileFire clone = new Script_ProjectileFire();
+			clone.copy(this);
+			return clone;
+		}
+		public override MetaIoError writeFields(IDataWriter writer) {
+			MetaIoError err = MetaIoError.OK;
+			if ((err = base.writeFields(writer)) != MetaIoError.OK) return err;
+			if ((err = target.write(writer)) != MetaIoError.OK) return err;
+			return err;
+		}
+		public override MetaIoError readFields(IDataReader reader) {
+			MetaIoError err = MetaIoError.OK;
+			reset();
+			if ((err = base.readFields(reader)) != MetaIoError.OK) return err;
+			if ((err = target.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'Script_ProjectileFire.target', " + err); return err;}
+			return err;
+		}
+		public override int getFieldsCount() { return base.getFieldsCount() + 1; }
+	}
 }

@@ -163,7 +163,6 @@ namespace game {
 	public class Script_PlayerClearMeAsTarget : ScriptBase {}
 	public class Script_PointToObject : ScriptBase {}
 	public class Script_Pos2Var : ScriptBase {}
-	public class Script_ProjectileFire : ScriptBase {}
 	public class Script_ProjectileWeaponCast : ScriptBase {}
 	public class Script_RequestUserInput : ScriptBase {}
 	public class Script_ResetIsStuck : ScriptBase {}
