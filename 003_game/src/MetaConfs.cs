@@ -267,6 +267,10 @@ namespace game {
 			return err;
 		}
 		public virtual int getFieldsCount() { return 2; }
+		/// <summary>
+		/// A value in [min, max], both ends included.
+		/// </summary>
+		public float Random() { return UnityEngine.Random.Range(min, max); }
 	}
 
 	/// <summary>
@@ -877,16 +881,32 @@ namespace game {
 		public virtual int getFieldsCount() { return 0; }
 	}
 
+	/// <summary>
+	/// An affix socket of an item prototype: a fixed affix (0 = picked by the loot settings), the
+	/// chance affix_p of affix_p_max that the socket is filled, and a fixed value (0 = rolled).
+	/// </summary>
 	public class ConfAffixSocket : IMetaStruct {
 		public static uint STATIC_CLASS_ID = 236860286u;
 		public uint CLASS_ID() {return 236860286u;}
 		public string CLASS_NAME() {return "ConfAffixSocket";}
+		public uint affix = 0;
+		public uint affix_p = 0;
+		public uint affix_p_max = 0;
+		public float value = 0;
 
 		public void reset() {
+			affix = 0;
+			affix_p = 0;
+			affix_p_max = 0;
+			value = 0;
 		}
 		public virtual void copy(IMetaStruct other) {copyFrom((ConfAffixSocket) other);}
 		public void copyFrom(ConfAffixSocket other) {
 			reset();
+			affix = other.affix;
+			affix_p = other.affix_p;
+			affix_p_max = other.affix_p_max;
+			value = other.value;
 		}
 		public virtual IMetaStruct clone() {
 			ConfAffixSocket clone = new ConfAffixSocket();
@@ -901,6 +921,10 @@ namespace game {
 		}
 		public virtual MetaIoError writeFields(IDataWriter writer) {
 			MetaIoError err = MetaIoError.OK;
+			if ((err = writer.WriteU32(affix)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteU32(affix_p)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteU32(affix_p_max)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteFloat(value)) != MetaIoError.OK) return err;
 			return err;
 		}
 		public virtual MetaIoError read(IDataReader reader) {
@@ -912,8 +936,12 @@ namespace game {
 		public virtual MetaIoError readFields(IDataReader reader) {
 			MetaIoError err = MetaIoError.OK;
 			reset();
+			if ((err = reader.ReadU32(ref affix)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfAffixSocket.affix', " + err); return err;}
+			if ((err = reader.ReadU32(ref affix_p)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfAffixSocket.affix_p', " + err); return err;}
+			if ((err = reader.ReadU32(ref affix_p_max)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfAffixSocket.affix_p_max', " + err); return err;}
+			if ((err = reader.ReadFloat(ref value)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfAffixSocket.value', " + err); return err;}
 			return err;
 		}
-		public virtual int getFieldsCount() { return 0; }
+		public virtual int getFieldsCount() { return 4; }
 	}
 }
