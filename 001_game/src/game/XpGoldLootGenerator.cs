@@ -46,7 +46,7 @@ namespace game {
             // drop roll above. Integer division: 25 xp at level 2 gives 12, not 12.5.
             float rating = (float)CostCalc.CalcRating(_gold_config.rating.enemy,(float)(unit.xp / unit.level));
             float gold_amount = (rating + (float)unit.level) * GetGoldLootAdjustForLevelDiff((uint)unit.level);
-            gold_amount = Mathf.Round(gold_amount * G.self.player.combat.gold_tweak.Get(write_state:false));
+            gold_amount = Mathf.Round(gold_amount * G.self.player.combat.gold_tweak.Get(persistent:false));
             // Example: amount 100 with variation 0.2 gives min 80 and max 120; the cast to uint
             // truncates.
             uint min = (uint)(gold_amount * (1.0f - (float)gold_config.gold_for_xp.variation));
@@ -109,7 +109,7 @@ namespace game {
             // The chest price comes from the sell price of a melee weapon at the nominal DPS for
             // the chest level.
             float gold_amount = (float)CostCalc.GetSellPrice(rating) * (float)gold_config.gold_for_chest.mult;
-            gold_amount = Mathf.Round(gold_amount * G.self.player.combat.gold_tweak.Get(write_state:false));
+            gold_amount = Mathf.Round(gold_amount * G.self.player.combat.gold_tweak.Get(persistent:false));
             uint min = (uint)(gold_amount * (1.0f - (float)gold_config.gold_for_chest.variation));
             uint max = (uint)(gold_amount * (1.0f + (float)gold_config.gold_for_chest.variation));
             min = min <= 1 ? 1 : min;
