@@ -46,9 +46,12 @@ public class Character : Unit
         }
     }
 
-    public new void Init(ProtoUnit proto)
+    /// <summary>
+    /// The chest: as many slots as the bag can grow to, all open. Made after Init, so the bag is
+    /// the first Inventory of the object.
+    /// </summary>
+    public void InitChest()
     {
-        base.Init(proto);
         if (chest == null) {
             chest = gameObject.AddComponent<Inventory>();
         }

@@ -9,7 +9,6 @@ namespace game {
 /// </summary>
 public class CombatUnit : EntityComponent, IReusable
 {
-    public static readonly float MAX_EVASION = 75;
     public static readonly float ARMOR_PER_LEVEL = 50;
 
     public EnumParty party = EnumParty.NONE;
@@ -262,7 +261,7 @@ public class CombatUnit : EntityComponent, IReusable
     public float CalcEvasionPercent(uint attack_level, float relative_power)
     {
         float e = evasion_bonus.Get() * relative_power - ((float)attack_level - this.attack_level);
-        return Mathf.Clamp(e, 0, MAX_EVASION);
+        return Mathf.Clamp(e, 0, 100);
     }
 
     public float CalcEffectReduction(float base_effect_attack)

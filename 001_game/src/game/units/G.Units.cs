@@ -9,6 +9,7 @@ public partial class G
     /// Config id of the player character's unit proto.
     /// </summary>
     public static readonly string PLAYER_UNIT = "@unit/player";
+    public static readonly string UNIT_PREFAB = "units/unit";
 
     public Character player;
     public List<Unit> units = new List<Unit>();
@@ -26,27 +27,39 @@ public partial class G
     }
 
     /// <summary>
-    /// Makes the player's character from its proto, dresses it from the initial data's items
-    /// (GAMEITEM worn, the rest in the bag), and stands it in the entered location.
+    /// A unit of the given kind made from its proto, on a pooled unit object when one is free (the
+    /// unit prefab carries the body controller and animator Init needs); it is not yet in the
+    /// world.
+    /// </summary>
+    public T NewUnit<T>(ProtoUnit proto) where T : Unit
+    {
+        var u = Entity.Reuse<T>(UNIT_PREFAB);
+        u.Init(proto);
+        return u;
+    }
+
+    /// <summary>
+    /// Makes the player's character from its proto, dresses it from the player's data (GAMEITEM
+    /// items are worn when a slot takes them, the rest go to the bag), and stands it in the entered
+    /// location.
     /// </summary>
     public Character NewPlayer(ProtoUnit proto)
     {
-        var go = Entity.NewGameObject();
-        go.name = "player";
-        go.AddComponent<CharacterController>();
-        go.AddComponent<Animator>();
-        var ch = go.AddComponent<Character>();
-        ch.Init(proto);
+        var ch = NewUnit<Character>(proto);
+        ch.gameObject.name = "player";
+        ch.InitChest();
         ch.party = EnumParty.PLAYER;
 
-        var w = InitialData.MakeDefault().world;
-        ch.xp.ForceLevel(w.player.level);
-        for (int i = 0; i < w.collections.items.Count; ++i) {
-            var d = w.collections.items[i];
-            var item = InventoryItem.Load(d);
-            if (d.list == (uint)EnumItemList.GAMEITEM) {
+        ch.xp.ForceLevel(data.world.player.level);
+        var items = data.world.collections.items;
+        for (int i = 0; i < items.Count; ++i) {
+            if (items[i].player_id != data.world.player.id) {
+                continue;
+            }
+            var item = InventoryItem.Load(items[i]);
+            if (items[i].list == (uint)EnumItemList.GAMEITEM && ch.equipment.FindSlot(item.proto.equipment_slot) != null) {
                 ch.equipment.Equip(item);
-            } else if (d.list == (uint)EnumItemList.INVENTORY) {
+            } else {
                 ch.inventory.Add(item);
             }
         }

@@ -1,0 +1,71 @@
+using game;
+
+namespace tests
+{
+    // The units' entries of game.dat: the player's character and its starting kit (the items
+    // InitialData.MakeDefault hands out), an enemy, and the knock-down script a heavy crit injects.
+    public partial class GameData
+    {
+        partial void Units()
+        {
+            var sword = Add<ProtoWeapon>("@item/weapon/sword/old_sword/1");
+            sword.animation_weapon = EnumWeaponType.LIGHT_SWORD;
+            sword.categories.Add(EnumEquipmentCategory.HAND);
+            sword.base_damage.min.AddRange(new float[] { 2, 4 });
+            sword.base_damage.max.AddRange(new float[] { 6, 9 });
+
+            foreach (var gem in new[] { "reckless_strike", "critical_shot", "explosive_dash", "fireball", "strike_fear", "magic_missile" })
+                Add<ProtoGem>("@item/gem/_abil/" + gem + "/" + gem + "_A");
+
+            var player = Add<ProtoUnit>("@unit/player");
+            player.level = 1;
+            player.max_health = 100;
+            player.mass = 1;
+            player.use_char_controller = 1;
+            player.health_bar_position = 2;
+            player.default_weapon = Fists();
+            player.script = Script(Call("WaitEquipmentChanged", new Script_WaitEquipmentChanged()));
+
+            var goblin = Add<ProtoUnit>("@unit/goblin");
+            goblin.level = 1;
+            goblin.max_health = 40;
+            goblin.mass = 1;
+            goblin.use_char_controller = 1;
+            goblin.health_bar_position = 1.5f;
+            goblin.bounds_coeff_guo = 1;
+            goblin.default_weapon = Fists();
+            goblin.flags.hide_health_bar = 1;
+
+            // Down for a moment: the unit notes how many hits it had taken.
+            var kd = Add<ConfStandaloneScript>("@script/knock_down");
+            var hits = new Script_GetUnitHitCount();
+            hits.target.type = EnumTargetType.SELF;
+            hits.var.s = "KNOCKED_DOWN_AT_HIT";
+            kd.nodes = Script(Call("GetUnitHitCount", hits));
+        }
+
+        static ProtoWeapon Fists()
+        {
+            var w = new ProtoWeapon();
+            w.base_damage.min.Add(1);
+            w.base_damage.max.Add(3);
+            return w;
+        }
+
+        static ConfScriptCall Call(string func, IMetaStruct conf)
+        {
+            var c = new ConfScriptCall();
+            c.func = func;
+            c.conf = conf;
+            return c;
+        }
+
+        static ConfScript Script(params ConfScriptCall[] calls)
+        {
+            var s = new ConfScript();
+            s.reset();
+            s.calls.AddRange(calls);
+            return s;
+        }
+    }
+}

@@ -1,0 +1,233 @@
+using System.Collections.Generic;
+using game;
+using UnityEngine;
+using Xunit;
+
+namespace tests
+{
+    // Units on a started game: made from their protos in game.dat, hit, moved, triggered, released.
+    [Collection("Engine")]
+    public class UnitTests
+    {
+        static G StartGame()
+        {
+            Engine.Reset();
+            Entity.ResetPools();
+            var g = host.Program.Start(1);
+            Engine.Step();
+            return g;
+        }
+
+        static Unit Goblin(Vector3 pos)
+        {
+            var u = G.self.NewUnit<Unit>(G.conf.Get<ProtoUnit>("@unit/goblin"));
+            u.party = EnumParty.NONE;
+            u.SetSpawnPos(pos, Quaternion.identity, false);
+            u.RegisterInWorld(true);
+            return u;
+        }
+
+        static HitInfo Blow(Unit from, float dmg)
+        {
+            var h = new HitInfo();
+            h.inflictor = from.gameObject;
+            h.dmg_range = new DmgRange(dmg, dmg);
+            return h;
+        }
+
+        // The texts floating over the units now (pooled floating texts in use).
+        static List<string> Texts()
+        {
+            var r = new List<string>();
+            foreach (var pi in Entity.obj_pool)
+            {
+                var ft = pi.go == null ? null : pi.go.GetComponent<FText>();
+                if (ft != null && pi.used && pi.go.activeSelf)
+                    r.Add(ft.label.text);
+            }
+            return r;
+        }
+
+        [Fact]
+        public void PlayerIsMadeAtStart()
+        {
+            var g = StartGame();
+            var p = g.player;
+            Assert.Empty(Engine.exceptions);
+            Assert.Equal(Configs.ID("@unit/player"), p.proto.id);
+            Assert.Contains(p, g.units);
+            Assert.Equal(EnumParty.PLAYER, p.party);
+            Assert.Equal(100u, p.combat.HP);
+            // The starting kit of InitialData.MakeDefault is in the bag.
+            Assert.Equal(1u, p.inventory.GetTotalAmount(Configs.ID("@item/weapon/sword/old_sword/1")));
+        }
+
+        [Fact]
+        public void UnitFromProtoCarriesComponentsFlagsAndRadius()
+        {
+            StartGame();
+            var u = Goblin(Vector3.zero);
+            Assert.NotNull(u.combat);
+            Assert.NotNull(u.equipment);
+            Assert.NotNull(u.inventory);
+            Assert.NotNull(u.abilities);
+            Assert.NotNull(u.memory);
+            Assert.NotNull(u.ai);
+            Assert.Same(u.combat, u.GetComponent<CombatUnit>());
+            Assert.Equal(40u, u.combat.HP_MAX);
+            Assert.Equal(40u, u.combat.HP);
+            Assert.Equal(1, u.flags.hide_health_bar);
+            Assert.Equal(1, u.flags.is_mobile);
+            Assert.Equal(0.5f * 1.1f, u.combat.radius, 4);
+            Assert.True(u.sel_capsule.isTrigger);
+            Assert.Contains(u, G.self.units);
+        }
+
+        [Fact]
+        public void HitLowersHpShowsTextAndTheKillIsCredited()
+        {
+            StartGame();
+            var hero = Goblin(Vector3.zero);
+            var foe = Goblin(new Vector3(1, 0, 0));
+
+            var d = foe.GetHit(Blow(hero, 10));
+            Assert.Equal(DamageStatus.HIT, d.status);
+            Assert.Equal(30u, foe.combat.HP);
+            Assert.Contains("- 10 ", Texts());
+            Assert.Same(hero, foe.combat.target);
+
+            var last = Blow(hero, 50);
+            last.weapon = true;
+            foe.GetHit(last);
+            Assert.Equal(0u, foe.combat.HP);
+            Assert.Equal(EnumScriptState.DEFEAT, foe.ai.state);
+            Assert.Equal(1u, hero.combat.kills);
+            Assert.Equal(1u, hero.combat.weapon_kills);
+            Assert.Equal(40u, hero.combat.last_killed_unit_hp);
+            // A defeated unit takes no more hits.
+            Assert.Equal(DamageStatus.INVALID, foe.GetHit(Blow(hero, 10)).status);
+        }
+
+        [Fact]
+        public void InvincibleUnitOnlyRecordsTheHitter()
+        {
+            StartGame();
+            var hero = Goblin(Vector3.zero);
+            var foe = Goblin(new Vector3(1, 0, 0));
+            foe.flags.is_invincible = 1;
+            var d = foe.GetHit(Blow(hero, 10));
+            Assert.Equal(DamageStatus.INVALID, d.status);
+            Assert.Equal(40u, foe.combat.HP);
+            Assert.Same(hero.gameObject, foe.combat.last_hitter);
+            Assert.Empty(Texts());
+        }
+
+        [Fact]
+        public void HeavyCritKnocksDownOnlyNonPlayers()
+        {
+            var g = StartGame();
+            var hero = Goblin(Vector3.zero);
+            var foe = Goblin(new Vector3(1, 0, 0));
+            var crit = Blow(hero, 21);
+            crit.crit = true;
+            Assert.Equal(DamageStatus.CRIT, foe.GetHit(crit).status);
+            Assert.Contains("- 21 critical!", Texts());
+            Engine.Step();
+            Assert.True(foe.memory.IsSet(new VarName("KNOCKED_DOWN_AT_HIT")));
+
+            // Half of max HP or less, or a player's unit: no knock-down.
+            var light = Goblin(new Vector3(2, 0, 0));
+            crit.dmg_range = new DmgRange(20, 20);
+            light.GetHit(crit);
+            var player_crit = Blow(hero, 60);
+            player_crit.crit = true;
+            g.player.GetHit(player_crit);
+            Engine.Step();
+            Assert.False(light.memory.IsSet(new VarName("KNOCKED_DOWN_AT_HIT")));
+            Assert.False(g.player.memory.IsSet(new VarName("KNOCKED_DOWN_AT_HIT")));
+        }
+
+        [Fact]
+        public void BlockAndDodgeShowTheirTexts()
+        {
+            StartGame();
+            var hero = Goblin(Vector3.zero);
+            var foe = Goblin(new Vector3(1, 0, 0));
+            foe.combat.block_chance.Tweak(1, false);
+            Assert.Equal(DamageStatus.BLOCK, foe.GetHit(Blow(hero, 10)).status);
+            Assert.Contains("Block", Texts());
+            foe.combat.block_chance.Reset();
+
+            foe.combat.evasion_bonus.Tweak(100, false);
+            Engine.Step();
+            Assert.Equal(DamageStatus.DODGE, foe.GetHit(Blow(hero, 10)).status);
+            Assert.Contains("Dodge", Texts());
+            Assert.Equal(40u, foe.combat.HP);
+        }
+
+        [Fact]
+        public void UnitMovesTowardItsGoPos()
+        {
+            StartGame();
+            var u = Goblin(Vector3.zero);
+            u.SetGoPos(new Vector3(3, 0, 0));
+            Assert.True(u.HasGoPos());
+            var goal = Vector3.zero;
+            while (u.GetGoPos(ref goal) && (goal - u.transform.position).magnitude > 0.01f)
+            {
+                var step = goal - u.transform.position;
+                u.Move(step.magnitude > 0.5f ? step.normalized * 0.5f : step);
+                Engine.Step();
+            }
+            Assert.True((u.transform.position - new Vector3(3, 0, 0)).magnitude < 0.01f);
+            Assert.False(u.IsStuck());
+            u.UnsetGoPos();
+            Assert.False(u.HasGoPos());
+        }
+
+        [Fact]
+        public void TriggersRecordWhatEntered()
+        {
+            StartGame();
+            var u = Goblin(Vector3.zero);
+            var other = Goblin(new Vector3(0.5f, 0, 0));
+            other.gameObject.tag = "Respawn";
+            u.gameObject.SendMessage("OnTriggerEnter", other.col_capsule);
+            Assert.True(u.IsTriggered(other.gameObject));
+            Assert.True(u.IsTriggered("Respawn"));
+            other.gameObject.SetActive(false);
+            Engine.Step();
+            Assert.False(u.IsTriggered("Respawn"));
+            other.gameObject.SetActive(true);
+            Assert.False(u.IsTriggered(other.gameObject));
+        }
+
+        [Fact]
+        public void ReleaseReturnsUnitToThePoolClean()
+        {
+            StartGame();
+            var hero = Goblin(Vector3.zero);
+            var u = Goblin(new Vector3(1, 0, 0));
+            u.GetHit(Blow(hero, 10));
+            u.gameObject.SendMessage("OnTriggerEnter", hero.col_capsule);
+            u.flags.is_invincible = 1;
+            var go = u.gameObject;
+
+            Entity.Release(u);
+            Engine.Step();
+            Assert.DoesNotContain(u, G.self.units);
+            Assert.Null(u.proto);
+            Assert.False(go.activeSelf);
+            Assert.Equal(0u, u.hit_count);
+            Assert.False(u.combat.enabled);
+
+            // The pool hands the same object out again, fresh.
+            var again = Goblin(Vector3.zero);
+            Assert.Same(go, again.gameObject);
+            Assert.Equal(40u, again.combat.HP);
+            Assert.Equal(0, again.flags.is_invincible);
+            Assert.False(again.IsTriggered(hero.gameObject));
+            Assert.Null(again.combat.last_hitter);
+        }
+    }
+}
