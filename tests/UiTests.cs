@@ -198,5 +198,153 @@ namespace tests
             Assert.NotNull(Assets.Find(tips[(shown + 1) % tips.Length]));
             UI.Close(w);
         }
+
+        public class JobsWindow : UIWindow<JobsWindow>
+        {
+            public static readonly new string[] PREFABS = new string[] { "test_craft_jobs" };
+        }
+
+        static CraftJob Job(uint id, float seconds_left)
+        {
+            var potion = new temp.InventoryItem { proto = new ProtoItem { strid = "potion" }, amount = 2 };
+            return new CraftJob { id = id, product = potion, boost_cost = 5, duration = 60, seconds_left = seconds_left };
+        }
+
+        [Fact]
+        public void CraftJobSlotsFollowTheJobs()
+        {
+            StartGame();
+            var w = UI.Open<JobsWindow>();
+            var prod = new CraftProduction { MAX_SLOTS = 6, TOTAL_SLOTS = 4 };
+            prod.jobs.Add(Job(7, 30));
+            prod.jobs.Add(Job(8, 0));
+            var jv = new JobsView(w, prod, null);
+            jv.RefreshJobs(null, null, null);
+
+            // slot1 runs, slot2 is ready, slot3 and slot4 are free, slot5 and slot6 are locked.
+            Assert.True(w.GetChild("slot1/mask").activeSelf);
+            Assert.True(w.GetChild("slot_1_job_btn").activeSelf);
+            Assert.Equal("5", Text(w, "slot_1_job_btn/txt_job_btn"));
+            Assert.False(w.GetChild("slot_1_take_btn").activeSelf);
+            Assert.Equal(7u, w.GetChild("slot1").GetComponent<IdRef>().id);
+            Assert.False(w.GetChild("slot2/mask").activeSelf);
+            Assert.True(w.GetChild("slot2/selection").activeSelf);
+            Assert.True(w.GetChild("slot_2_take_btn").activeSelf);
+            Assert.Equal("Take", Text(w, "slot_2_take_btn/txt_job_btn"));
+            Assert.Equal(8u, w.GetChild("slot_2_take_btn").GetComponent<IdRef>().id);
+            Assert.False(w.GetChild("slot_3_job_btn").activeSelf);
+            Assert.False(w.GetChild("slot3/lock").activeSelf);
+            Assert.Equal(new uint[] { 4, 5 }, new[] { w.GetChild("slot_5_job_btn").GetComponent<IdRef>().id, w.GetChild("slot_6_job_btn").GetComponent<IdRef>().id });
+            Assert.True(w.GetChild("slot6/lock").activeSelf);
+            Assert.Equal(CostCalc.GetUpgradeExtraSlotPrice().ToString(), Text(w, "slot_6_job_btn/txt_job_btn"));
+
+            jv.UpdateCraftJobs(w.gameObject);
+            Assert.Equal("0:30", Text(w, "slot1/txt_job_time"));
+            Assert.False(w.GetChild("slot1/icon").GetComponent<Collider>().enabled);
+            Assert.True(w.GetChild("slot2/icon").GetComponent<Collider>().enabled);
+            Assert.Equal(3000 + UI.depth_counter, w.GetChild("slot2/selection").GetComponent<SetRenderQueue>().renderQueue);
+
+            // While the production upgrades only the first slot of the second row shows.
+            prod.upgrade.Add(Job(9, 40));
+            jv.RefreshJobs(null, null, null);
+            for (int i = 1; i <= 6; i++)
+                Assert.Equal(i == 4, w.GetChild("slot" + i).activeSelf);
+            Assert.Equal(9u, w.GetChild("slot_4_job_btn").GetComponent<IdRef>().id);
+        }
+
+        [Fact]
+        public void BoostingTheUpgradePaysDiamonds()
+        {
+            var g = StartGame();
+            var w = UI.Open<JobsWindow>();
+            var prod = new CraftProduction { MAX_SLOTS = 6, TOTAL_SLOTS = 4 };
+            var job = Job(9, 40);
+            prod.upgrade.Add(job);
+            new JobsView(w, prod, null).RefreshJobs(null, null, null);
+            var diamonds = new ProtoItem { id = (uint)EnumStock.DIAMONDS };
+            var inv = g.player.inventory;
+            Assert.True(inv.Add(new temp.InventoryItem { proto = diamonds, amount = 4 }));
+            Click(w.GetChild("slot_4_job_btn"));
+            Assert.Equal(40, job.seconds_left);
+            Assert.True(inv.Add(new temp.InventoryItem { proto = diamonds, amount = 2 }));
+            Click(w.GetChild("slot_4_job_btn"));
+            Assert.True(job.ready);
+            Assert.Equal(1u, inv.GetTotalAmount((uint)EnumStock.DIAMONDS));
+        }
+
+        public class EquipWindow : UIWindow<EquipWindow>
+        {
+            public static readonly new string[] PREFABS = new string[] { "test_equipment" };
+        }
+
+        [Fact]
+        public void EquipmentScreenEquipsAndDragsBack()
+        {
+            var g = StartGame();
+            // A character with a main hand (its sword) and an off-hand slot, and a shield in the bag.
+            var proto = (ProtoUnit)g.player.proto.clone();
+            proto.equipment_slots.Add(new ConfEquipmentSlot { name = EnumEquipmentSlot.NONE });
+            proto.equipment_slots.Add(new ConfEquipmentSlot { name = EnumEquipmentSlot.OFFHAND });
+            var ch = g.NewPlayer(proto);
+            ch.name = "Hero";
+            var shield = new ProtoWeapon { strid = "@item/shield", equipment_slot = EnumEquipmentSlot.OFFHAND };
+            shield.categories.Add(EnumEquipmentCategory.SHIELD);
+            Assert.True(ch.inventory.Add(new temp.InventoryItem { proto = shield, amount = 1 }));
+
+            var w = UI.Open<EquipWindow>();
+            var offhand = w.GetChild("equipment/right_side/OFFHAND");
+            var atlas = new GameObject("atlas").AddComponent<UIAtlas>();
+            atlas.spriteList.Add(new UISpriteData { name = "shield_icon" });
+            offhand.GetChild("background_icon").GetComponent<UISprite>().atlas = atlas;
+            var view = new EquipmentView<InventoryViewStub>();
+            view.Init(w, ch, "equipment", "inventory");
+            view.LateUpdate();
+
+            Assert.Equal("Hero", Text(w, "equipment/txt_name"));
+            Assert.Equal(ch.TotalPower().ToString(), Text(w, "equipment/txt_rating"));
+            Assert.Equal(fmt.FmtKiloAfterMin((uint)ch.combat.armor), Text(w, "equipment/txt_armor"));
+            Assert.False(offhand.GetChild("icon").activeSelf);
+            Assert.Empty(view.eslots);
+            int idx = 0;
+            while (ch.inventory.GetSlot(idx).proto != shield)
+                idx++;
+            var bag_slot = w.GetChild("inventory/grid/slot" + (idx + 1));
+            Assert.True(bag_slot.GetChild("icon").activeSelf);
+            Assert.Equal("@item/shield", bag_slot.GetChild("icon").GetComponent<UISprite>().spriteName);
+
+            // A double click in the bag equips the shield; the next Update writes it back and redraws.
+            bag_slot.SendMessage("OnDoubleClick");
+            view.Update();
+            Assert.Same(shield, ch.equipment.FindSlot(EnumEquipmentSlot.OFFHAND).item.proto);
+            Assert.True(offhand.GetChild("icon").activeSelf);
+            Assert.Equal(Color.white, offhand.GetChild("icon/icon").GetComponent<UISprite>().color);
+            Assert.Same(shield, offhand.GetComponent<InventoryItemRef>().item.proto);
+            Assert.Equal("shield_icon", offhand.GetChild("background_icon").GetComponent<UISprite>().spriteName);
+            Assert.Same(offhand, Assert.Single(view.eslots));
+            var ddi = offhand.GetComponent<DragDropEquipmentItem>();
+            Assert.True(ddi.enabled && ddi.can_drop);
+            Assert.False(bag_slot.GetChild("icon").activeSelf);
+
+            // Dragged onto the bag, the shield goes back; the slot fades while its copy is dragged.
+            var bag_surf = w.GetChild("inventory/inventory_drag_surf");
+            UICamera.hoveredObject = bag_surf;
+            offhand.SendMessage("OnDragStart");
+            Assert.True(UI.is_dragging);
+            Assert.True(bag_surf.activeSelf);
+            Assert.Equal(0.5f, offhand.GetChild("icon/icon").GetComponent<UISprite>().alpha);
+            Assert.Equal(1, UI.top_layer.transform.childCount);
+            offhand.SendMessage("OnDragEnd");
+            Assert.False(UI.is_dragging);
+            Assert.False(bag_surf.activeSelf);
+            Assert.Equal(1f, offhand.GetChild("icon/icon").GetComponent<UISprite>().alpha);
+            view.Update();
+            Assert.True(ch.equipment.FindSlot(EnumEquipmentSlot.OFFHAND).Empty());
+            Assert.Contains(System.Linq.Enumerable.Range(0, ch.inventory.TOTAL_SLOTS), i => ch.inventory.GetSlot(i).proto == shield);
+            Assert.False(offhand.GetChild("icon").activeSelf);
+            Assert.Empty(view.eslots);
+            Engine.Step();
+            Assert.Equal(0, UI.top_layer.transform.childCount);
+            view.Destruct();
+        }
     }
 }
