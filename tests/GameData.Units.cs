@@ -2,21 +2,12 @@ using game;
 
 namespace tests
 {
-    // The units' entries of game.dat: the player's character and its starting kit (the items
-    // InitialData.MakeDefault hands out), an enemy, and the knock-down script a heavy crit injects.
+    // The units' entries of game.dat: the player's character, an enemy, and the knock-down script
+    // a heavy crit injects (the items the player starts with are the world's entries).
     public partial class GameData
     {
         partial void Units()
         {
-            var sword = Add<ProtoWeapon>("@item/weapon/sword/old_sword/1");
-            sword.animation_weapon = EnumWeaponType.LIGHT_SWORD;
-            sword.categories.Add(EnumEquipmentCategory.HAND);
-            sword.base_damage.min.AddRange(new float[] { 2, 4 });
-            sword.base_damage.max.AddRange(new float[] { 6, 9 });
-
-            foreach (var gem in new[] { "reckless_strike", "critical_shot", "explosive_dash", "fireball", "strike_fear", "magic_missile" })
-                Add<ProtoGem>("@item/gem/_abil/" + gem + "/" + gem + "_A");
-
             var player = Add<ProtoUnit>("@unit/player");
             player.level = 1;
             player.max_health = 100;
