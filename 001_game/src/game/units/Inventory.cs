@@ -91,7 +91,6 @@ public class Inventory : EntityComponent, IReusable
 
     public void SetItem(Index idx, InventoryItem item)
     {
-        Error.Verify(idx.raw || idx.n < open_slots);
         items[idx.n] = item;
     }
 
