@@ -17,10 +17,14 @@ public partial class G
 
 	/// <summary>
 	/// Walkable grid laid over each location: GRID_SIZE x GRID_SIZE nodes of GRID_NODE_SIZE
-	/// centred on the location's root.
+	/// centred on the location's root; it reaches past what the camera sees.
 	/// </summary>
-	const int GRID_SIZE = 64;
+	const int GRID_SIZE = 200;
 	const float GRID_NODE_SIZE = 0.5f;
+	/// <summary>
+	/// Where the world camera looks down on a location from, relative to its root.
+	/// </summary>
+	static readonly Vector3 CAMERA_OFFSET = new Vector3(0, 20, -6);
 
 	public DataGame data;
 	public List<WorldRegion> regions = new List<WorldRegion>();
@@ -50,7 +54,6 @@ public partial class G
 		WorldNavigator.AutoOpenSpots();
 
 		astar = gameObject.AddComponent<AstarPath>();
-		AstarPath.active = astar;
 		grid_graph = astar.gridGraph;
 		grid_graph.width = GRID_SIZE;
 		grid_graph.depth = GRID_SIZE;
@@ -69,8 +72,8 @@ public partial class G
 
 	/// <summary>
 	/// Leaves the current location, then assembles and enters the new one on a freshly scanned
-	/// grid and activates its first arena (the child of "arenas"), which fences the walkable area
-	/// to the camera view.
+	/// grid under the world camera and activates its first arena (the child of "arenas"), which
+	/// fences the walkable area to the camera view.
 	/// </summary>
 	public void EnterLocation(uint id, uint level)
 	{
@@ -83,6 +86,8 @@ public partial class G
 		curr_loc = Location.Assemble(conf.Get<ProtoLocation>(id), level);
 		grid_graph.center = curr_loc.transform.position;
 		grid_graph.Scan();
+		wcamera.transform.position = curr_loc.transform.position + CAMERA_OFFSET;
+		wcamera.transform.LookAt(curr_loc.transform.position);
 		curr_loc.Enter();
 		curr_loc.LogEnter();
 
