@@ -45,7 +45,9 @@ namespace tests
             ts.difficulty.Add(new ConfDungeonDifficulty { level = 4, difficulty = 1f });
             Location("@location/forest/treasure/a_level_01", "Treasure cave", "locations/field");
 
-            Location(Settings.START_LOCATION, "Town", "locations/town");
+            // The town's script activates its one arena.
+            var town = Location(Settings.START_LOCATION, "Town", "locations/town");
+            town.script_inline.calls = new List<ConfScriptCall> { new ConfScriptCall { func = "ActivateArena" } };
             Location(Settings.TUTORIAL_LOCATION, "Tutorial", "locations/field");
 
             var a2l = Add<ConfAbilities2Locations>("@config/ability2location");
@@ -82,11 +84,12 @@ namespace tests
             }
         }
 
-        void Location(string strid, string name, string prefab)
+        ProtoLocation Location(string strid, string name, string prefab)
         {
             var l = Add<ProtoLocation>(strid);
             l.name = name;
             l.prefab = prefab;
+            return l;
         }
 
         static ConfLocationAbilities Abilities(EnumItemQuality q, uint amount, uint p, string warrior, string archer, string wizard)

@@ -38,16 +38,19 @@ namespace tests
             Assert.Equal(1u, g.curr_loc.level);
             Assert.True(g.IsInTown());
             Assert.Equal("Town", g.curr_loc.GetScreenName());
+            Assert.Equal(1, g.curr_loc.arenas_total);
             Assert.Equal("square", g.curr_loc.active_arena.transform.name);
             Assert.True(g.curr_loc.active_arena.WalkableAreaIsRestricted());
             Assert.Equal(1, g.arena_num);
 
+            var town = g.curr_loc;
             g.EnterLocation(Configs.ID("@location/fields/01_farmlands/a_level_01"), 3);
+            Engine.Step();
+            Assert.True(town == null);
             Assert.False(g.IsInTown());
             Assert.Equal("fields", g.curr_loc.GetScreenName());
             Assert.Equal(3u, g.curr_loc.level);
             Assert.Equal("arena_1", g.curr_loc.active_arena.transform.name);
-            Assert.Null(GameObject.Find(Settings.START_LOCATION));
             Assert.Empty(Engine.exceptions);
         }
 
