@@ -18,8 +18,9 @@ namespace game
         public SocNet socnet = new SocNet();
 
         /// <summary>
-        /// One stat-server client a process; the player id is given to it (so it posts) only when
-        /// the stat server's address is set.
+        /// One stat-server client a process (its file stays open while the process runs; its
+        /// threads do not keep the process alive); the player id is given to it (so it posts) only
+        /// when the stat server's address is set.
         /// </summary>
         partial void StartStats()
         {
@@ -55,13 +56,6 @@ namespace game
                 GAStats.OnResume();
                 server_stats.OnResume();
             }
-        }
-
-        void OnDestroy()
-        {
-            if (server_stats != null)
-                server_stats.Destroy();
-            server_stats = null;
         }
 
         /// <summary>
