@@ -15,6 +15,7 @@ namespace tests
         partial void Core();
         partial void World();
         partial void Units();
+        partial void Loot();
 
         /// <summary>A new entry with its ids set; Configs.ID(strid) is its id.</summary>
         T Add<T>(string strid) where T : ConfBase, new()
@@ -32,6 +33,7 @@ namespace tests
             d.Core();
             d.World();
             d.Units();
+            d.Loot();
             var w = new JsonDataWriter();
             w.BeginArray(d.entries.Count);
             foreach (var c in d.entries)

@@ -45,7 +45,7 @@ namespace tests
             return new ConfVarName { s = name };
         }
 
-        static DynVal Mem(Unit u, string name)
+        static game.DynVal Mem(Unit u, string name)
         {
             return u.memory.Get(new VarName(name));
         }

@@ -132,7 +132,7 @@ namespace tests
             for (int i = 1; i < 7; i++)
             {
                 Assert.Equal((uint)lists[i - 1], items[i].list);
-                Assert.Equal(InventoryItem.Uid(lists[i - 1], 1), items[i].id);
+                Assert.Equal(temp.InventoryItem.Uid(lists[i - 1], 1), items[i].id);
                 Assert.Equal(1u, items[i].player_id);
             }
             // The start location has no set of its own, so it gets the default one.

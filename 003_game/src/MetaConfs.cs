@@ -392,12 +392,24 @@ namespace game {
 		public static uint STATIC_CLASS_ID = 191062396u;
 		public uint CLASS_ID() {return 191062396u;}
 		public string CLASS_NAME() {return "ConfAttackSoundFX";}
+		public ConfSound crit = new ConfSound();
+		public ConfSound hit = new ConfSound();
+		public ConfSound block = new ConfSound();
+		public ConfSound dodge = new ConfSound();
 
 		public void reset() {
+			if (crit == null) crit = new ConfSound(); else crit.reset();
+			if (hit == null) hit = new ConfSound(); else hit.reset();
+			if (block == null) block = new ConfSound(); else block.reset();
+			if (dodge == null) dodge = new ConfSound(); else dodge.reset();
 		}
 		public virtual void copy(IMetaStruct other) {copyFrom((ConfAttackSoundFX) other);}
 		public void copyFrom(ConfAttackSoundFX other) {
 			reset();
+			crit.copyFrom(other.crit);
+			hit.copyFrom(other.hit);
+			block.copyFrom(other.block);
+			dodge.copyFrom(other.dodge);
 		}
 		public virtual IMetaStruct clone() {
 			ConfAttackSoundFX clone = new ConfAttackSoundFX();
@@ -412,6 +424,10 @@ namespace game {
 		}
 		public virtual MetaIoError writeFields(IDataWriter writer) {
 			MetaIoError err = MetaIoError.OK;
+			if ((err = crit.write(writer)) != MetaIoError.OK) return err;
+			if ((err = hit.write(writer)) != MetaIoError.OK) return err;
+			if ((err = block.write(writer)) != MetaIoError.OK) return err;
+			if ((err = dodge.write(writer)) != MetaIoError.OK) return err;
 			return err;
 		}
 		public virtual MetaIoError read(IDataReader reader) {
@@ -423,9 +439,13 @@ namespace game {
 		public virtual MetaIoError readFields(IDataReader reader) {
 			MetaIoError err = MetaIoError.OK;
 			reset();
+			if ((err = crit.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfAttackSoundFX.crit', " + err); return err;}
+			if ((err = hit.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfAttackSoundFX.hit', " + err); return err;}
+			if ((err = block.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfAttackSoundFX.block', " + err); return err;}
+			if ((err = dodge.read(reader)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfAttackSoundFX.dodge', " + err); return err;}
 			return err;
 		}
-		public virtual int getFieldsCount() { return 0; }
+		public virtual int getFieldsCount() { return 4; }
 	}
 
 	public class ConfBaseStatsItem : IMetaStruct {

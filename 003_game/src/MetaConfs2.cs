@@ -63,6 +63,67 @@ namespace game {
 		public override int getFieldsCount() { return base.getFieldsCount() + 1; }
 	}
 
+	public class ConfInventoryUpgrade : ConfBase, IMetaStruct {
+		public new static uint STATIC_CLASS_ID = 72493517u;
+		public override uint CLASS_ID() {return 72493517u;}
+		public override string CLASS_NAME() {return "ConfInventoryUpgrade";}
+		public List<uint> prices = new List<uint>();
+
+		public override void reset() {
+			base.reset();
+			if (prices == null) prices = new List<uint>(); else prices.Clear();
+		}
+		public override void copy(IMetaStruct other) {copyFrom((ConfInventoryUpgrade) other);}
+		public void copyFrom(ConfInventoryUpgrade other) {
+			reset();
+			base.copyFrom(other);
+			if (other.prices != null) prices.AddRange(other.prices);
+		}
+		public override IMetaStruct clone() {
+			ConfInventoryUpgrade clone = new ConfInventoryUpgrade();
+			clone.copy(this);
+			return clone;
+		}
+		public override MetaIoError write(IDataWriter writer) {
+			MetaIoError err;
+			if ((err = writer.BeginArray(getFieldsCount())) != MetaIoError.OK) return err;
+			if ((err = writeFields(writer)) != MetaIoError.OK) return err;
+			return writer.EndArray();
+		}
+		public override MetaIoError writeFields(IDataWriter writer) {
+			MetaIoError err = MetaIoError.OK;
+			if ((err = base.writeFields(writer)) != MetaIoError.OK) return err;
+			if ((err = writer.BeginArray(prices == null ? 0 : prices.Count)) != MetaIoError.OK) return err;
+			for (int i = 0; prices != null && i < prices.Count; ++i) {
+				if ((err = writer.WriteU32(prices[i])) != MetaIoError.OK) return err;
+			}
+			if ((err = writer.EndArray()) != MetaIoError.OK) return err;
+			return err;
+		}
+		public override MetaIoError read(IDataReader reader) {
+			MetaIoError err;
+			if ((err = reader.BeginArray()) != MetaIoError.OK) return err == MetaIoError.NotFound ? MetaIoError.StructIsNull : err;
+			if ((err = readFields(reader)) != MetaIoError.OK) return err;
+			return reader.EndArray();
+		}
+		public override MetaIoError readFields(IDataReader reader) {
+			MetaIoError err = MetaIoError.OK;
+			reset();
+			if ((err = base.readFields(reader)) != MetaIoError.OK) return err;
+			if ((err = reader.BeginArray()) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfInventoryUpgrade.prices', " + err); return err;}
+			int prices_count = 0;
+			if ((err = reader.GetArraySize(ref prices_count)) != MetaIoError.OK) return err;
+			for (; prices_count > 0; --prices_count) {
+				uint tmp = 0;
+				if ((err = reader.ReadU32(ref tmp)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ConfInventoryUpgrade.prices', " + err); return err;}
+				prices.Add(tmp);
+			}
+			if ((err = reader.EndArray()) != MetaIoError.OK) return err;
+			return err;
+		}
+		public override int getFieldsCount() { return base.getFieldsCount() + 1; }
+	}
+
 	public class ConfStandaloneScript : ConfBase, IMetaStruct {
 		public new static uint STATIC_CLASS_ID = 50980212u;
 		public override uint CLASS_ID() {return 50980212u;}

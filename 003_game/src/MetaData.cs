@@ -11,6 +11,10 @@ namespace game {
 		public uint player_id;
 		public uint level;
 		public uint amount;
+		public uint proto_id;
+		public uint loot_level;
+		public int extra_value_1;
+		public int extra_value_2;
 
 		public void reset() {
 			id = 0;
@@ -18,6 +22,10 @@ namespace game {
 			player_id = 0;
 			level = 0;
 			amount = 0;
+			proto_id = 0;
+			loot_level = 0;
+			extra_value_1 = 0;
+			extra_value_2 = 0;
 		}
 		public void copy(IMetaStruct other) {copyFrom((DataItem) other);}
 		public void copyFrom(DataItem other) {
@@ -27,6 +35,10 @@ namespace game {
 			player_id = other.player_id;
 			level = other.level;
 			amount = other.amount;
+			proto_id = other.proto_id;
+			loot_level = other.loot_level;
+			extra_value_1 = other.extra_value_1;
+			extra_value_2 = other.extra_value_2;
 		}
 		public IMetaStruct clone() {
 			DataItem clone = new DataItem();
@@ -46,6 +58,10 @@ namespace game {
 			if ((err = writer.WriteU32(player_id)) != MetaIoError.OK) return err;
 			if ((err = writer.WriteU32(level)) != MetaIoError.OK) return err;
 			if ((err = writer.WriteU32(amount)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteU32(proto_id)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteU32(loot_level)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteI32(extra_value_1)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteI32(extra_value_2)) != MetaIoError.OK) return err;
 			return err;
 		}
 		public MetaIoError read(IDataReader reader) {
@@ -62,9 +78,13 @@ namespace game {
 			if ((err = reader.ReadU32(ref player_id)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.player_id', " + err); return err;}
 			if ((err = reader.ReadU32(ref level)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.level', " + err); return err;}
 			if ((err = reader.ReadU32(ref amount)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.amount', " + err); return err;}
+			if ((err = reader.ReadU32(ref proto_id)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.proto_id', " + err); return err;}
+			if ((err = reader.ReadU32(ref loot_level)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.loot_level', " + err); return err;}
+			if ((err = reader.ReadI32(ref extra_value_1)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.extra_value_1', " + err); return err;}
+			if ((err = reader.ReadI32(ref extra_value_2)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.extra_value_2', " + err); return err;}
 			return err;
 		}
-		public int getFieldsCount() { return 5; }
+		public int getFieldsCount() { return 9; }
 	}
 
 	public struct DataGameTrack : IMetaStruct {

@@ -656,16 +656,25 @@ namespace game {
 		public override uint CLASS_ID() {return 171901629u;}
 		public override string CLASS_NAME() {return "ProtoFocus";}
 		public List<float> focus_power = new List<float>();
+		public float restore_tick = 0f;
+		public float restore_tick_percent = 0f;
+		public float damage_absorption = 0f;
 
 		public override void reset() {
 			base.reset();
 			if (focus_power == null) focus_power = new List<float>(); else focus_power.Clear();
+			restore_tick = 0f;
+			restore_tick_percent = 0f;
+			damage_absorption = 0f;
 		}
 		public override void copy(IMetaStruct other) {copyFrom((ProtoFocus) other);}
 		public void copyFrom(ProtoFocus other) {
 			reset();
 			base.copyFrom(other);
 			if (other.focus_power != null) focus_power.AddRange(other.focus_power);
+			restore_tick = other.restore_tick;
+			restore_tick_percent = other.restore_tick_percent;
+			damage_absorption = other.damage_absorption;
 		}
 		public override IMetaStruct clone() {
 			ProtoFocus clone = new ProtoFocus();
@@ -686,6 +695,9 @@ namespace game {
 				if ((err = writer.WriteFloat(focus_power[i])) != MetaIoError.OK) return err;
 			}
 			if ((err = writer.EndArray()) != MetaIoError.OK) return err;
+			if ((err = writer.WriteFloat(restore_tick)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteFloat(restore_tick_percent)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteFloat(damage_absorption)) != MetaIoError.OK) return err;
 			return err;
 		}
 		public override MetaIoError read(IDataReader reader) {
@@ -707,9 +719,12 @@ namespace game {
 				focus_power.Add(tmp);
 			}
 			if ((err = reader.EndArray()) != MetaIoError.OK) return err;
+			if ((err = reader.ReadFloat(ref restore_tick)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoFocus.restore_tick', " + err); return err;}
+			if ((err = reader.ReadFloat(ref restore_tick_percent)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoFocus.restore_tick_percent', " + err); return err;}
+			if ((err = reader.ReadFloat(ref damage_absorption)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoFocus.damage_absorption', " + err); return err;}
 			return err;
 		}
-		public override int getFieldsCount() { return base.getFieldsCount() + 1; }
+		public override int getFieldsCount() { return base.getFieldsCount() + 4; }
 	}
 
 	public class ProtoQuiver : ProtoEquipment, IMetaStruct {
@@ -717,16 +732,22 @@ namespace game {
 		public override uint CLASS_ID() {return 164755466u;}
 		public override string CLASS_NAME() {return "ProtoQuiver";}
 		public List<float> bonus_damage = new List<float>();
+		public uint stack_size = 0;
+		public float restore_tick = 0f;
 
 		public override void reset() {
 			base.reset();
 			if (bonus_damage == null) bonus_damage = new List<float>(); else bonus_damage.Clear();
+			stack_size = 0;
+			restore_tick = 0f;
 		}
 		public override void copy(IMetaStruct other) {copyFrom((ProtoQuiver) other);}
 		public void copyFrom(ProtoQuiver other) {
 			reset();
 			base.copyFrom(other);
 			if (other.bonus_damage != null) bonus_damage.AddRange(other.bonus_damage);
+			stack_size = other.stack_size;
+			restore_tick = other.restore_tick;
 		}
 		public override IMetaStruct clone() {
 			ProtoQuiver clone = new ProtoQuiver();
@@ -747,6 +768,8 @@ namespace game {
 				if ((err = writer.WriteFloat(bonus_damage[i])) != MetaIoError.OK) return err;
 			}
 			if ((err = writer.EndArray()) != MetaIoError.OK) return err;
+			if ((err = writer.WriteU32(stack_size)) != MetaIoError.OK) return err;
+			if ((err = writer.WriteFloat(restore_tick)) != MetaIoError.OK) return err;
 			return err;
 		}
 		public override MetaIoError read(IDataReader reader) {
@@ -768,9 +791,11 @@ namespace game {
 				bonus_damage.Add(tmp);
 			}
 			if ((err = reader.EndArray()) != MetaIoError.OK) return err;
+			if ((err = reader.ReadU32(ref stack_size)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoQuiver.stack_size', " + err); return err;}
+			if ((err = reader.ReadFloat(ref restore_tick)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoQuiver.restore_tick', " + err); return err;}
 			return err;
 		}
-		public override int getFieldsCount() { return base.getFieldsCount() + 1; }
+		public override int getFieldsCount() { return base.getFieldsCount() + 3; }
 	}
 
 	public class ConfGemEvolution : IMetaStruct {
@@ -824,11 +849,13 @@ namespace game {
 		public override string CLASS_NAME() {return "ProtoGem";}
 		public List<ConfGemEvolution> evolution = new List<ConfGemEvolution>();
 		public List<EnumEquipmentCategory> suits_for = new List<EnumEquipmentCategory>();
+		public List<uint> abilities = new List<uint>();
 
 		public override void reset() {
 			base.reset();
 			if (evolution == null) evolution = new List<ConfGemEvolution>(); else evolution.Clear();
 			if (suits_for == null) suits_for = new List<EnumEquipmentCategory>(); else suits_for.Clear();
+			if (abilities == null) abilities = new List<uint>(); else abilities.Clear();
 		}
 		public override void copy(IMetaStruct other) {copyFrom((ProtoGem) other);}
 		public void copyFrom(ProtoGem other) {
@@ -836,6 +863,7 @@ namespace game {
 			base.copyFrom(other);
 			for (int i = 0; other.evolution != null && i < other.evolution.Count; ++i) { var tmp = new ConfGemEvolution(); tmp.copyFrom(other.evolution[i]); evolution.Add(tmp); }
 			if (other.suits_for != null) suits_for.AddRange(other.suits_for);
+			if (other.abilities != null) abilities.AddRange(other.abilities);
 		}
 		public override IMetaStruct clone() {
 			ProtoGem clone = new ProtoGem();
@@ -859,6 +887,11 @@ namespace game {
 			if ((err = writer.BeginArray(suits_for == null ? 0 : suits_for.Count)) != MetaIoError.OK) return err;
 			for (int i = 0; suits_for != null && i < suits_for.Count; ++i) {
 				if ((err = writer.WriteI32((int)suits_for[i])) != MetaIoError.OK) return err;
+			}
+			if ((err = writer.EndArray()) != MetaIoError.OK) return err;
+			if ((err = writer.BeginArray(abilities == null ? 0 : abilities.Count)) != MetaIoError.OK) return err;
+			for (int i = 0; abilities != null && i < abilities.Count; ++i) {
+				if ((err = writer.WriteU32(abilities[i])) != MetaIoError.OK) return err;
 			}
 			if ((err = writer.EndArray()) != MetaIoError.OK) return err;
 			return err;
@@ -893,9 +926,18 @@ namespace game {
 				suits_for.Add(tmp);
 			}
 			if ((err = reader.EndArray()) != MetaIoError.OK) return err;
+			if ((err = reader.BeginArray()) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoGem.abilities', " + err); return err;}
+			int abilities_count = 0;
+			if ((err = reader.GetArraySize(ref abilities_count)) != MetaIoError.OK) return err;
+			for (; abilities_count > 0; --abilities_count) {
+				uint tmp = 0;
+				if ((err = reader.ReadU32(ref tmp)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'ProtoGem.abilities', " + err); return err;}
+				abilities.Add(tmp);
+			}
+			if ((err = reader.EndArray()) != MetaIoError.OK) return err;
 			return err;
 		}
-		public override int getFieldsCount() { return base.getFieldsCount() + 2; }
+		public override int getFieldsCount() { return base.getFieldsCount() + 3; }
 	}
 
 	public class ProtoSpecialStock : ProtoItem, IMetaStruct {

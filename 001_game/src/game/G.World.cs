@@ -58,8 +58,6 @@ public partial class G
 		grid_graph.width = GRID_SIZE;
 		grid_graph.depth = GRID_SIZE;
 		grid_graph.nodeSize = GRID_NODE_SIZE;
-
-		EnterLocation(conf.ValidID(Settings.START_LOCATION), 1);
 	}
 
 	partial void UpdateWorld()
@@ -88,6 +86,11 @@ public partial class G
 		grid_graph.Scan();
 		wcamera.transform.position = curr_loc.transform.position + CAMERA_OFFSET;
 		wcamera.transform.LookAt(curr_loc.transform.position);
+		if(player != null)
+		{
+			GameObject spawn = curr_loc.gameObject.FindChild("player_spawn");
+			player.SetSpawnPos(spawn != null ? spawn.transform.position : curr_loc.transform.position, Quaternion.identity, false);
+		}
 		curr_loc.Enter();
 		curr_loc.LogEnter();
 

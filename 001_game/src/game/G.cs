@@ -70,6 +70,7 @@ public partial class G : MonoBehaviour
 		StartScripting();
 		StartWorld();
 		StartUnits();
+		EnterLocation(conf.ValidID(Settings.START_LOCATION), 1);
 		StartStats();
 		StartUI();
 		Debug.Log("Game started");

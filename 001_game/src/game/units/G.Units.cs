@@ -40,8 +40,8 @@ public partial class G
 
     /// <summary>
     /// Makes the player's character from its proto, dresses it from the player's data (GAMEITEM
-    /// items are worn when a slot takes them, the rest go to the bag), and stands it in the entered
-    /// location.
+    /// items are worn when a slot takes them, the rest go to the bag); EnterLocation stands it at
+    /// the location's player spawn.
     /// </summary>
     public Character NewPlayer(ProtoUnit proto)
     {
@@ -66,10 +66,6 @@ public partial class G
         ch.combat.Refresh();
         ch.combat.SetHPPercent(1);
 
-        if (curr_loc != null) {
-            var spawn = curr_loc.gameObject.FindChild("player_spawn");
-            ch.SetSpawnPos(spawn != null ? spawn.transform.position : curr_loc.transform.position, Quaternion.identity, false);
-        }
         ch.RegisterInWorld(true);
         return ch;
     }
