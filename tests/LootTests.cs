@@ -83,6 +83,7 @@ namespace tests
             Assert.Equal((83u, 124u), (r.amount, r.amount2));
             var gold = RewardGenerator.Generate(r);
             Assert.InRange(gold[0].amount, 83u, 124u);
+            g.player.inventory.UpgradeSlots();
             g.player.inventory.Add(InventoryItem.Make(gold[0].proto_id, gold[0].amount));
             Assert.Equal(gold[0].amount, g.player.inventory.GetTotalAmount(GOLD));
 
@@ -103,6 +104,7 @@ namespace tests
         {
             var g = StartGame();
             var bag = g.player.inventory;
+            bag.UpgradeSlots(); // room beside the starting items
             Assert.True(bag.Add(LootSpawn.CreateItem(Id(COMMON_LOCKBOX), 1, 0)));
             int slot = 0;
             while (bag.GetSlot(slot).proto == null || bag.GetSlot(slot).proto.id != Id(COMMON_LOCKBOX))
