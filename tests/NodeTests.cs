@@ -103,14 +103,15 @@ namespace tests
         }
 
         [Fact]
-        public void TemporaryBoosterIconLivesWhileTheNodeRuns()
+        public void BoosterIconIsAddedUpdatedAndRemoved()
         {
             var p = StartGame();
-            var root = Run(p, Call("AddBoosterIconTemp", new Script_AddBoosterIconTemp { name = "rage", only_for_player = 1 }));
-            Engine.Step();
-            Assert.Equal(BHS.RUNNING, root.status);
-            Assert.NotNull(p.booster_icons.Find("rage"));
-            p.ai.Remove(root);
+            Run(p, Call("AddBoosterIcon", new Script_AddBoosterIcon { name = "rage" }),
+                Call("UpdateBoosterIcon", new Script_UpdateBoosterIcon { name = "rage", counter = 3, progress = 0.25f }));
+            var icon = p.booster_icons.Find("rage");
+            Assert.Equal(3u, icon.counter);
+            Assert.Equal(0.25f, icon.progress);
+            Status(p, "RemoveBoosterIcon", new Script_RemoveBoosterIcon { name = "rage" });
             Assert.Null(p.booster_icons.Find("rage"));
         }
 
