@@ -17,6 +17,7 @@ namespace tests
         public const string VITALITY = "@affix/loot/vitality";
         public const string COMMON_LOCKBOX = "@item/lockbox/common";
         public const string DUNGEON_LOCKBOX = "@item/lockbox/dungeon_5";
+        public const string ABILITY_LOCKBOX = "@item/lockbox/ability";
 
         partial void Loot()
         {
@@ -88,6 +89,9 @@ namespace tests
             var at_5 = new ConfDungeonLockboxLoot { level = 5 };
             at_5.items.Add(new ConfDungeonLockboxLootSection { quality = EnumItemQuality.SUPERIOR, times = 2, superset = { EnumEquipmentCategory.SHIELD } });
             dungeon.loot.Add(at_5);
+
+            // Its gems come from the location the box names ("@config/ability2location").
+            Add<ProtoAbilityLockbox>(ABILITY_LOCKBOX);
         }
 
         static ConfReward Reward(uint proto_id)

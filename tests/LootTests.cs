@@ -25,6 +25,11 @@ namespace tests
             return Configs.ID(strid);
         }
 
+        static uint Gem(string name)
+        {
+            return Id("@item/gem/_abil/" + name + "/" + name + "_A");
+        }
+
         static List<uint> Protos(List<ItemAmount> items)
         {
             return items.ConvertAll(i => i.proto_id);
@@ -134,7 +139,7 @@ namespace tests
         }
 
         [Fact]
-        public void DungeonLockboxGivesTheSetPieceThenItsQualityLoot()
+        public void DungeonAndAbilityLockboxes()
         {
             StartGame();
             var box = LootSpawn.CreateItem(Id(DUNGEON_LOCKBOX), 1, 0);
@@ -142,6 +147,15 @@ namespace tests
             var items = LockboxRewards.GenerateRewards(ref box);
             Assert.Equal(new List<uint> { Id(SHIELD_8), Id(SHIELD_5), Id(SHIELD_5) }, Protos(items));
             Assert.Equal(5, items[0].loot_level);
+
+            // An ability box of the farmlands: a gem per class, the common one or, by chance, the magic one.
+            box = LootSpawn.CreateItem(Id(ABILITY_LOCKBOX), 1, 0);
+            box.extra_value_2 = (int)Id("@location/fields/01_farmlands");
+            var gems = Protos(LockboxRewards.GenerateRewards(ref box));
+            Assert.Equal(3, gems.Count);
+            Assert.Contains(gems[0], new[] { Gem("reckless_strike"), Gem("explosive_dash") });
+            Assert.Contains(gems[1], new[] { Gem("critical_shot"), Gem("strike_fear") });
+            Assert.Contains(gems[2], new[] { Gem("fireball"), Gem("magic_missile") });
         }
 
         [Fact]
