@@ -15,7 +15,17 @@ namespace tests
             player.use_char_controller = 1;
             player.health_bar_position = 2;
             player.default_weapon = Fists();
-            player.script = Script(Call("WaitEquipmentChanged", new Script_WaitEquipmentChanged()));
+            // Each frame the character notes in its memory how long it has been on the level.
+            var time = new Script_GetTimeOnLevel();
+            time.var.s = "TIME_ON_LEVEL";
+            player.script = Script(Call("GetTimeOnLevel", time));
+            // A slot for each kind of worn item; the items InitialData hands out name theirs.
+            foreach (var slot in new[] { EnumEquipmentSlot.WEAPON, EnumEquipmentSlot.OFFHAND, EnumEquipmentSlot.MISC1, EnumEquipmentSlot.HELMET,
+                EnumEquipmentSlot.BODY, EnumEquipmentSlot.GLOVES, EnumEquipmentSlot.PANTS, EnumEquipmentSlot.BOOTS, EnumEquipmentSlot.AMULET, EnumEquipmentSlot.RING })
+                player.equipment_slots.Add(new ConfEquipmentSlot { name = slot });
+            foreach (var e in entries)
+                if (e is ProtoEquipment item)
+                    item.equipment_slot = SlotOf(item.strid);
 
             var goblin = Add<ProtoUnit>("@unit/goblin");
             goblin.level = 1;
@@ -33,6 +43,20 @@ namespace tests
             hits.target.type = EnumTargetType.SELF;
             hits.var.s = "KNOCKED_DOWN_AT_HIT";
             kd.nodes = Script(Call("GetUnitHitCount", hits));
+        }
+
+        // Weapons go in the hand, shields and quivers in the off hand, a focus sphere beside it, the
+        // rest where their name says (".../helmet_1": HELMET).
+        static EnumEquipmentSlot SlotOf(string strid)
+        {
+            if (strid.Contains("/weapon/"))
+                return EnumEquipmentSlot.WEAPON;
+            if (strid.Contains("/shield") || strid.Contains("/quiver/"))
+                return EnumEquipmentSlot.OFFHAND;
+            if (strid.Contains("/focus/"))
+                return EnumEquipmentSlot.MISC1;
+            System.Enum.TryParse(strid.Substring(strid.LastIndexOf('/') + 1).Split('_')[0], true, out EnumEquipmentSlot slot);
+            return slot;
         }
 
         static ProtoWeapon Fists()

@@ -58,8 +58,13 @@ namespace tests
             Assert.Contains(p, g.units);
             Assert.Equal(EnumParty.PLAYER, p.party);
             Assert.Equal(100u, p.combat.HP);
-            // The starting kit of InitialData.MakeDefault is in the bag.
-            Assert.Equal(1u, p.inventory.GetTotalAmount(Configs.ID("@item/weapon/sword/old_sword/1")));
+            // The starting sword of InitialData.MakeDefault is worn, not in the bag.
+            Assert.Equal(Configs.ID("@item/weapon/sword/old_sword/1"), p.combat.weapon.id);
+            Assert.Equal(0u, p.inventory.GetTotalAmount(Configs.ID("@item/weapon/sword/old_sword/1")));
+            // Its script runs every frame: it notes the time on the level.
+            Engine.Step();
+            Assert.Equal(g.level_stats.time_on_level, p.memory.Get(new VarName("TIME_ON_LEVEL")).n, 4);
+            Assert.True(g.level_stats.time_on_level > 0);
         }
 
         [Fact]
@@ -183,6 +188,38 @@ namespace tests
             Assert.False(u.IsStuck());
             u.UnsetGoPos();
             Assert.False(u.HasGoPos());
+
+            // Walking into a heavier unit stops at its body; pressing on for over half a second is stuck.
+            var wall = Goblin(new Vector3(5, 0, 0));
+            wall.mass = 2;
+            for (int i = 0; i < 30; ++i)
+            {
+                u.Move(new Vector3(0.5f, 0, 0));
+                Engine.Step();
+            }
+            Assert.InRange(u.transform.position.x, 3.9f, 4f);
+            Assert.Equal(5f, wall.transform.position.x);
+            Assert.True(u.IsStuck());
+            Assert.Equal(CollisionFlags.None, u.Move(new Vector3(-0.5f, 0, 0)));
+            Assert.False(u.IsStuck());
+        }
+
+        [Fact]
+        public void SavedItemKeepsItsAffixes()
+        {
+            StartGame();
+            var item = LootSpawn.CreateItem(Configs.ID("@item/armor/loot/shield_5"), 1, 5);
+            var w = new JsonDataWriter();
+            Assert.Equal(MetaIoError.OK, item.Save(EnumItemList.INVENTORY, 1).write(w));
+            var d = new DataItem();
+            Assert.Equal(MetaIoError.OK, d.read(new JsonDataReader(w.GetBytes())));
+            var back = temp.InventoryItem.Load(d);
+            Assert.Equal(2, back.affix_sockets.Capacity);
+            for (int i = 0; i < 2; ++i)
+            {
+                Assert.NotEqual(0u, back.affix_sockets[i].affix_id);
+                Assert.Equal(item.affix_sockets[i], back.affix_sockets[i]);
+            }
         }
 
         [Fact]

@@ -15,6 +15,10 @@ namespace game {
 		public uint loot_level;
 		public int extra_value_1;
 		public int extra_value_2;
+		// The item's affix sockets, one entry per socket in each list (an empty socket has affix id 0).
+		public List<uint> affix_ids;
+		public List<uint> affix_levels;
+		public List<float> affix_values;
 
 		public void reset() {
 			id = 0;
@@ -26,6 +30,9 @@ namespace game {
 			loot_level = 0;
 			extra_value_1 = 0;
 			extra_value_2 = 0;
+			if (affix_ids == null) affix_ids = new List<uint>(); else affix_ids.Clear();
+			if (affix_levels == null) affix_levels = new List<uint>(); else affix_levels.Clear();
+			if (affix_values == null) affix_values = new List<float>(); else affix_values.Clear();
 		}
 		public void copy(IMetaStruct other) {copyFrom((DataItem) other);}
 		public void copyFrom(DataItem other) {
@@ -39,6 +46,9 @@ namespace game {
 			loot_level = other.loot_level;
 			extra_value_1 = other.extra_value_1;
 			extra_value_2 = other.extra_value_2;
+			if (other.affix_ids != null) affix_ids.AddRange(other.affix_ids);
+			if (other.affix_levels != null) affix_levels.AddRange(other.affix_levels);
+			if (other.affix_values != null) affix_values.AddRange(other.affix_values);
 		}
 		public IMetaStruct clone() {
 			DataItem clone = new DataItem();
@@ -62,6 +72,21 @@ namespace game {
 			if ((err = writer.WriteU32(loot_level)) != MetaIoError.OK) return err;
 			if ((err = writer.WriteI32(extra_value_1)) != MetaIoError.OK) return err;
 			if ((err = writer.WriteI32(extra_value_2)) != MetaIoError.OK) return err;
+			if ((err = writer.BeginArray(affix_ids == null ? 0 : affix_ids.Count)) != MetaIoError.OK) return err;
+			for (int i = 0; affix_ids != null && i < affix_ids.Count; ++i) {
+				if ((err = writer.WriteU32(affix_ids[i])) != MetaIoError.OK) return err;
+			}
+			if ((err = writer.EndArray()) != MetaIoError.OK) return err;
+			if ((err = writer.BeginArray(affix_levels == null ? 0 : affix_levels.Count)) != MetaIoError.OK) return err;
+			for (int i = 0; affix_levels != null && i < affix_levels.Count; ++i) {
+				if ((err = writer.WriteU32(affix_levels[i])) != MetaIoError.OK) return err;
+			}
+			if ((err = writer.EndArray()) != MetaIoError.OK) return err;
+			if ((err = writer.BeginArray(affix_values == null ? 0 : affix_values.Count)) != MetaIoError.OK) return err;
+			for (int i = 0; affix_values != null && i < affix_values.Count; ++i) {
+				if ((err = writer.WriteFloat(affix_values[i])) != MetaIoError.OK) return err;
+			}
+			if ((err = writer.EndArray()) != MetaIoError.OK) return err;
 			return err;
 		}
 		public MetaIoError read(IDataReader reader) {
@@ -82,9 +107,36 @@ namespace game {
 			if ((err = reader.ReadU32(ref loot_level)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.loot_level', " + err); return err;}
 			if ((err = reader.ReadI32(ref extra_value_1)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.extra_value_1', " + err); return err;}
 			if ((err = reader.ReadI32(ref extra_value_2)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.extra_value_2', " + err); return err;}
+			if ((err = reader.BeginArray()) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.affix_ids', " + err); return err;}
+			int affix_ids_count = 0;
+			if ((err = reader.GetArraySize(ref affix_ids_count)) != MetaIoError.OK) return err;
+			for (; affix_ids_count > 0; --affix_ids_count) {
+				uint tmp = 0;
+				if ((err = reader.ReadU32(ref tmp)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.affix_ids', " + err); return err;}
+				affix_ids.Add(tmp);
+			}
+			if ((err = reader.EndArray()) != MetaIoError.OK) return err;
+			if ((err = reader.BeginArray()) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.affix_levels', " + err); return err;}
+			int affix_levels_count = 0;
+			if ((err = reader.GetArraySize(ref affix_levels_count)) != MetaIoError.OK) return err;
+			for (; affix_levels_count > 0; --affix_levels_count) {
+				uint tmp = 0;
+				if ((err = reader.ReadU32(ref tmp)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.affix_levels', " + err); return err;}
+				affix_levels.Add(tmp);
+			}
+			if ((err = reader.EndArray()) != MetaIoError.OK) return err;
+			if ((err = reader.BeginArray()) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.affix_values', " + err); return err;}
+			int affix_values_count = 0;
+			if ((err = reader.GetArraySize(ref affix_values_count)) != MetaIoError.OK) return err;
+			for (; affix_values_count > 0; --affix_values_count) {
+				float tmp = 0;
+				if ((err = reader.ReadFloat(ref tmp)) != MetaIoError.OK) {MetaHelper.LogError("Failed read 'DataItem.affix_values', " + err); return err;}
+				affix_values.Add(tmp);
+			}
+			if ((err = reader.EndArray()) != MetaIoError.OK) return err;
 			return err;
 		}
-		public int getFieldsCount() { return 9; }
+		public int getFieldsCount() { return 12; }
 	}
 
 	public struct DataGameTrack : IMetaStruct {

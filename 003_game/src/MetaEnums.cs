@@ -9,7 +9,7 @@ namespace game
 	public enum EnumAttackElement { none = 0 }
 	public enum EnumDefenceElement { none = 0 }
 	public enum EnumEquipmentCategory { NONE = 0, HAND, SHIELD, QUIVER, SPHERE, WEAPON_BOW, WEAPON_STAFF }
-	public enum EnumEquipmentSlot { none = 0, NONE = none, OFFHAND, MISC1 }
+	public enum EnumEquipmentSlot { none = 0, NONE = none, OFFHAND, MISC1, WEAPON, HELMET, BODY, GLOVES, PANTS, BOOTS, AMULET, RING }
 	public enum EnumEquipSlotWeapon { NONE = 0 }
 	public enum EnumEvalOpcode { C = 0 }
 	public enum EnumEventContext { NONE = 0, EXPANDING_INV, ITEM_BOOST }
@@ -33,7 +33,7 @@ namespace game
 	public enum EnumScriptState { IDLE = 0, SPAWN, FADE_IN, GOTO_POINT, GOTO_VIEW, FLEE, FORCED_FLEE, RETREAT, FALL_ASLEEP, DISABLED, DEFEAT }
 	public enum EnumSocketType { NONE = 0 }
 	public enum EnumStatsProvider { NONE = 0 }
-	public enum EnumStock { GOLD = 0, GEM, DIAMONDS }
+	public enum EnumStock { GOLD = 108683766, GEM, DIAMONDS }
 	public enum EnumTargetType { NONE = 0, SELF, PLAYER }
 	public enum EnumUnitAbilityGroup { NONE = 0 }
 	public enum EnumWeaponType { NONE = 0, MELEE, LIGHT_SWORD }

@@ -67,6 +67,7 @@ public partial class G
         ch.combat.SetHPPercent(1);
 
         ch.RegisterInWorld(true);
+        Debug.Log("Player " + proto.strid + " created, level " + ch.xp.level + ", weapon " + (ch.combat.weapon == null ? "none" : ch.combat.weapon.strid));
         return ch;
     }
 }

@@ -84,6 +84,9 @@ public struct InventoryItem
         item.loot_level = (int)d.loot_level;
         item.extra_value_1 = d.extra_value_1;
         item.extra_value_2 = d.extra_value_2;
+        for (int i = 0; d.affix_ids != null && i < d.affix_ids.Count && i < item.affix_sockets.Capacity; ++i) {
+            item.affix_sockets[i] = new ItemSocket(d.affix_ids[i], d.affix_levels[i], d.affix_values[i]);
+        }
         return item;
     }
 
@@ -97,6 +100,14 @@ public struct InventoryItem
         d.loot_level = (uint)loot_level;
         d.extra_value_1 = extra_value_1;
         d.extra_value_2 = extra_value_2;
+        d.affix_ids = new List<uint>();
+        d.affix_levels = new List<uint>();
+        d.affix_values = new List<float>();
+        for (int i = 0; affix_sockets != null && i < affix_sockets.Capacity; ++i) {
+            d.affix_ids.Add(affix_sockets[i].affix_id);
+            d.affix_levels.Add(affix_sockets[i].level);
+            d.affix_values.Add(affix_sockets[i].value);
+        }
         return d;
     }
 
