@@ -155,15 +155,19 @@ namespace tests
             Assert.Equal(Configs.ID(GemId("strike_fear")), l2a.FindMoreQualityVersion(G.conf.Get<ProtoGem>(GemId("critical_shot"))));
             Assert.Equal(0u, l2a.FindMoreQualityVersion(G.conf.Get<ProtoGem>(GemId("strike_fear"))));
 
-            // A zone level is compared with the player's: far above is hard, at it normal.
+            // A zone level is compared with the player's (a player hitting 10 times harder than the
+            // fists of the start: real level 6.4, nominal 8.8): above is hard, at it normal, below easy.
+            g.player.combat.damage_tweak.Tweak(9, false);
+            g.player_power.BeginCalc();
+            Assert.Equal(7, (int)g.player_power.GetAvgLevelForDifficultyGuess());
+            g.player_power.EndCalc();
             var lca = new LocationComplexityAnalizer();
             lca.GetDifficulty(100);
             Assert.Equal("hard", lca.avg_difficulty.title);
-            g.player_power.BeginCalc();
-            uint player_level = (uint)Mathf.Max(0, (int)g.player_power.GetAvgLevelForDifficultyGuess());
-            g.player_power.EndCalc();
-            lca.GetDifficulty(player_level);
+            lca.GetDifficulty(7);
             Assert.Equal("normal", lca.avg_difficulty.title);
+            lca.GetDifficulty(2);
+            Assert.Equal("easy", lca.avg_difficulty.title);
             Assert.Equal(12u, LocationComplexityAnalizer.GetLocationNominalLevel(10));
         }
 
