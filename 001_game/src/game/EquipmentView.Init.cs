@@ -21,11 +21,7 @@ namespace game
             this.with_new_version_content = with_new_version_content;
             eq_source = source;
 
-            var go = Entity.NewGameObject();
-            go.AddComponent<CharacterController>();
-            go.AddComponent<Animator>();
-            player = go.AddComponent<Character>();
-            player.Init(source.proto);
+            player = G.self.NewUnit<Character>(source.proto);
             player.name = source.name;
             SyncPlayer(source);
             player.boosters.OnDrink += eq_source.boosters.Drink;
