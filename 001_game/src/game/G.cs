@@ -70,6 +70,7 @@ public partial class G : MonoBehaviour
 		StartScripting();
 		StartWorld();
 		StartUnits();
+		StartLoot();
 		EnterLocation(conf.ValidID(Settings.START_LOCATION), 1);
 		StartStats();
 		StartUI();
