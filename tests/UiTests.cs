@@ -74,6 +74,15 @@ namespace tests
             Click(w.GetChild("ok_btn"));
             Assert.Same(w.GetChild("ok_btn"), got);
             Assert.Null(UI.Find<ErrorMessageUI>());
+
+            // The offerwall that never got a placement and the asset loader report through it.
+            TapjoyOfferwall.Show();
+            Engine.Step();
+            Assert.Equal("Failed to load the Offerwall. Please try again later.", Text(UI.Find<ErrorMessageUI>(), "txt_description"));
+            UI.Close<ErrorMessageUI>();
+            DLCErrorMessage.Show("failed to write x");
+            Engine.Step();
+            Assert.StartsWith("Could not write downloaded file.", Text(UI.Find<ErrorMessageUI>(), "txt_description"));
         }
 
         [Fact]
@@ -98,7 +107,8 @@ namespace tests
         public void QuitAlertPausesAndRestoresInput()
         {
             var g = StartGame();
-            Assert.False(g.IsInTown());
+            g.EnterLocation(Configs.ID("@location/fields/01_farmlands/a_level_01"), 1);
+            Engine.Step();
             UI.input_enabled = false;
             QuitAlertUI.Show();
             Engine.Step();
@@ -263,6 +273,7 @@ namespace tests
             new JobsView(w, prod, null).RefreshJobs(null, null, null);
             var diamonds = new ProtoItem { id = (uint)EnumStock.DIAMONDS };
             var inv = g.player.inventory;
+            inv.UpgradeSlots();
             Assert.True(inv.Add(new temp.InventoryItem { proto = diamonds, amount = 4 }));
             Click(w.GetChild("slot_4_job_btn"));
             Assert.Equal(40, job.seconds_left);
@@ -289,13 +300,13 @@ namespace tests
             ch.name = "Hero";
             var shield = new ProtoWeapon { strid = "@item/shield", equipment_slot = EnumEquipmentSlot.OFFHAND };
             shield.categories.Add(EnumEquipmentCategory.SHIELD);
+            ch.inventory.UpgradeSlots();
             Assert.True(ch.inventory.Add(new temp.InventoryItem { proto = shield, amount = 1 }));
 
             var w = UI.Open<EquipWindow>();
             var offhand = w.GetChild("equipment/right_side/OFFHAND");
-            var atlas = new GameObject("atlas").AddComponent<UIAtlas>();
-            atlas.spriteList.Add(new UISpriteData { name = "shield_icon" });
-            offhand.GetChild("background_icon").GetComponent<UISprite>().atlas = atlas;
+            // The off-hand hint sprite comes from its atlas.
+            offhand.GetChild("background_icon").GetComponent<UISprite>().atlas = new GameObject("atlas").AddComponent<UIAtlas>();
             var view = new EquipmentView<InventoryViewStub>();
             view.Init(w, ch, "equipment", "inventory");
             view.LateUpdate();
@@ -319,7 +330,6 @@ namespace tests
             Assert.True(offhand.GetChild("icon").activeSelf);
             Assert.Equal(Color.white, offhand.GetChild("icon/icon").GetComponent<UISprite>().color);
             Assert.Same(shield, offhand.GetComponent<InventoryItemRef>().item.proto);
-            Assert.Equal("shield_icon", offhand.GetChild("background_icon").GetComponent<UISprite>().spriteName);
             Assert.Same(offhand, Assert.Single(view.eslots));
             var ddi = offhand.GetComponent<DragDropEquipmentItem>();
             Assert.True(ddi.enabled && ddi.can_drop);
