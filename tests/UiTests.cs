@@ -175,6 +175,15 @@ namespace tests
             Engine.Run(60);
             Assert.Null(UI.Find<ChangeLevelUI>());
             Assert.NotNull(UI.Find<StartLevelUI>());
+
+            // Between two levels of a dungeon: two markers, travelling to the second.
+            var w = UI.Open<ChangeLevelUI>(c => {
+                c.from_location = Configs.ID("@location/fields/01_farmlands/a_level_01");
+                c.to_location = Configs.ID("@location/fields/01_farmlands/a_level_02");
+            });
+            Engine.Run(70);
+            Assert.Equal(200, w.GetChild("current").transform.localPosition.x, 3);
+            Assert.Empty(Engine.exceptions);
         }
 
         [Fact]
