@@ -303,7 +303,8 @@ namespace tests
             var g = StartGame();
             // A character with a main hand (its sword) and an off-hand slot, and a shield in the bag.
             var proto = (ProtoUnit)g.player.proto.clone();
-            proto.equipment_slots.Add(new ConfEquipmentSlot { name = EnumEquipmentSlot.NONE });
+            proto.equipment_slots.Clear();
+            proto.equipment_slots.Add(new ConfEquipmentSlot { name = EnumEquipmentSlot.WEAPON });
             proto.equipment_slots.Add(new ConfEquipmentSlot { name = EnumEquipmentSlot.OFFHAND });
             var ch = g.NewPlayer(proto);
             ch.name = "Hero";
@@ -324,7 +325,7 @@ namespace tests
             Assert.Equal(ch.TotalPower().ToString(), Text(w, "equipment/txt_rating"));
             Assert.Equal(fmt.FmtKiloAfterMin((uint)ch.combat.armor), Text(w, "equipment/txt_armor"));
             Assert.False(offhand.GetChild("icon").activeSelf);
-            Assert.Empty(view.eslots);
+            Assert.Single(view.eslots);
             int idx = 0;
             while (ch.inventory.GetSlot(idx).proto != shield)
                 idx++;
@@ -339,7 +340,7 @@ namespace tests
             Assert.True(offhand.GetChild("icon").activeSelf);
             Assert.Equal(Color.white, offhand.GetChild("icon/icon").GetComponent<UISprite>().color);
             Assert.Same(shield, offhand.GetComponent<InventoryItemRef>().item.proto);
-            Assert.Same(offhand, Assert.Single(view.eslots));
+            Assert.Same(offhand, view.eslots[1]);
             var ddi = offhand.GetComponent<DragDropEquipmentItem>();
             Assert.True(ddi.enabled && ddi.can_drop);
             Assert.False(bag_slot.GetChild("icon").activeSelf);
@@ -360,7 +361,7 @@ namespace tests
             Assert.True(ch.equipment.FindSlot(EnumEquipmentSlot.OFFHAND).Empty());
             Assert.Contains(System.Linq.Enumerable.Range(0, ch.inventory.TOTAL_SLOTS), i => ch.inventory.GetSlot(i).proto == shield);
             Assert.False(offhand.GetChild("icon").activeSelf);
-            Assert.Empty(view.eslots);
+            Assert.Single(view.eslots);
             Engine.Step();
             Assert.Equal(0, UI.top_layer.transform.childCount);
             view.Destruct();

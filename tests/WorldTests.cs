@@ -155,9 +155,9 @@ namespace tests
             Assert.Equal(Configs.ID(GemId("strike_fear")), l2a.FindMoreQualityVersion(G.conf.Get<ProtoGem>(GemId("critical_shot"))));
             Assert.Equal(0u, l2a.FindMoreQualityVersion(G.conf.Get<ProtoGem>(GemId("strike_fear"))));
 
-            // A zone level is compared with the player's (a player hitting 10 times harder than the
-            // fists of the start: real level 6.4, nominal 8.8): above is hard, at it normal, below easy.
-            g.player.combat.damage_tweak.Tweak(9, false);
+            // A zone level is compared with the player's (the sword tweaked to hit 10 times harder than
+            // bare fists: real level 6.4, nominal 8.8): above is hard, at it normal, below easy.
+            g.player.combat.damage_tweak.Tweak(20f / 4.5f - 1, false);
             g.player_power.BeginCalc();
             Assert.Equal(7, (int)g.player_power.GetAvgLevelForDifficultyGuess());
             g.player_power.EndCalc();
