@@ -2,8 +2,8 @@ using game;
 
 namespace tests
 {
-    // The units' entries of game.dat: the player's character, an enemy, and the knock-down script
-    // a heavy crit injects (the items the player starts with are the world's entries).
+    // The units' entries of game.dat: the player's character, an enemy, the friends a cheat hires,
+    // and the knock-down script a heavy crit injects (the player's starting items are the world's).
     public partial class GameData
     {
         partial void Units()
@@ -36,6 +36,18 @@ namespace tests
             goblin.bounds_coeff_guo = 1;
             goblin.default_weapon = Fists();
             goblin.flags.hide_health_bar = 1;
+
+            // The friends the hire cheat brings (Cheats.Hire: "@unit/friend/<kind>").
+            foreach (var kind in new[] { "melee", "archer", "wizard" }) {
+                var friend = Add<ProtoUnit>("@unit/friend/" + kind);
+                friend.level = 1;
+                friend.max_health = 80;
+                friend.mass = 1;
+                friend.use_char_controller = 1;
+                friend.health_bar_position = 2;
+                friend.default_weapon = Fists();
+                friend.equipment_slots.Add(new ConfEquipmentSlot { name = EnumEquipmentSlot.WEAPON });
+            }
 
             // Down for a moment: the unit notes how many hits it had taken.
             var kd = Add<ConfStandaloneScript>("@script/knock_down");

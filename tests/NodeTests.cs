@@ -190,7 +190,7 @@ namespace tests
         }
 
         [Fact]
-        public void ScriptUpdatesStopAndCaptureRateIsFixed()
+        public void DebugNodesStopUpdatesFixCaptureRateAndHireAFriend()
         {
             var p = StartGame();
             Status(p, "SetCaptureFrameRate", new Script_SetCaptureFrameRate { val = 30 });
@@ -205,6 +205,11 @@ namespace tests
             Engine.Step();
             Assert.True(Limits.Reached(id));
             Time.captureFramerate = 0;
+
+            int units = G.self.units.Count;
+            Status(p, "CheatHireFriend", new Script_CheatHireFriend());
+            Assert.Equal(units + 1, G.self.units.Count);
+            Assert.Equal(p.party, G.self.units[units].party);
         }
     }
 }
