@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using game;
 using UnityEngine;
 using Xunit;
+using static tests.TestGame;
 
 namespace tests
 {
@@ -9,21 +10,6 @@ namespace tests
     [Collection("Engine")]
     public class CoreTests
     {
-        static G StartGame(int seed = 1)
-        {
-            Engine.Reset();
-            Entity.ResetPools();
-            var g = host.Program.Start(seed);
-            Engine.Step();
-            return g;
-        }
-
-        static void Steps(int n)
-        {
-            for (int i = 0; i < n; i++)
-                Engine.Step();
-        }
-
         [Fact]
         public void GameStartsAndRegistryAnswersById()
         {
@@ -50,7 +36,7 @@ namespace tests
             StartGame();
             var tree = MakeMesh<AnimateTree>(50, out var tree_mesh_ref, out float tree_off);
             var wheat = MakeMesh<AnimateWheat>(50, out var wheat_mesh_ref, out float wheat_off);
-            Steps(10);
+            Engine.Run(10);
 
             var uv = tree.GetComponent<MeshFilter>().mesh.uv;
             float t = tree_off + Time.time;
@@ -67,7 +53,7 @@ namespace tests
 
             tree.GetComponent<Renderer>().isVisible = false;
             wheat.GetComponent<Renderer>().isVisible = false;
-            Steps(5);
+            Engine.Run(5);
             Assert.Equal(uv, tree.GetComponent<MeshFilter>().mesh.uv);
             Assert.Equal(v, wheat.GetComponent<MeshFilter>().mesh.vertices);
         }
@@ -111,11 +97,11 @@ namespace tests
 
             // Appear 0.15 s, crit hold 0.3 s, disappear 0.55 s (alpha 1 - t²), at 0.05 s a frame.
             Time.captureFramerate = 20;
-            Steps(6);
+            Engine.Run(6);
             Assert.Equal(1f, label.alpha, 3);
-            Steps(9);
+            Engine.Run(9);
             Assert.InRange(label.alpha, 0.01f, 0.99f);
-            Steps(10);
+            Engine.Run(10);
             Assert.False(text.gameObject.activeSelf);
             Assert.False(text.enabled);
             Assert.Null(text.label);
@@ -132,13 +118,13 @@ namespace tests
             Assert.Contains(vfx, G.self.vfxs);
 
             Time.captureFramerate = 2;
-            Steps(2);
+            Engine.Run(2);
             Assert.Equal(0.5f, vfx.GetProgress(), 3);
-            Steps(2);
+            Engine.Run(2);
             Assert.True(vfx.IsDone());
             Assert.Contains(vfx, G.self.vfxs);
             // G retires finished effects on its next Update.
-            Steps(1);
+            Engine.Run(1);
             Assert.DoesNotContain(vfx, G.self.vfxs);
             Assert.False(vfx.gameObject.activeSelf);
             Assert.Equal(1f, vfx.GetProgress());
@@ -183,7 +169,7 @@ namespace tests
             Engine.Step();
             btn.SendMessage("OnPress", true);
             Assert.Equal(new Vector3(1.05f, 1.05f, 1.05f), btn.transform.localScale);
-            Steps(10);
+            Engine.Run(10);
             Assert.Equal(Vector3.one, btn.transform.localScale);
 
             var sw_go = new GameObject("switch");
@@ -198,7 +184,7 @@ namespace tests
             Assert.Equal(33f, sw_go.GetChild("pin").transform.localPosition.x);
             Assert.Equal(1f, bar.fillAmount);
             sw_go.SendMessage("OnPress", false);
-            Steps(10);
+            Engine.Run(10);
             Assert.Equal(-33f, sw_go.GetChild("pin").transform.localPosition.x);
             Assert.Equal(0f, bar.fillAmount);
             Assert.Equal(new List<bool> { false }, got);
@@ -208,7 +194,7 @@ namespace tests
             pb.SetProgress(0.8f, false);
             Assert.Equal(0.8f, progress.fillAmount);
             pb.SetProgress(2);
-            Steps(20);
+            Engine.Run(20);
             Assert.Equal(1f, progress.fillAmount);
 
             var timer = new GameObject("timer");

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using game;
 using UnityEngine;
 using Xunit;
+using static tests.TestGame;
 using static tests.GameData;
 using InventoryItem = temp.InventoryItem;
 
@@ -11,15 +12,6 @@ namespace tests
     [Collection("Engine")]
     public class LootTests
     {
-        static G StartGame(int seed = 1)
-        {
-            Engine.Reset();
-            Entity.ResetPools();
-            var g = host.Program.Start(seed);
-            Engine.Step();
-            return g;
-        }
-
         static uint Id(string strid)
         {
             return Configs.ID(strid);

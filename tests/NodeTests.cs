@@ -3,6 +3,7 @@ using bhl;
 using game;
 using UnityEngine;
 using Xunit;
+using static tests.TestGame;
 
 namespace tests
 {
@@ -13,11 +14,7 @@ namespace tests
     {
         static Character StartGame()
         {
-            Engine.Reset();
-            Entity.ResetPools();
-            host.Program.Start(1);
-            Engine.Step();
-            return G.self.player;
+            return TestGame.StartGame().player;
         }
 
         static ConfScriptCall Call(string func, IMetaStruct conf)

@@ -3,6 +3,7 @@ using bhl;
 using game;
 using UnityEngine;
 using Xunit;
+using static tests.TestGame;
 
 namespace tests
 {
@@ -10,21 +11,6 @@ namespace tests
     [Collection("Engine")]
     public class ScriptTests
     {
-        static G StartGame()
-        {
-            Engine.Reset();
-            Entity.ResetPools();
-            var g = host.Program.Start(1);
-            Engine.Step();
-            return g;
-        }
-
-        static void Steps(int n)
-        {
-            for (int i = 0; i < n; i++)
-                Engine.Step();
-        }
-
         static ConfScriptCall Call(string func, IMetaStruct conf = null)
         {
             var c = new ConfScriptCall();
@@ -50,7 +36,7 @@ namespace tests
             var conf = new Script_AddBoosterIconTemp();
             conf.name = "shield";
             var root = player.ai.Add(Script(Call("AddBoosterIconTemp", conf)));
-            Steps(5);
+            Engine.Run(5);
             Assert.NotNull(player.booster_icons.Find("shield"));
             Assert.Equal(BHS.RUNNING, root.status);
 
@@ -71,12 +57,12 @@ namespace tests
             BHS result = BHS.NONE;
             player.ai.AddUnique(Script(Call("WaitEquipmentChanged"), Call("AddBoosterIcon", done)),
                 false, delegate(BHS st) { result = st; });
-            Steps(5);
+            Engine.Run(5);
             Assert.Null(player.booster_icons.Find("done"));
             Assert.Equal(BHS.NONE, result);
 
             player.equipment.Clear();
-            Steps(1);
+            Engine.Run(1);
             Assert.NotNull(player.booster_icons.Find("done"));
             Assert.Equal(BHS.SUCCESS, result);
             Assert.Empty(Engine.exceptions);
@@ -97,7 +83,7 @@ namespace tests
             set.target.type = EnumTargetType.SELF;
             set.var.s = "name";
             other.ai.Add(Script(Call("GetCharacterName", get), Call("SetCharacterName", set)));
-            Steps(2);
+            Engine.Run(2);
             Assert.Equal("Bob", other.name);
             Assert.Equal("Bob", (string)other.memory.Get(new VarName("name")));
             Assert.Empty(Engine.exceptions);

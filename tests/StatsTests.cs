@@ -4,6 +4,7 @@ using System.Threading;
 using game;
 using UnityEngine;
 using Xunit;
+using static tests.TestGame;
 
 namespace tests
 {
@@ -19,14 +20,6 @@ namespace tests
         {
             server = new StatServer.Server();
             Environment.SetEnvironmentVariable(StatServerAddress.ENV, server.url);
-        }
-
-        static G StartGame()
-        {
-            Engine.Reset();
-            var g = host.Program.Start(1);
-            Engine.Step();
-            return g;
         }
 
         static StatServer.Request WaitFor(string path, string body_part)

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using game;
 using UnityEngine;
 using Xunit;
+using static tests.TestGame;
 
 namespace tests
 {
@@ -9,14 +10,6 @@ namespace tests
     [Collection("Engine")]
     public class UiTests
     {
-        static G StartGame()
-        {
-            Engine.Reset();
-            var g = host.Program.Start(1);
-            Engine.Step();
-            return g;
-        }
-
         static void Click(GameObject btn)
         {
             btn.SendMessage("OnClick");

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using game;
 using UnityEngine;
 using Xunit;
+using static tests.TestGame;
 
 namespace tests
 {
@@ -9,15 +10,6 @@ namespace tests
     [Collection("Engine")]
     public class UnitTests
     {
-        static G StartGame()
-        {
-            Engine.Reset();
-            Entity.ResetPools();
-            var g = host.Program.Start(1);
-            Engine.Step();
-            return g;
-        }
-
         static Unit Goblin(Vector3 pos)
         {
             var u = G.self.NewUnit<Unit>(G.conf.Get<ProtoUnit>("@unit/goblin"));

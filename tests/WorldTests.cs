@@ -3,6 +3,7 @@ using System.IO;
 using game;
 using UnityEngine;
 using Xunit;
+using static tests.TestGame;
 
 namespace tests
 {
@@ -11,15 +12,6 @@ namespace tests
     [Collection("Engine")]
     public class WorldTests
     {
-        static G StartGame(int seed = 1)
-        {
-            Engine.Reset();
-            Entity.ResetPools();
-            var g = host.Program.Start(seed);
-            Engine.Step();
-            return g;
-        }
-
         static int Tagged(G g, uint tag)
         {
             int n = 0;
