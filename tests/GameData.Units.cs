@@ -1,4 +1,5 @@
 using game;
+using static tests.TestGame;
 
 namespace tests
 {
@@ -77,22 +78,6 @@ namespace tests
             w.base_damage.min.Add(1);
             w.base_damage.max.Add(3);
             return w;
-        }
-
-        static ConfScriptCall Call(string func, IMetaStruct conf)
-        {
-            var c = new ConfScriptCall();
-            c.func = func;
-            c.conf = conf;
-            return c;
-        }
-
-        static ConfScript Script(params ConfScriptCall[] calls)
-        {
-            var s = new ConfScript();
-            s.reset();
-            s.calls.AddRange(calls);
-            return s;
         }
     }
 }

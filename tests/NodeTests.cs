@@ -17,11 +17,6 @@ namespace tests
             return TestGame.StartGame().player;
         }
 
-        static ConfScriptCall Call(string func, IMetaStruct conf)
-        {
-            return new ConfScriptCall { func = func, conf = conf };
-        }
-
         /// <summary>
         /// Adds the calls as one script of the unit and ticks it once; the script's root (its
         /// status says how it went; the next frames tick it on).

@@ -11,21 +11,6 @@ namespace tests
     [Collection("Engine")]
     public class ScriptTests
     {
-        static ConfScriptCall Call(string func, IMetaStruct conf = null)
-        {
-            var c = new ConfScriptCall();
-            c.func = func;
-            c.conf = conf;
-            return c;
-        }
-
-        static ConfScript Script(params ConfScriptCall[] calls)
-        {
-            var s = new ConfScript();
-            s.reset();
-            s.calls.AddRange(calls);
-            return s;
-        }
 
         // AddBoosterIconTemp shows its icon from init, stays RUNNING, and takes it away in deinit.
         [Fact]
