@@ -11,7 +11,6 @@ namespace tests
     [Collection("Engine")]
     public class ScriptTests
     {
-
         // AddBoosterIconTemp shows its icon from init, stays RUNNING, and takes it away in deinit.
         [Fact]
         public void ScriptCallsFunctionWithItsSettingsThroughInitExecuteDeinit()
