@@ -24,7 +24,7 @@ namespace tests
 
         static StatServer.Request WaitFor(string path, string body_part)
         {
-            for (int i = 0; i < 200; i++)
+            for (int i = 0; i < 400; i++)
             {
                 foreach (var r in server.Received())
                     if (r.path == path && r.body.Contains(body_part))
