@@ -1,3 +1,2 @@
-// Stand-in for the Unity engine: makes its namespaces exist for using directives before other members land.
-namespace UnityEngine { internal static class NamespaceMarker {} }
+// Stand-in for Unity's UnityEngine.SocialPlatforms namespace: the game only imports it (PauseComponent.cs).
 namespace UnityEngine.SocialPlatforms { internal static class NamespaceMarker {} }
