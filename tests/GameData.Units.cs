@@ -9,13 +9,7 @@ namespace tests
     {
         partial void Units()
         {
-            var player = Add<ProtoUnit>("@unit/player");
-            player.level = 1;
-            player.max_health = 100;
-            player.mass = 1;
-            player.use_char_controller = 1;
-            player.health_bar_position = 2;
-            player.default_weapon = Fists();
+            var player = Unit("@unit/player", 100, 2);
             // Each frame the character notes in its memory how long it has been on the level.
             var time = new Script_GetTimeOnLevel();
             time.var.s = "TIME_ON_LEVEL";
@@ -28,25 +22,13 @@ namespace tests
                 if (e is ProtoEquipment item)
                     item.equipment_slot = SlotOf(item.strid);
 
-            var goblin = Add<ProtoUnit>("@unit/goblin");
-            goblin.level = 1;
-            goblin.max_health = 40;
-            goblin.mass = 1;
-            goblin.use_char_controller = 1;
-            goblin.health_bar_position = 1.5f;
+            var goblin = Unit("@unit/goblin", 40, 1.5f);
             goblin.bounds_coeff_guo = 1;
-            goblin.default_weapon = Fists();
             goblin.flags.hide_health_bar = 1;
 
             // The friends the hire cheat brings (Cheats.Hire: "@unit/friend/<kind>").
             foreach (var kind in new[] { "melee", "archer", "wizard" }) {
-                var friend = Add<ProtoUnit>("@unit/friend/" + kind);
-                friend.level = 1;
-                friend.max_health = 80;
-                friend.mass = 1;
-                friend.use_char_controller = 1;
-                friend.health_bar_position = 2;
-                friend.default_weapon = Fists();
+                var friend = Unit("@unit/friend/" + kind, 80, 2);
                 friend.equipment_slots.Add(new ConfEquipmentSlot { name = EnumEquipmentSlot.WEAPON });
             }
 
@@ -70,6 +52,19 @@ namespace tests
                 return EnumEquipmentSlot.MISC1;
             System.Enum.TryParse(strid.Substring(strid.LastIndexOf('/') + 1).Split('_')[0], true, out EnumEquipmentSlot slot);
             return slot;
+        }
+
+        // A level 1 unit of mass 1 on a character controller, fighting with its fists.
+        ProtoUnit Unit(string strid, float max_health, float health_bar_position)
+        {
+            var u = Add<ProtoUnit>(strid);
+            u.level = 1;
+            u.max_health = max_health;
+            u.mass = 1;
+            u.use_char_controller = 1;
+            u.health_bar_position = health_bar_position;
+            u.default_weapon = Fists();
+            return u;
         }
 
         static ProtoWeapon Fists()
