@@ -107,6 +107,25 @@ namespace tests
             Assert.Null(p.booster_icons.Find("rage"));
         }
 
+        // The counters show in the HUD window the game opens at start.
+        [Fact]
+        public void AbilityCounterIsAddedSetAndRemoved()
+        {
+            var p = StartGame();
+            var hud = UI.Find<AbilityCountersUI>().transform;
+            var icon = new ConfAtlasItem { atlas = "location_banners", sprite = "arrow" };
+            Run(p, Call("AddAbilityCounter", new Script_AddAbilityCounter { name = "arrows", icon = icon, val = 3 }),
+                Call("SetAbilityCounter", new Script_SetAbilityCounter { name = "arrows", val = 5 }));
+            var counter = hud.GetChild(1).gameObject;
+            Assert.Equal("5", counter.GetChild("txt_value").GetComponent<UILabel>().text);
+            Assert.Equal("arrow", counter.GetChild("icon").GetComponent<UISprite>().spriteName);
+            Assert.True(counter.activeSelf);
+            Status(p, "RemoveAbilityCounter", new Script_RemoveAbilityCounter { name = "arrows" });
+            Engine.Step();
+            Assert.Equal(1, hud.childCount);
+            Assert.Empty(Engine.exceptions);
+        }
+
         [Fact]
         public void PromoEventsDailyRewardsAndDates()
         {

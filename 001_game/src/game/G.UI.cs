@@ -1,4 +1,4 @@
-// G's part for the windows: the UI root is built at start.
+// G's part for the windows: the UI root is built and the HUD opened at start.
 namespace game
 {
     public partial class G
@@ -6,6 +6,7 @@ namespace game
         partial void StartUI()
         {
             UI.Init();
+            UI.Open<AbilityCountersUI>();
         }
     }
 }
