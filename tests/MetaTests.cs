@@ -66,6 +66,10 @@ namespace tests
         {
             Assert.Equal(MetaIoError.TypeMismatch, Read(new RPC_REQ_SAVE_SOC_ID(), "[\"t1\",\"s1\",\"x\"]"));
             Assert.Equal(MetaIoError.TypeMismatch, Read(new RPC_REQ_SAVE_SOC_ID(), "\"t1\""));
+            // A badly typed nested struct is no absent one.
+            var rsp = new RPC_RSP_GET_PENDINGS();
+            Assert.Equal(MetaIoError.TypeMismatch, Read(rsp, "[0,[],\"not a world\",3]"));
+            Assert.Equal(MetaIoError.OK, Read(rsp, "[0,[]]"));
         }
     }
 }

@@ -4,7 +4,7 @@ namespace game
 	/// Result of every meta read/write. The generated files use many names; names of one meaning
 	/// share one value: success is 0, "no more elements / optional field missing" is 7, and
 	/// "nested struct absent" (what read() turns 7 into) is 8. A reader answers TypeMismatch
-	/// (one of the 8 names) for a value of another kind, which read() passes on unchanged.
+	/// (9, a value of its own) for a value of another kind, which read() passes on unchanged.
 	/// </summary>
 	public enum MetaIoError
 	{
@@ -90,7 +90,7 @@ namespace game
 		SERIALIZER_ERROR = StructIsNull,
 		SIZE_MISMATCH = StructIsNull,
 		SchemaMismatch = StructIsNull,
-		TypeMismatch = StructIsNull,
+		TypeMismatch = 9,
 		VersionMismatch = StructIsNull,
 		_STRUCT_IS_TOO_SHORT_ = StructIsNull,
 		wrongClass = StructIsNull,
