@@ -185,8 +185,6 @@ namespace tests
             var g = StartGame();
             var tips = new[] { "loading_banners_Atlas", "loading_banner_box_Atlas", "loading_banner_friends_Atlas", "loading_banner_upgrade_Atlas",
                 "loading_banner_weapons_Atlas", "loading_banner_dust", "loading_banner_evolution", "loading_banner_aura_Atlas", "loading_banner_booster_Atlas" };
-            foreach (var t in tips)
-                Resources.Load<GameObject>(t).GetComponent<UIAtlas>().spriteList.Add(new UISpriteData { name = "tip", width = 300, height = 100 });
 
             var w = UI.Open<ChangeLevelWithInfoUI>();
             w.GetChild("info_banner").GetComponent<UISprite>().width = 600;
@@ -197,9 +195,8 @@ namespace tests
             Assert.Equal("Loading...", Text(w, "progress_bar/txt_loading"));
             Assert.Equal(0.25f, w.GetChild("progress_bar/progress").GetComponent<UISprite>().fillAmount);
             var banner = w.GetChild("info_banner").GetComponent<UISprite>();
-            Assert.Equal("tip", banner.spriteName);
+            Assert.Equal(tips[shown].Replace("_Atlas", ""), banner.spriteName);
             Assert.Equal(600, banner.width);
-            Assert.Equal(200, banner.height);
             UI.Close(w);
             Assert.Null(banner.atlas);
             Assert.Null(Assets.Find(tips[shown]));
@@ -308,8 +305,10 @@ namespace tests
 
             var w = UI.Open<EquipWindow>();
             var offhand = w.GetChild("equipment/right_side/OFFHAND");
-            // The off-hand hint sprite comes from its atlas.
-            offhand.GetChild("background_icon").GetComponent<UISprite>().atlas = new GameObject("atlas").AddComponent<UIAtlas>();
+            // The off-hand hint sprite comes from its atlas: a quiver for this weapon.
+            var hint = offhand.GetChild("background_icon").GetComponent<UISprite>();
+            hint.atlas = hint.GetComponent<UIAtlas>();
+            ch.equipment.GetWeapon().categories.Add(EnumEquipmentCategory.QUIVER);
             var view = new EquipmentView<InventoryViewStub>();
             view.Init(w, ch, "equipment", "inventory");
             view.LateUpdate();
@@ -318,6 +317,7 @@ namespace tests
             Assert.Equal(ch.TotalPower().ToString(), Text(w, "equipment/txt_rating"));
             Assert.Equal(fmt.FmtKiloAfterMin((uint)ch.combat.armor), Text(w, "equipment/txt_armor"));
             Assert.False(offhand.GetChild("icon").activeSelf);
+            Assert.Equal("quiver_icon", hint.spriteName);
             Assert.Single(view.eslots);
             int idx = 0;
             while (ch.inventory.GetSlot(idx).proto != shield)

@@ -1,5 +1,6 @@
 // Stand-in for Unity's Resources and TextAsset: prefabs are built from plain view files, art is a blank placeholder.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -17,7 +18,8 @@ namespace UnityEngine
 	//   <path under the root, "." for the root>: <component type>, <component type> ...
 	// A path starting with '!' makes that object start inactive. Blank lines and lines starting
 	// with '#' are skipped. Missing intermediate objects are created. Component types are found by
-	// simple or full name among the loaded assemblies. Renderers get a blank material and texture,
+	// simple or full name among the loaded assemblies; names after a '=' are the sprites of the
+	// object's UIAtlas. Renderers get a blank material and texture,
 	// mesh holders a blank mesh. A text asset "<path>" is the file <root>/<path>.txt or <path>.bytes.
 	public static class Resources
 	{
@@ -77,7 +79,8 @@ namespace UnityEngine
 				obj.active_self = !inactive;
 				if (colon < 0)
 					continue;
-				foreach (var name in line.Substring(colon + 1).Split(new[] { ',', ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries))
+				var parts = line.Substring(colon + 1).Split('=');
+				foreach (var name in parts[0].Split(new[] { ',', ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries))
 				{
 					var type = FindType(name);
 					if (type == null)
@@ -85,6 +88,8 @@ namespace UnityEngine
 					if (obj.GetComponent(type) == null)
 						Placeholders(obj.AddComponent(type));
 				}
+				if (parts.Length > 1)
+					AddSprites(obj, parts[1].Split(new[] { ',', ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries));
 			}
 			cache[path] = go;
 			return go;
@@ -106,6 +111,19 @@ namespace UnityEngine
 				t = next;
 			}
 			return t.gameObject;
+		}
+
+		// The atlas is a plug-in type, so its sprite list and the sprites' names are reached by field name.
+		static void AddSprites(GameObject obj, string[] names)
+		{
+			var atlas = obj.GetComponent(FindType("UIAtlas"));
+			var list = (IList)atlas.GetType().GetField("spriteList").GetValue(atlas);
+			foreach (var name in names)
+			{
+				var sprite = Activator.CreateInstance(list.GetType().GetGenericArguments()[0]);
+				sprite.GetType().GetField("name").SetValue(sprite, name);
+				list.Add(sprite);
+			}
 		}
 
 		static void Placeholders(Component c)
