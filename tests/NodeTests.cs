@@ -201,7 +201,7 @@ namespace tests
         }
 
         [Fact]
-        public void DebugNodesStopUpdatesFixCaptureRateAndHireAFriend()
+        public void DebugNodesStopUpdatesFixCaptureRateHireAFriendAndThrow()
         {
             var p = StartGame();
             Status(p, "SetCaptureFrameRate", new Script_SetCaptureFrameRate { val = 30 });
@@ -221,6 +221,13 @@ namespace tests
             Status(p, "CheatHireFriend", new Script_CheatHireFriend());
             Assert.Equal(units + 1, G.self.units.Count);
             Assert.Equal(p.party, G.self.units[units].party);
+
+            // Exception writes to the transform of the object it destroyed on its first tick.
+            Run(p, Call("Exception"));
+            Engine.Run(100);
+            Assert.Empty(Engine.exceptions);
+            Engine.Step();
+            Assert.IsType<MissingReferenceException>(Assert.Single(Engine.exceptions));
         }
     }
 }

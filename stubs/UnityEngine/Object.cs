@@ -1,4 +1,4 @@
-// Stand-in for Unity's Object, Component, Behaviour and MonoBehaviour: null semantics, Destroy, Instantiate, messages.
+// Stand-in for Unity's Object, Component, Behaviour and MonoBehaviour: null semantics, Destroy, Instantiate, messages, MissingReferenceException.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -63,8 +63,8 @@ namespace UnityEngine
 	{
 		internal GameObject go;
 
-		public GameObject gameObject { get { return go; } }
-		public Transform transform { get { return go.transform; } }
+		public GameObject gameObject { get { return Live().go; } }
+		public Transform transform { get { return Live().go.transform; } }
 		public override string name { get { return go.name; } set { go.name = value; } }
 		public string tag { get { return go.tag; } set { go.tag = value; } }
 
@@ -91,6 +91,14 @@ namespace UnityEngine
 			OnDestroying();
 			destroyed = true;
 			go.components.Remove(this);
+		}
+
+		// Using a component of a destroyed object throws, as in Unity.
+		internal Component Live()
+		{
+			if (destroyed)
+				throw new MissingReferenceException("The object of type '" + GetType().Name + "' has been destroyed but you are still trying to access it.");
+			return this;
 		}
 
 		internal virtual void OnDestroying() { }
@@ -183,6 +191,11 @@ namespace UnityEngine
 				c.done = true;
 			coroutines.Clear();
 		}
+	}
+
+	public class MissingReferenceException : SystemException
+	{
+		public MissingReferenceException(string message) : base(message) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]

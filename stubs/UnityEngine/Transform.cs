@@ -8,9 +8,13 @@ namespace UnityEngine
 	{
 		internal Transform _parent;
 		internal readonly List<Transform> children = new List<Transform>();
-		Vector3 local_position;
-		Quaternion local_rotation = Quaternion.identity;
-		Vector3 local_scale = Vector3.one;
+		Vector3 lp;
+		Quaternion lr = Quaternion.identity;
+		Vector3 ls = Vector3.one;
+		// The place is read and written only through these, so a destroyed object's transform throws.
+		Vector3 local_position { get { Live(); return lp; } set { Live(); lp = value; } }
+		Quaternion local_rotation { get { Live(); return lr; } set { Live(); lr = value; } }
+		Vector3 local_scale { get { Live(); return ls; } set { Live(); ls = value; } }
 
 		public Vector3 localPosition { get { return local_position; } set { local_position = value; } }
 		public Quaternion localRotation { get { return local_rotation; } set { local_rotation = value; } }
