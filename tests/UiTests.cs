@@ -197,6 +197,7 @@ namespace tests
             var banner = w.GetChild("info_banner").GetComponent<UISprite>();
             Assert.Equal(tips[shown].Replace("_Atlas", ""), banner.spriteName);
             Assert.Equal(600, banner.width);
+            Assert.Equal(600, banner.height);
             UI.Close(w);
             Assert.Null(banner.atlas);
             Assert.Null(Assets.Find(tips[shown]));

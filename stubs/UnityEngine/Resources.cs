@@ -18,7 +18,7 @@ namespace UnityEngine
 	//   <path under the root, "." for the root>: <component type>, <component type> ...
 	// A path starting with '!' makes that object start inactive. Blank lines and lines starting
 	// with '#' are skipped. Missing intermediate objects are created. Component types are found by
-	// simple or full name among the loaded assemblies; names after a '=' are the sprites of the
+	// simple or full name among the loaded assemblies; names after a '=' are the sprites (blank 100x100) of the
 	// object's UIAtlas. Renderers get a blank material and texture,
 	// mesh holders a blank mesh. A text asset "<path>" is the file <root>/<path>.txt or <path>.bytes.
 	public static class Resources
@@ -113,7 +113,7 @@ namespace UnityEngine
 			return t.gameObject;
 		}
 
-		// The atlas is a plug-in type, so its sprite list and the sprites' names are reached by field name.
+		// The atlas is a plug-in type, so its sprite list and the sprites' fields are reached by name.
 		static void AddSprites(GameObject obj, string[] names)
 		{
 			var atlas = obj.GetComponent(FindType("UIAtlas"));
@@ -122,6 +122,8 @@ namespace UnityEngine
 			{
 				var sprite = Activator.CreateInstance(list.GetType().GetGenericArguments()[0]);
 				sprite.GetType().GetField("name").SetValue(sprite, name);
+				sprite.GetType().GetField("width").SetValue(sprite, 100);
+				sprite.GetType().GetField("height").SetValue(sprite, 100);
 				list.Add(sprite);
 			}
 		}
