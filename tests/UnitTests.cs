@@ -196,6 +196,35 @@ namespace tests
             Assert.False(u.IsStuck());
         }
 
+        // A unit naming no nav tags walks every tag: in the town and on a level, the player and a
+        // goblin each find a path to a walkable point and follow it there.
+        [Fact]
+        public void PlayerAndGoblinFollowTheirPaths()
+        {
+            var g = StartGame();
+            for (int loc = 0; loc < 2; ++loc)
+            {
+                if (loc == 1)
+                    g.EnterLocation(Configs.ID("@location/fields/01_farmlands/a_level_01"), 1);
+                foreach (var u in new Unit[] { g.player, Goblin(g.player.transform.position - new Vector3(5, 0, 0)) })
+                {
+                    var goal = u.transform.position + new Vector3(4, 0, 3);
+                    u.nav_path.Set(u.seeker.StartPath(u.transform.position, goal));
+                    Assert.True(u.nav_path.IsValid());
+                    while (u.nav_path.IsValid())
+                    {
+                        var step = u.nav_path.path.vectorPath[u.nav_path.next_waypoint] - u.transform.position;
+                        if (step.magnitude < 0.01f)
+                            u.nav_path.next_waypoint++;
+                        else
+                            u.Move(step.magnitude > 0.5f ? step.normalized * 0.5f : step);
+                        Engine.Step();
+                    }
+                    Assert.True((u.transform.position - goal).magnitude < 0.5f);
+                }
+            }
+        }
+
         [Fact]
         public void SavedItemKeepsItsAffixes()
         {

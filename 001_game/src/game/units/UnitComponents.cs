@@ -345,7 +345,8 @@ public class ReusableSeeker : Seeker, IReusable, IReleasable
 
     public void Purge()
     {
-        traversableTags.tagsChange = 0;
+        // Walks every tag until the unit names its own (SetNavTag).
+        traversableTags.tagsChange = -1;
     }
 
     public void OnRelease()
