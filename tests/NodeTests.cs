@@ -58,6 +58,25 @@ namespace tests
             Assert.Equal(BHS.FAILURE, Status(p, "IsUnitUnderAttackIntention", new Script_IsUnitUnderAttackIntention()));
         }
 
+        // Ways out of an announced attack circle and off an arrow's path, within the view.
+        [Fact]
+        public void AvoidPositionsLeaveTheAttackAndTheArrowsPath()
+        {
+            var p = StartGame();
+            var at = p.transform.position;
+            p.memory.Set(new VarName("at"), at);
+            Status(p, "AddAttackIntentionCircle", new Script_AddAttackIntentionCircle { party = EnumParty.QUERY_SELF, pos_var = Var("at"), radius = 2, ttl = 5 });
+            Assert.Equal(BHS.SUCCESS, Status(p, "GetAttacksIntentionsAvoidPos", new Script_GetAttacksIntentionsAvoidPos { var = Var("away"), min_step = 3, max_step = 4 }));
+            Assert.True(((Vector3)Mem(p, "away") - at).magnitude > 2);
+
+            var arrow = new GameObject("arrow").AddComponent<Projectile>();
+            arrow.conf = new Script_ProjectileFire { target = new ConfTarget { party = p.party } };
+            arrow.transform.position = at - new Vector3(10, 0, 0);
+            arrow.dest = at + new Vector3(10, 0, 0);
+            Assert.Equal(BHS.SUCCESS, Status(p, "GetProjectilesAvoidPos", new Script_GetProjectilesAvoidPos { var = Var("off"), min_step = 3, max_step = 4 }));
+            Assert.False(Node_Script_GetProjectilesAvoidPos.IsProjectileHitPos(arrow, (Vector3)Mem(p, "off"), p.party));
+        }
+
         [Fact]
         public void HealthPercentIsSetAndRead()
         {

@@ -61,7 +61,7 @@ public static class PosUtils
     {
         var pos = proposed;
         if (G.self.wcamera != null) {
-            pos = G.self.wcamera.LinecastBounds(src, proposed);
+            pos = G.self.wcamera.LinecastBounds(proposed, src);
         }
         var c = Pathfinding.NNConstraint.Default;
         c.constrainTags = true;
