@@ -11,12 +11,14 @@ namespace host
         {
             int frames = 100;
             int seed = 1;
-            for (int i = 0; i + 1 < args.Length; i += 2)
+            for (int i = 0; i < args.Length; i += 2)
             {
-                if (args[i] == "--frames")
-                    frames = int.Parse(args[i + 1]);
-                else if (args[i] == "--seed")
-                    seed = int.Parse(args[i + 1]);
+                int n = 0;
+                bool ok = i + 1 < args.Length && int.TryParse(args[i + 1], out n);
+                if (ok && args[i] == "--frames")
+                    frames = n;
+                else if (ok && args[i] == "--seed")
+                    seed = n;
                 else
                 {
                     Console.Error.WriteLine("usage: host [--frames N] [--seed N]");

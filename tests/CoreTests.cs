@@ -28,6 +28,14 @@ namespace tests
             Assert.Empty(Engine.exceptions);
         }
 
+        // The host refuses an option without a number, as it does an unknown one.
+        [Fact]
+        public void HostRefusesAnOptionWithoutANumber()
+        {
+            Assert.Equal(2, host.Program.Main(new[] { "--frames" }));
+            Assert.Equal(2, host.Program.Main(new[] { "--frames", "ten" }));
+        }
+
         // A tree sways its upper UVs, wheat its upper vertices, by offset = k·(x·sin t, y·cos t)
         // around the original with t = random phase + time; off screen they stop.
         [Fact]
