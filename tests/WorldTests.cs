@@ -25,6 +25,10 @@ namespace tests
         public void StartEntersTownWithItsArenaAndLeavesForALevel()
         {
             var g = StartGame();
+            var town = g.curr_loc;
+            // An unknown id is refused before the town is left.
+            Assert.ThrowsAny<System.Exception>(() => g.EnterLocation(Configs.ID("@location/none"), 1));
+            Assert.Same(town, g.curr_loc);
             Assert.Equal(Configs.ID(Settings.START_LOCATION), g.curr_loc_id);
             Assert.Equal(Settings.START_LOCATION, g.curr_loc.proto.strid);
             Assert.Equal(1u, g.curr_loc.level);
@@ -35,7 +39,6 @@ namespace tests
             Assert.True(g.curr_loc.active_arena.WalkableAreaIsRestricted());
             Assert.Equal(1, g.arena_num);
 
-            var town = g.curr_loc;
             g.EnterLocation(Configs.ID("@location/fields/01_farmlands/a_level_01"), 3);
             Engine.Step();
             Assert.True(town == null);

@@ -69,19 +69,21 @@ public partial class G
 	}
 
 	/// <summary>
-	/// Leaves the current location, then assembles and enters the new one on a freshly scanned
+	/// Looks the new location up (an unknown id throws and the current location stays), leaves the
+	/// current one, then assembles and enters the new one on a freshly scanned
 	/// grid under the world camera and activates its first arena (the child of "arenas"), which
 	/// fences the walkable area to the camera view.
 	/// </summary>
 	public void EnterLocation(uint id, uint level)
 	{
+		ProtoLocation proto = conf.Get<ProtoLocation>(id);
 		LeaveLocation("leave");
 
 		level_stats.Reset();
 		arena_num = 0;
 
 		curr_loc_id = id;
-		curr_loc = Location.Assemble(conf.Get<ProtoLocation>(id), level);
+		curr_loc = Location.Assemble(proto, level);
 		grid_graph.center = curr_loc.transform.position;
 		grid_graph.Scan();
 		wcamera.transform.position = curr_loc.transform.position + CAMERA_OFFSET;
