@@ -112,6 +112,24 @@ namespace tests
             Assert.Equal(2u, node.Tag);
         }
 
+        // The fence closes the view: a unit off the fence's tag finds a path inside it and none out past
+        // any side, until the location is left.
+        [Fact]
+        public void ArenaFenceKeepsPathsInsideTheView()
+        {
+            var g = StartGame();
+            var p = g.player;
+            p.SetNavTag(EnumNavTag.NONE);
+            var from = p.transform.position;
+            Assert.False(p.seeker.StartPath(from, from + new Vector3(10, 0, 5)).error);
+            var outside = new[] { new Vector3(0, 0, 45), new Vector3(0, 0, -30), new Vector3(-45, 0, 0), new Vector3(45, 0, 0) };
+            foreach (var o in outside)
+                Assert.True(p.seeker.StartPath(from, from + o).error);
+            g.LeaveLocation("leave");
+            foreach (var o in outside)
+                Assert.False(p.seeker.StartPath(from, from + o).error);
+        }
+
         [Fact]
         public void MakeDefaultGivesPlayerOneTheSwordAndSixGems()
         {

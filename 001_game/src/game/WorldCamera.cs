@@ -9,7 +9,7 @@ namespace game
 public class WorldCamera : MonoBehaviour
 {
 	/// <summary>
-	/// The ground strips along the four sides of a viewport rectangle.
+	/// The ground strips that fence the view in, one a side.
 	/// </summary>
 	public struct BoundaryRects
 	{
@@ -47,6 +47,12 @@ public class WorldCamera : MonoBehaviour
 		return ViewportToGround(0.5f, 0.5f);
 	}
 
+	/// <summary>
+	/// Strips for a viewport rectangle wider than the view (vp_min..vp_max): the top and bottom
+	/// ones reach from the view's edge out to the wider one; the left and right ones stand upright
+	/// at the wider bottom corners, as high as the wider rectangle (the view widens upward, and the
+	/// parallelograms made from the rects rise to the right, so they cannot follow its sides).
+	/// </summary>
 	public BoundaryRects GetBoundaryRects(Vector3 vp_min, Vector3 vp_max)
 	{
 		Vector3 lb = ViewportToGround(vp_min.x, vp_min.y);
@@ -54,10 +60,12 @@ public class WorldCamera : MonoBehaviour
 		Vector3 rb = ViewportToGround(vp_max.x, vp_min.y);
 		Vector3 rt = ViewportToGround(vp_max.x, vp_max.y);
 		BoundaryRects rects = new BoundaryRects();
-		rects.l = Side(lb, lt);
-		rects.r = Side(rb, rt);
+		rects.l = Side(lb, new Vector3(lb.x, lt.y, lt.z));
+		rects.r = Side(rb, new Vector3(rb.x, rt.y, rt.z));
 		rects.t = Side(lt, rt);
+		rects.t.Encapsulate(ViewportToGround(0.5f, 1));
 		rects.b = Side(lb, rb);
+		rects.b.Encapsulate(ViewportToGround(0.5f, 0));
 		return rects;
 	}
 
