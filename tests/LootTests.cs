@@ -89,9 +89,9 @@ namespace tests
             r = XpGoldLootGenerator.GetGoldRewardForXP(unit);
             Assert.Equal((41u, 62u), (r.amount, r.amount2));
 
-            // A level 5 chest pays the sell price of a level 5 melee weapon: round(10 * 1.1^4 * 2) = 29, 10% either way.
+            // A level 5 chest pays the sell price of a level 5 melee weapon: round(4.725 * 1.1^4 * 2) = 14, 10% either way.
             r = XpGoldLootGenerator.GetChestGoldReward(5);
-            Assert.Equal((GOLD, 26u, 31u), (r.proto_id, r.amount, r.amount2));
+            Assert.Equal((GOLD, 12u, 15u), (r.proto_id, r.amount, r.amount2));
             Assert.True(RewardGenerator.IsConfigEmpty(XpGoldLootGenerator.GetChestGoldReward(0)));
             Assert.Empty(Engine.exceptions);
         }

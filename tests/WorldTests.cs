@@ -168,16 +168,22 @@ namespace tests
             Assert.Equal(Configs.ID(GemId("strike_fear")), l2a.FindMoreQualityVersion(G.conf.Get<ProtoGem>(GemId("critical_shot"))));
             Assert.Equal(0u, l2a.FindMoreQualityVersion(G.conf.Get<ProtoGem>(GemId("strike_fear"))));
 
-            // A zone level is compared with the player's (the sword tweaked to hit 10 times harder than
-            // bare fists: real level 6.4, nominal 8.8): above is hard, at it normal, below easy.
-            g.player.combat.damage_tweak.Tweak(20f / 4.5f - 1, false);
+            // A zone level is compared with the player's: the new player is level 1, and a zone of level 1
+            // normal. With the sword tweaked to hit 10 times harder than bare fists (real level 14.3,
+            // nominal 16.7) a zone above is hard, at it normal, below easy.
             g.player_power.BeginCalc();
-            Assert.Equal(7, (int)g.player_power.GetAvgLevelForDifficultyGuess());
+            Assert.Equal(1f, g.player_power.GetNominalLevel(), 3);
             g.player_power.EndCalc();
             var lca = new LocationComplexityAnalizer();
+            lca.GetDifficulty(1);
+            Assert.Equal("normal", lca.avg_difficulty.title);
+            g.player.combat.damage_tweak.Tweak(20f / 4.5f - 1, false);
+            g.player_power.BeginCalc();
+            Assert.Equal(15, (int)g.player_power.GetAvgLevelForDifficultyGuess());
+            g.player_power.EndCalc();
             lca.GetDifficulty(100);
             Assert.Equal("hard", lca.avg_difficulty.title);
-            lca.GetDifficulty(7);
+            lca.GetDifficulty(15);
             Assert.Equal("normal", lca.avg_difficulty.title);
             lca.GetDifficulty(2);
             Assert.Equal("easy", lca.avg_difficulty.title);

@@ -6,11 +6,12 @@ namespace game
 	/// How strong a character is, as item levels. A weapon of nominal level L deals
 	/// BASE_DPS * DPS_GROWTH^(L-1) damage per second; a real weapon of that level, with its
 	/// affixes and upgrades, deals REAL_DPS_MULT times more. The character's levels are read off
-	/// its damage per second between BeginCalc and EndCalc.
+	/// its damage per second between BeginCalc and EndCalc. BASE_DPS is the new player's: level 1
+	/// with the level 1 old sword (3 to 6 damage, one attack a second, 5% crits of double damage).
 	/// </summary>
 	public class PlayerPowerCalculator
 	{
-		const float BASE_DPS = 10f;
+		const float BASE_DPS = 4.725f;
 		const float DPS_GROWTH = 1.1f;
 		const float REAL_DPS_MULT = 1.25f;
 		const float EFFECT_ATTACK_PER_LEVEL = 5f;
