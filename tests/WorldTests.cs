@@ -25,6 +25,10 @@ namespace tests
         public void StartEntersTownWithItsArenaAndLeavesForALevel()
         {
             var g = StartGame();
+            var town = g.curr_loc;
+            // An unknown id is refused before the town is left.
+            Assert.ThrowsAny<System.Exception>(() => g.EnterLocation(Configs.ID("@location/none"), 1));
+            Assert.Same(town, g.curr_loc);
             Assert.Equal(Configs.ID(Settings.START_LOCATION), g.curr_loc_id);
             Assert.Equal(Settings.START_LOCATION, g.curr_loc.proto.strid);
             Assert.Equal(1u, g.curr_loc.level);
@@ -35,7 +39,6 @@ namespace tests
             Assert.True(g.curr_loc.active_arena.WalkableAreaIsRestricted());
             Assert.Equal(1, g.arena_num);
 
-            var town = g.curr_loc;
             g.EnterLocation(Configs.ID("@location/fields/01_farmlands/a_level_01"), 3);
             Engine.Step();
             Assert.True(town == null);
@@ -109,6 +112,24 @@ namespace tests
             Assert.Equal(2u, node.Tag);
         }
 
+        // The fence closes the view: a unit off the fence's tag finds a path inside it and none out past
+        // any side, until the location is left.
+        [Fact]
+        public void ArenaFenceKeepsPathsInsideTheView()
+        {
+            var g = StartGame();
+            var p = g.player;
+            p.SetNavTag(EnumNavTag.NONE);
+            var from = p.transform.position;
+            Assert.False(p.seeker.StartPath(from, from + new Vector3(10, 0, 5)).error);
+            var outside = new[] { new Vector3(0, 0, 45), new Vector3(0, 0, -30), new Vector3(-45, 0, 0), new Vector3(45, 0, 0) };
+            foreach (var o in outside)
+                Assert.True(p.seeker.StartPath(from, from + o).error);
+            g.LeaveLocation("leave");
+            foreach (var o in outside)
+                Assert.False(p.seeker.StartPath(from, from + o).error);
+        }
+
         [Fact]
         public void MakeDefaultGivesPlayerOneTheSwordAndSixGems()
         {
@@ -147,16 +168,22 @@ namespace tests
             Assert.Equal(Configs.ID(GemId("strike_fear")), l2a.FindMoreQualityVersion(G.conf.Get<ProtoGem>(GemId("critical_shot"))));
             Assert.Equal(0u, l2a.FindMoreQualityVersion(G.conf.Get<ProtoGem>(GemId("strike_fear"))));
 
-            // A zone level is compared with the player's (the sword tweaked to hit 10 times harder than
-            // bare fists: real level 6.4, nominal 8.8): above is hard, at it normal, below easy.
-            g.player.combat.damage_tweak.Tweak(20f / 4.5f - 1, false);
+            // A zone level is compared with the player's: the new player is level 1, and a zone of level 1
+            // normal. With the sword tweaked to hit 10 times harder than bare fists (real level 14.3,
+            // nominal 16.7) a zone above is hard, at it normal, below easy.
             g.player_power.BeginCalc();
-            Assert.Equal(7, (int)g.player_power.GetAvgLevelForDifficultyGuess());
+            Assert.Equal(1f, g.player_power.GetNominalLevel(), 3);
             g.player_power.EndCalc();
             var lca = new LocationComplexityAnalizer();
+            lca.GetDifficulty(1);
+            Assert.Equal("normal", lca.avg_difficulty.title);
+            g.player.combat.damage_tweak.Tweak(20f / 4.5f - 1, false);
+            g.player_power.BeginCalc();
+            Assert.Equal(15, (int)g.player_power.GetAvgLevelForDifficultyGuess());
+            g.player_power.EndCalc();
             lca.GetDifficulty(100);
             Assert.Equal("hard", lca.avg_difficulty.title);
-            lca.GetDifficulty(7);
+            lca.GetDifficulty(15);
             Assert.Equal("normal", lca.avg_difficulty.title);
             lca.GetDifficulty(2);
             Assert.Equal("easy", lca.avg_difficulty.title);
