@@ -3,8 +3,9 @@ using static tests.TestGame;
 
 namespace tests
 {
-    // The units' entries of game.dat: the player's character, an enemy, the friends a cheat hires,
-    // and the knock-down script a heavy crit injects (the player's starting items are the world's).
+    // The units' entries of game.dat: the player's character and its bag upgrade, an enemy, the
+    // friends a cheat hires, and the knock-down script a heavy crit injects (the player's starting
+    // items are the world's).
     public partial class GameData
     {
         partial void Units()
@@ -14,13 +15,16 @@ namespace tests
             var time = new Script_GetTimeOnLevel();
             time.var.s = "TIME_ON_LEVEL";
             player.script = Script(Call("GetTimeOnLevel", time));
-            // A slot for each kind of worn item; the items InitialData hands out name theirs.
+            // A slot for each kind of worn item; every wearable item names its own.
             foreach (var slot in new[] { EnumEquipmentSlot.WEAPON, EnumEquipmentSlot.OFFHAND, EnumEquipmentSlot.MISC1, EnumEquipmentSlot.HELMET,
                 EnumEquipmentSlot.BODY, EnumEquipmentSlot.GLOVES, EnumEquipmentSlot.PANTS, EnumEquipmentSlot.BOOTS, EnumEquipmentSlot.AMULET, EnumEquipmentSlot.RING })
                 player.equipment_slots.Add(new ConfEquipmentSlot { name = slot });
             foreach (var e in entries)
                 if (e is ProtoEquipment item)
                     item.equipment_slot = SlotOf(item.strid);
+
+            // Each upgrade of the bag (Unit.InitInventory) costs 30 gems.
+            Add<ConfInventoryUpgrade>("@config/inventory_upgrade/player").prices.Add(30);
 
             var goblin = Unit("@unit/goblin", 40, 1.5f);
             goblin.bounds_coeff_guo = 1;

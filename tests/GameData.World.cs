@@ -184,9 +184,12 @@ namespace tests
             item.base_level = (uint)tier;
         }
 
+        // A gem names its ability, "@ability/<name>".
         void Gem(string name, EnumEquipmentCategory suits_for)
         {
-            Add<ProtoGem>(Gem(name)).suits_for.Add(suits_for);
+            var gem = Add<ProtoGem>(Gem(name));
+            gem.suits_for.Add(suits_for);
+            gem.abilities.Add(Add<ProtoAbility>("@ability/" + name).id);
         }
     }
 }

@@ -32,8 +32,8 @@ namespace tests
             var d = new GameData();
             d.Core();
             d.World();
-            d.Units();
             d.Loot();
+            d.Units(); // after every item: it gives each its equipment slot
             var w = new JsonDataWriter();
             w.BeginArray(d.entries.Count);
             foreach (var c in d.entries)
