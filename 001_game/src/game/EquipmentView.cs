@@ -773,10 +773,12 @@ namespace game
         bool OnUpgrade(uint price)
         {
             // The stats event is committed only after the gems are spent. A failed payment returns
-            // before the slots are upgraded.
+            // before the slots are upgraded. The copy takes the paid bag before it is upgraded and
+            // written back.
             NStats.EventBegin("inventory/buy_upgrade");
             if (!Economics.Spend(EnumEventContext.EXPANDING_INV, EnumStock.GEM, price))
                 return false;
+            player.inventory.CopyFrom(eq_source.inventory);
             player.inventory.UpgradeSlots();
             NStats.EventCommit();
             return true;

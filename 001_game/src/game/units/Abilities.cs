@@ -4,7 +4,8 @@ using System.Collections.Generic;
 namespace game {
 
 /// <summary>
-/// The abilities a unit has (from the items it wears), their cooldowns, and those running now.
+/// The abilities a unit has (from the items and ability gems it wears), their cooldowns, and those
+/// running now.
 /// </summary>
 public class Abilities : EntityComponent, IReusable
 {
@@ -15,6 +16,10 @@ public class Abilities : EntityComponent, IReusable
 
     List<Ability> items = new List<Ability>();
     List<ActiveAbility> active = new List<ActiveAbility>();
+    /// <summary>
+    /// The ability gems worn (the SKILL, BUFF and SPELL lists of the player's items).
+    /// </summary>
+    public List<InventoryItem> gems = new List<InventoryItem>();
     public bool healing_disabled;
 
     public int Count { get { return items.Count; } }
@@ -38,6 +43,7 @@ public class Abilities : EntityComponent, IReusable
     {
         StopAllActive();
         items.Clear();
+        gems.Clear();
         healing_disabled = false;
     }
 
@@ -52,16 +58,20 @@ public class Abilities : EntityComponent, IReusable
     }
 
     /// <summary>
-    /// Rebuilds the list from the abilities of the worn items, keeping the cooldowns of those still
-    /// there.
+    /// Rebuilds the list from the abilities of the worn items and gems, keeping the cooldowns of
+    /// those still there.
     /// </summary>
     public void Refresh(InventoryEvent e)
     {
         var old = items;
         items = new List<Ability>();
+        var worn = new List<InventoryItem>(gems);
         var slots = GetComponent<Unit>().equipment.slots;
         for (int i = 0; i < slots.Count; ++i) {
-            var abs = slots[i].item.EnumAbilities();
+            worn.Add(slots[i].item);
+        }
+        for (int i = 0; i < worn.Count; ++i) {
+            var abs = worn[i].EnumAbilities();
             for (int j = 0; j < abs.Count; ++j) {
                 Ability a = null;
                 for (int k = 0; k < old.Count; ++k) {
@@ -128,16 +138,29 @@ public class Abilities : EntityComponent, IReusable
             a.required_items_equipped = o.items[i].required_items_equipped;
             items.Add(a);
         }
+        gems = new List<InventoryItem>(o.gems);
         healing_disabled = o.healing_disabled;
     }
 
     /// <summary>
-    /// An ability item (gem) from the bag is worn like any item; its abilities follow.
+    /// Wears an ability gem; its abilities follow.
+    /// </summary>
+    public void Wear(InventoryItem gem)
+    {
+        gems.Add(gem);
+        Refresh(new InventoryEvent());
+    }
+
+    /// <summary>
+    /// An ability gem from the bag leaves it and is worn; its abilities follow.
     /// </summary>
     public void EquipFromInventory(Inventory inv, int idx)
     {
-        var item = inv.GetSlot(idx);
-        GetComponent<Unit>().equipment.EquipFromInventory(idx);
+        var item = inv.Remove(idx);
+        if (item.IsEmpty()) {
+            return;
+        }
+        Wear(item);
         SetItemCooldowns(item);
     }
 

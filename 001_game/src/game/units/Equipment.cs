@@ -51,6 +51,9 @@ public class Equipment : EntityComponent, IReusable
         default_weapon = w;
     }
 
+    /// <summary>
+    /// The slot of the worn weapon; with none worn, a fake slot holding the default weapon.
+    /// </summary>
     public EquipmentSlot GetWeaponSlot()
     {
         for (int i = 0; i < slots.Count; ++i) {
@@ -58,7 +61,10 @@ public class Equipment : EntityComponent, IReusable
                 return slots[i];
             }
         }
-        return null;
+        var fists = new EquipmentSlot();
+        fists.is_shadow = true;
+        fists.item.proto = default_weapon;
+        return fists;
     }
 
     /// <summary>
@@ -115,10 +121,11 @@ public class Equipment : EntityComponent, IReusable
     public void EquipFromInventory(int idx)
     {
         var inv = GetComponent<Unit>().inventory;
-        var item = inv.Remove(idx);
-        if (item.IsEmpty()) {
+        var item = inv.GetSlot(idx);
+        if (item.IsEmpty() || FindSlot(item.proto.equipment_slot) == null) {
             return;
         }
+        inv.Remove(idx);
         var old = Equip(item);
         if (!old.IsEmpty()) {
             inv.SetItem(new Inventory.Index(idx), old);
@@ -160,7 +167,8 @@ public class Equipment : EntityComponent, IReusable
 
     /// <summary>
     /// Takes over the items of the other equipment's slots of the same names (no objects, no
-    /// events): used to show a copy of a character.
+    /// events) and refreshes the owner's combat: used to show a copy of a character and to write
+    /// the copy back.
     /// </summary>
     public void CherryPickFrom(Equipment o)
     {
@@ -169,6 +177,7 @@ public class Equipment : EntityComponent, IReusable
             slots[i].item = other != null ? other.item : new InventoryItem();
         }
         default_weapon = o.default_weapon;
+        GetComponent<Unit>().combat.Refresh();
     }
 
     void Update()

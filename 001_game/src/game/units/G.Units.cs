@@ -40,8 +40,9 @@ public partial class G
 
     /// <summary>
     /// Makes the player's character from its proto, dresses it from the player's data (GAMEITEM
-    /// items are worn when a slot takes them, the rest go to the bag); EnterLocation stands it at
-    /// the location's player spawn.
+    /// items are worn when a slot takes them, the ability gems of the SKILL, BUFF and SPELL lists
+    /// go to its abilities, the rest go to the bag); EnterLocation stands it at the location's
+    /// player spawn.
     /// </summary>
     public Character NewPlayer(ProtoUnit proto)
     {
@@ -59,6 +60,8 @@ public partial class G
             var item = InventoryItem.Load(items[i]);
             if (items[i].list == (uint)EnumItemList.GAMEITEM && ch.equipment.FindSlot(item.proto.equipment_slot) != null) {
                 ch.equipment.Equip(item);
+            } else if (items[i].list == (uint)EnumItemList.SKILL || items[i].list == (uint)EnumItemList.BUFF || items[i].list == (uint)EnumItemList.SPELL) {
+                ch.abilities.Wear(item);
             } else {
                 ch.inventory.Add(item);
             }

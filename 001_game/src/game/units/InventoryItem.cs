@@ -70,7 +70,7 @@ public struct InventoryItem
     public static InventoryItem Make(uint proto_id, uint amount)
     {
         var item = new InventoryItem();
-        item.proto = G.conf.Get<ProtoItem>(proto_id);
+        item.proto = G.conf.Find<ProtoItem>(proto_id);
         item.amount = amount;
         item.affix_sockets = new Sockets(item.proto == null ? 0 : item.proto.affix_sockets.Count);
         return item;
