@@ -80,7 +80,6 @@ namespace tests
             Assert.Equal((83u, 124u), (r.amount, r.amount2));
             var gold = RewardGenerator.Generate(r);
             Assert.InRange(gold[0].amount, 83u, 124u);
-            g.player.inventory.UpgradeSlots();
             g.player.inventory.Add(InventoryItem.Make(gold[0].proto_id, gold[0].amount));
             Assert.Equal(gold[0].amount, g.player.inventory.GetTotalAmount(GOLD));
 
@@ -101,7 +100,6 @@ namespace tests
         {
             var g = StartGame();
             var bag = g.player.inventory;
-            bag.UpgradeSlots(); // room beside the starting items
             Assert.True(bag.Add(LootSpawn.CreateItem(Id(COMMON_LOCKBOX), 1, 0)));
             int slot = 0;
             while (bag.GetSlot(slot).proto == null || bag.GetSlot(slot).proto.id != Id(COMMON_LOCKBOX))
@@ -128,6 +126,16 @@ namespace tests
             g.SaveLoot();
             Assert.Empty(g.data.world.collections.items.FindAll(d => d.list == (uint)EnumItemList.LOCKBOX_REWARDS));
             Assert.Empty(Engine.exceptions);
+        }
+
+        [Fact]
+        public void LootedShieldIsWornAndAnUnknownItemIsNone()
+        {
+            var g = StartGame();
+            Assert.True(g.player.inventory.Add(LootSpawn.CreateItem(Id(SHIELD_8), 1, 8)));
+            g.player.equipment.EquipFromInventory(0);
+            Assert.Equal(Id(SHIELD_8), g.player.equipment.FindSlot(EnumEquipmentSlot.OFFHAND).item.proto.id);
+            Assert.True(LootSpawn.CreateItem(Id("@item/unknown"), 1, 1).IsEmpty());
         }
 
         [Fact]

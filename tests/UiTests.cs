@@ -275,7 +275,6 @@ namespace tests
             new JobsView(w, prod, null).RefreshJobs(null, null, null);
             var diamonds = new ProtoItem { id = (uint)EnumStock.DIAMONDS };
             var inv = g.player.inventory;
-            inv.UpgradeSlots();
             Assert.True(inv.Add(new temp.InventoryItem { proto = diamonds, amount = 4 }));
             Click(w.GetChild("slot_4_job_btn"));
             Assert.Equal(40, job.seconds_left);
@@ -288,6 +287,123 @@ namespace tests
         public class EquipWindow : UIWindow<EquipWindow>
         {
             public static readonly new string[] PREFABS = new string[] { "test_equipment" };
+        }
+
+        // The equipment screen of a character in the test window; the off-hand hint sprite comes from its atlas.
+        static EquipmentView<InventoryViewStub> Screen(Character ch, out EquipWindow w)
+        {
+            w = UI.Open<EquipWindow>();
+            w.GetChild("equipment/right_side/OFFHAND/background_icon").GetComponent<UISprite>().atlas = new GameObject("atlas").AddComponent<UIAtlas>();
+            var view = new EquipmentView<InventoryViewStub>();
+            view.Init(w, ch, "equipment", "inventory");
+            view.LateUpdate();
+            return view;
+        }
+
+        static GameObject BagSlot(UIWindowBase w, Inventory bag, uint proto_id)
+        {
+            int idx = 0;
+            while (bag.GetSlot(idx).proto == null || bag.GetSlot(idx).proto.id != proto_id)
+                idx++;
+            return w.GetChild("inventory/grid/slot" + (idx + 1));
+        }
+
+        [Fact]
+        public void NewPlayerWearsItsGemsAndHasRoomInTheBag()
+        {
+            var g = StartGame();
+            var abilities = g.player.abilities;
+            Assert.Equal(6, abilities.gems.Count);
+            Assert.Equal(6, abilities.Count);
+            Assert.Equal(Configs.ID("@ability/reckless_strike"), abilities.At(0).proto.id);
+            var gem = Configs.ID("@item/gem/_abil/fireball/fireball_A");
+            Assert.True(g.player.inventory.Add(LootSpawn.CreateItem(GameData.GOLD, 10, 1)));
+            Assert.True(g.player.inventory.Add(LootSpawn.CreateItem(gem, 1, 1)));
+
+            // A double click on a gem in the equipment screen wears it; its ability follows.
+            var view = Screen(g.player, out var w);
+            BagSlot(w, g.player.inventory, gem).SendMessage("OnDoubleClick");
+            view.Update();
+            Assert.Equal(0u, g.player.inventory.GetTotalAmount(gem));
+            Assert.Equal(gem, abilities.gems[6].proto.id);
+            Assert.Equal(7, abilities.Count);
+            view.Destruct();
+        }
+
+        [Fact]
+        public void SwordSwappedOrTakenOffInTheEquipmentScreenIsFoughtWith()
+        {
+            var g = StartGame();
+            var sword = Configs.ID("@item/weapon/sword/ultimate/4");
+            Assert.True(g.player.inventory.Add(LootSpawn.CreateItem(sword, 1, 4)));
+            var damage = g.player.combat.GetAttackDamage().Center();
+            var view = Screen(g.player, out var w);
+
+            BagSlot(w, g.player.inventory, sword).SendMessage("OnDoubleClick");
+            view.Update();
+            Assert.Equal(sword, g.player.combat.weapon.id);
+            Assert.True(g.player.combat.GetAttackDamage().Center() > damage);
+            Assert.Equal(fmt.FmtKiloAfterMin((uint)g.player.combat.GetAttackDamage().Center()), Text(w, "equipment/txt_damage"));
+
+            // With no weapon worn, the fists.
+            w.GetChild("equipment/left_side/WEAPON").SendMessage("OnDoubleClick");
+            view.Update();
+            Assert.Same(g.player.proto.default_weapon, g.player.combat.weapon);
+            view.Destruct();
+        }
+
+        [Fact]
+        public void BagUpgradeInTheEquipmentScreenIsPaidOnce()
+        {
+            var g = StartGame();
+            var gems = new ProtoResource { id = (uint)EnumStock.GEM };
+            Assert.True(g.player.inventory.Add(new temp.InventoryItem { proto = gems, amount = 50 }));
+            var view = Screen(g.player, out var w);
+            Click(w.GetChild("inventory/upgrade_btn"));
+            Engine.Step();
+            var offer = UI.Find<ExpandInventoryUI>();
+            Assert.Equal("30", Text(offer, "buy_btn/txt_price"));
+            Click(offer.GetChild("buy_btn"));
+            view.Update();
+            Assert.Equal(20u, g.player.inventory.GetTotalAmount((uint)EnumStock.GEM));
+            Assert.Equal(9, g.player.inventory.open_slots);
+            view.Destruct();
+        }
+
+        [Fact]
+        public void LockboxOpensFromTheEquipmentScreen()
+        {
+            var g = StartGame();
+            var bag = g.player.inventory;
+            var id = Configs.ID(GameData.COMMON_LOCKBOX);
+            Assert.True(bag.Add(LootSpawn.CreateItem(id, 1, 0)));
+            for (int i = 0; i < 5; i++)
+                Assert.True(bag.Add(LootSpawn.CreateItem(Configs.ID("@item/potion/lvl_1"), 1, 1)));
+            var box = bag.GetSlot(0);
+            var rewards = LockboxRewards.Get(ref box);
+            var view = Screen(g.player, out var w);
+
+            // A double click opens its window, which shows the rewards; the box stays.
+            BagSlot(w, bag, id).SendMessage("OnDoubleClick");
+            Engine.Step();
+            var ui = UI.Find<LockboxUI>();
+            Assert.Equal(Configs.ID(GameData.SHIELD_8), rewards[0].proto.id);
+            Assert.Equal(rewards[0].proto.strid, ui.GetChild("slot1/icon").GetComponent<UISprite>().spriteName);
+            Assert.Equal(rewards[1].amount.ToString(), Text(ui, "slot2/txt_amount"));
+            Assert.False(ui.GetChild("slot3/icon").activeSelf);
+
+            // A full bag keeps the box; with room the rewards take its place.
+            Click(ui.GetChild("open_btn"));
+            Assert.Same(box.proto, view.inv_view.inv.GetSlot(0).proto);
+            view.inv_view.inv.UpgradeSlots();
+            Click(ui.GetChild("open_btn"));
+            view.Update();
+            Assert.Equal(0u, bag.GetTotalAmount(id));
+            Assert.Equal(rewards[1].amount, bag.GetTotalAmount(GameData.GOLD));
+            Assert.Equal(1u, bag.GetTotalAmount(rewards[0].proto.id));
+            Assert.True(Limits.Reached(EnumLimit.OPEN_LOCKBOX.AsId((uint)box.extra_value_1)));
+            Assert.Null(UI.Find<LockboxUI>());
+            view.Destruct();
         }
 
         [Fact]
@@ -303,16 +419,10 @@ namespace tests
             ch.name = "Hero";
             var shield = new ProtoWeapon { strid = "@item/shield", equipment_slot = EnumEquipmentSlot.OFFHAND };
             shield.categories.Add(EnumEquipmentCategory.SHIELD);
-            ch.inventory.UpgradeSlots();
             Assert.True(ch.inventory.Add(new temp.InventoryItem { proto = shield, amount = 1 }));
 
-            var w = UI.Open<EquipWindow>();
+            var view = Screen(ch, out var w);
             var offhand = w.GetChild("equipment/right_side/OFFHAND");
-            // The off-hand hint sprite comes from its atlas.
-            offhand.GetChild("background_icon").GetComponent<UISprite>().atlas = new GameObject("atlas").AddComponent<UIAtlas>();
-            var view = new EquipmentView<InventoryViewStub>();
-            view.Init(w, ch, "equipment", "inventory");
-            view.LateUpdate();
 
             Assert.Equal("Hero", Text(w, "equipment/txt_name"));
             Assert.Equal(ch.TotalPower().ToString(), Text(w, "equipment/txt_rating"));
