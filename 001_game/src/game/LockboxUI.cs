@@ -12,7 +12,7 @@ namespace game
     /// <summary>
     /// Shows the rewards of the lockbox in slot inventory_index of inventory (slot1, slot2 ...);
     /// its open button puts them in the bag in place of the box and records the box's
-    /// OPEN_LOCKBOX limit. A bag without a free slot for each reward (the box's counts) keeps the
+    /// OPEN_LOCKBOX limit. A bag without a free slot for each reward (the box's own counts) keeps the
     /// box.
     /// </summary>
     public class LockboxWindow<T> : UIWindow<T> where T : UIWindowBase
