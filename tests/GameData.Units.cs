@@ -15,6 +15,9 @@ namespace tests
             var time = new Script_GetTimeOnLevel();
             time.var.s = "TIME_ON_LEVEL";
             player.script = Script(Call("GetTimeOnLevel", time));
+            // The player walks the plain ground (tag 0), so the arena fence (its own tag) stops it;
+            // a unit that names no tags walks every tag.
+            player.nav_tags.Add(EnumNavTag.NONE);
             // A slot for each kind of worn item; every wearable item names its own.
             foreach (var slot in new[] { EnumEquipmentSlot.WEAPON, EnumEquipmentSlot.OFFHAND, EnumEquipmentSlot.MISC1, EnumEquipmentSlot.HELMET,
                 EnumEquipmentSlot.BODY, EnumEquipmentSlot.GLOVES, EnumEquipmentSlot.PANTS, EnumEquipmentSlot.BOOTS, EnumEquipmentSlot.AMULET, EnumEquipmentSlot.RING })

@@ -119,7 +119,6 @@ namespace tests
         {
             var g = StartGame();
             var p = g.player;
-            p.SetNavTag(EnumNavTag.NONE);
             var from = p.transform.position;
             Assert.False(p.seeker.StartPath(from, from + new Vector3(10, 0, 5)).error);
             var outside = new[] { new Vector3(0, 0, 45), new Vector3(0, 0, -30), new Vector3(-45, 0, 0), new Vector3(45, 0, 0) };
