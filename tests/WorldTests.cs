@@ -112,8 +112,8 @@ namespace tests
             Assert.Equal(2u, node.Tag);
         }
 
-        // The fence closes the view: a unit off the fence's tag finds a path inside it and none out past
-        // any side, until the location is left.
+        // The fence closes the view: the player (who walks the plain ground, not the fence's tag) finds
+        // a path inside it and none out past any side, until the location is left.
         [Fact]
         public void ArenaFenceKeepsPathsInsideTheView()
         {
