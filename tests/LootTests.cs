@@ -139,6 +139,22 @@ namespace tests
         }
 
         [Fact]
+        public void WornSwordRaisesTheSavedLootLevelAndAWeakerOneKeepsIt()
+        {
+            var g = StartGame();
+            Assert.True(g.player.inventory.Add(LootSpawn.CreateItem(Id("@item/weapon/sword/ultimate/4"), 1, 4)));
+            g.player.equipment.EquipFromInventory(0);
+            LootCalculator.RefreshAvgLootLevel();
+            Assert.Equal(3, LootCalculator.GetSavedMaxAvgNominalLevel());
+            Assert.Equal((int)g.player_power.GetRealLevel(), LootCalculator.GetSavedMaxAvgRealLevel());
+
+            // The old sword, back from the bag, is weaker: the saved level stays.
+            g.player.equipment.EquipFromInventory(0);
+            LootCalculator.RefreshAvgLootLevel();
+            Assert.Equal(3, LootCalculator.GetSavedMaxAvgNominalLevel());
+        }
+
+        [Fact]
         public void DungeonAndAbilityLockboxes()
         {
             StartGame();

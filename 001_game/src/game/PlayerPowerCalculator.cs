@@ -6,7 +6,8 @@ namespace game
 	/// How strong a character is, as item levels. A weapon of nominal level L deals
 	/// BASE_DPS * DPS_GROWTH^(L-1) damage per second; a real weapon of that level, with its
 	/// affixes and upgrades, deals REAL_DPS_MULT times more. The character's levels are read off
-	/// its damage per second between BeginCalc and EndCalc. BASE_DPS is the new player's: level 1
+	/// its damage per second: between BeginCalc and EndCalc the one reading BeginCalc took, else
+	/// the current one. BASE_DPS is the new player's: level 1
 	/// with the level 1 old sword (3 to 6 damage, one attack a second, 5% crits of double damage).
 	/// </summary>
 	public class PlayerPowerCalculator
@@ -18,6 +19,7 @@ namespace game
 
 		Character character;
 		float dps;
+		bool in_calc;
 
 		/// <summary>
 		/// Without a character it measures the player.
@@ -31,18 +33,30 @@ namespace game
 
 		public void BeginCalc()
 		{
-			Character c = character != null ? character : G.self.player;
-			dps = (float)c.combat.GetDPS();
+			dps = CurrentDPS();
+			in_calc = true;
 		}
 
 		public void EndCalc()
 		{
 			dps = 0;
+			in_calc = false;
+		}
+
+		float CurrentDPS()
+		{
+			Character c = character != null ? character : G.self.player;
+			return (float)c.combat.GetDPS();
+		}
+
+		float DPS()
+		{
+			return in_calc ? dps : CurrentDPS();
 		}
 
 		public float GetWeaponNominalLevel()
 		{
-			return GetWeaponNominalLevelForDPS(dps, EnumWeaponType.LIGHT_SWORD);
+			return GetWeaponNominalLevelForDPS(DPS(), EnumWeaponType.LIGHT_SWORD);
 		}
 
 		public float GetNominalLevel()
@@ -52,7 +66,7 @@ namespace game
 
 		public float GetRealLevel()
 		{
-			return GetWeaponNominalLevelForDPS(dps / REAL_DPS_MULT, EnumWeaponType.LIGHT_SWORD);
+			return GetWeaponNominalLevelForDPS(DPS() / REAL_DPS_MULT, EnumWeaponType.LIGHT_SWORD);
 		}
 
 		public float GetAbilitiesNominalEffectiveLevel()
