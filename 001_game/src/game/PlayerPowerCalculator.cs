@@ -18,8 +18,7 @@ namespace game
 		const float EFFECT_ATTACK_PER_LEVEL = 5f;
 
 		Character character;
-		float dps;
-		bool in_calc;
+		float? dps;
 
 		/// <summary>
 		/// Without a character it measures the player.
@@ -34,13 +33,11 @@ namespace game
 		public void BeginCalc()
 		{
 			dps = CurrentDPS();
-			in_calc = true;
 		}
 
 		public void EndCalc()
 		{
-			dps = 0;
-			in_calc = false;
+			dps = null;
 		}
 
 		float CurrentDPS()
@@ -51,7 +48,7 @@ namespace game
 
 		float DPS()
 		{
-			return in_calc ? dps : CurrentDPS();
+			return dps ?? CurrentDPS();
 		}
 
 		public float GetWeaponNominalLevel()
