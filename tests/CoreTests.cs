@@ -64,6 +64,12 @@ namespace tests
             Engine.Run(5);
             Assert.Equal(uv, tree.GetComponent<MeshFilter>().mesh.uv);
             Assert.Equal(v, wheat.GetComponent<MeshFilter>().mesh.vertices);
+
+            // Destroyed with its object, the tree takes its own copy of the mesh with it.
+            var copy = tree.GetComponent<MeshFilter>().mesh;
+            UnityEngine.Object.Destroy(tree.gameObject);
+            Engine.Step();
+            Assert.True(copy == null);
         }
 
         // A visible object with a mesh of n points and the animation; off is the phase its Start will draw.

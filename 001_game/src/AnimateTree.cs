@@ -34,6 +34,11 @@ public class AnimateTree : MonoBehaviour {
 		enabled = true;
 	}
 
+	void OnDestroy()
+	{
+		if (mesh != null) Destroy(mesh);
+	}
+
     // Update is called once per frame
     void Update() {
 		float t = time_offset + Time.time;
