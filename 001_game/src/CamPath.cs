@@ -148,8 +148,8 @@ public class CamPath : MonoBehaviour
 		for (int i = 0; i<points.Count; i++)
 		{
 			Point p = points[i];
-			// Only positive y is corrected; negative values pass unchanged.
-			if (p.position.y > 0.01 || p.forward_control.y > 0.01 || p.backward_control.y > 0.01)
+			// Both positive and negative y are corrected.
+			if (Mathf.Abs(p.position.y) > 0.01 || Mathf.Abs(p.forward_control.y) > 0.01 || Mathf.Abs(p.backward_control.y) > 0.01)
 			{
 				Debug.LogWarning("Non-zero y position in CamPath: " + gameObject.name);
 				p.position.y = 0;
