@@ -119,6 +119,13 @@ namespace tests
             Assert.False(text.gameObject.activeSelf);
             Assert.False(text.enabled);
             Assert.Null(text.label);
+
+            // Used again, the pooled text sits one step above its last use, not a whole offset more.
+            var info = text.transform.Find("txt_info").GetComponent<UILabel>();
+            int depth = info.depth;
+            FText.Create("+ 5", Vector3.zero);
+            Assert.Same(info, text.label);
+            Assert.Equal(depth + 10, info.depth);
             Assert.Empty(Engine.exceptions);
         }
 

@@ -22,6 +22,7 @@ public class FText : EntityRoot, IReleasable, IReusable
   public State state;
   public UILabel label;
   TweenFlow flow;
+  int depth_offset;
 
   public static void Create(string text, Vector3 pos, EnumFTextStyle style = EnumFTextStyle.INFO, bool above_hud = false, bool force_on_screen=false)
   {
@@ -147,7 +148,12 @@ public class FText : EntityRoot, IReleasable, IReusable
     ui_depth = (ui_depth + 1) % 100;
     // Adds depth rather than setting it. ui_depth cycles 1…99, 0, so newer texts sit 10 above
     // older ones until it wraps. With depth_counter 50 and ui_depth 3, the offset is 1080.
-    go.ForeachComponentR<UIWidget>(c=>(c as UIWidget).depth += UI.depth_counter + 1000 + 10 * ui_depth);
+    // The offset applied on an earlier use of this pooled text is taken back first.
+    var ft = go.GetComponent<FText>();
+    int offset = UI.depth_counter + 1000 + 10 * ui_depth;
+    int delta = offset - ft.depth_offset;
+    ft.depth_offset = offset;
+    go.ForeachComponentR<UIWidget>(c=>(c as UIWidget).depth += delta);
   }
 
   //
