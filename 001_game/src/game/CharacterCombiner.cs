@@ -124,6 +124,23 @@ namespace game
 			);
 
 
+			SkinnedMeshRenderer smr_to_replace = FindCombinedSMR(texture);
+
+			if (smr_to_replace == null)
+			{
+				// Returns null when no free combined child remains, more than MAX_TEXTURES
+				// textures.
+				smr_to_replace = AddCombinedSMR();
+				if (smr_to_replace == null)
+					return;
+				if (smr_to_replace.sharedMesh == null)
+					smr_to_replace.sharedMesh = new Mesh();
+				smr_to_replace.quality = SkinQuality.Bone4;
+				smr_to_replace.material = first_smr.material;
+				GameExtensions.ClearMaterialCache(gameObject);
+				smr_to_replace.bones = main_body_smr.bones;
+			}
+
 			// The counting pass and the filling pass below must apply identical filters, or the
 			// arrays are sized wrong.
 			CombineInstance[] combine_instances = new CombineInstance[meshes_count];
@@ -175,21 +192,6 @@ namespace game
 				smr.gameObject.SetActive(false);
 			}
 			);
-
-			SkinnedMeshRenderer smr_to_replace = FindCombinedSMR(texture);
-
-			if (smr_to_replace == null)
-			{
-				// Returns null when no free combined child remains, more than MAX_TEXTURES
-				// textures.
-				smr_to_replace = AddCombinedSMR();
-				if (smr_to_replace.sharedMesh == null)
-					smr_to_replace.sharedMesh = new Mesh();
-				smr_to_replace.quality = SkinQuality.Bone4;
-				smr_to_replace.material = first_smr.material;
-				GameExtensions.ClearMaterialCache(gameObject);
-				smr_to_replace.bones = main_body_smr.bones;
-			}
 
 			// Merges submeshes into one and ignores transforms, so parts must already share
 			// main_body's space.
