@@ -390,6 +390,7 @@ public class EquipmentSlot
 		if(this.prefab == prefab)
 			return;
 
+		ReleaseObj();
 		obj = Entity.ReuseGameObject(prefab);
 		this.prefab = prefab;
 	}
