@@ -794,7 +794,7 @@ namespace game
         public void LateUpdate()
         {
             // The label is rewritten only when the source's name changes.
-            if (!prev_name.Equals(eq_source.name))
+            if (prev_name != eq_source.name)
             {
                 name_label.text = eq_source.name;
                 prev_name = eq_source.name;
@@ -876,8 +876,7 @@ namespace game
             IdRef slot_idref = slot.GetComponent<IdRef>();
             int idx = (int)slot_idref.id;
             InventoryItem item = inv_view.inv.GetSlot(idx);
-            // Lockboxes open their own window. The item is then still passed on to the equip call
-            // below.
+            // Lockboxes open their own window and are not passed on to the equip call below.
             if (item.proto is ProtoLockbox)
             {
                 if (item.proto is ProtoAbilityLockbox)
@@ -894,6 +893,7 @@ namespace game
                         u.inventory_index = idx;
                     });
                 }
+                return;
             }
 
             // Gems go to abilities on the global player, and everything else is equipped on this
