@@ -140,11 +140,13 @@ namespace tests
             Assert.Equal(7, items.Count);
             Assert.Equal(Configs.ID("@item/weapon/sword/old_sword/1"), items[0].proto_id);
             Assert.Equal((uint)EnumItemList.GAMEITEM, items[0].list);
+            // Each gem has its own slot in its list, so no two share an id.
             var lists = new[] { EnumItemList.SKILL, EnumItemList.BUFF, EnumItemList.BUFF, EnumItemList.SPELL, EnumItemList.SPELL, EnumItemList.SPELL };
+            var slots = new[] { 1, 1, 2, 1, 2, 3 };
             for (int i = 1; i < 7; i++)
             {
                 Assert.Equal((uint)lists[i - 1], items[i].list);
-                Assert.Equal(temp.InventoryItem.Uid(lists[i - 1], 1), items[i].id);
+                Assert.Equal(temp.InventoryItem.Uid(lists[i - 1], slots[i - 1]), items[i].id);
                 Assert.Equal(1u, items[i].player_id);
             }
             // The start location has no set of its own, so it gets the default one.

@@ -69,7 +69,7 @@ namespace game {
 			AddItem(w, d, (uint)EnumItemList.BUFF);
 
 			d = InitialData.CreateItem(G.conf.ValidID("@item/gem/_abil/explosive_dash/explosive_dash_A"));
-			d.id = InventoryItem.Uid(EnumItemList.BUFF, 1);
+			d.id = InventoryItem.Uid(EnumItemList.BUFF, 2);
 			AddItem(w, d, (uint)EnumItemList.BUFF);
 
 			d = InitialData.CreateItem(G.conf.ValidID("@item/gem/_abil/fireball/fireball_A"));
@@ -77,11 +77,11 @@ namespace game {
 			AddItem(w, d, (uint)EnumItemList.SPELL);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/gem/_abil/strike_fear/strike_fear_A"));
-			d.id = InventoryItem.Uid(EnumItemList.SPELL, 1);
+			d.id = InventoryItem.Uid(EnumItemList.SPELL, 2);
 			AddItem(w, d, (uint)EnumItemList.SPELL);
 
 			d = InitialData.CreateItem(G.conf.ValidID("@item/gem/_abil/magic_missile/magic_missile_A"));
-			d.id = InventoryItem.Uid(EnumItemList.SPELL, 1);
+			d.id = InventoryItem.Uid(EnumItemList.SPELL, 3);
 			AddItem(w, d, (uint)EnumItemList.SPELL);
 
 			return r;
@@ -590,7 +590,7 @@ namespace game {
 			AddItem(w, InitialData.CreateItem(G.conf.ValidID("@item/weapon/axe/footmans_axe/1"), 7));
 
 			AddItem(w, InitialData.CreateItem(G.conf.ValidID("@item/weapon/sword/gladius/1"), 7), (uint)EnumItemList.GAMEITEM);
-			AddItem(w, InitialData.CreateItem(G.conf.ValidID("@item/armor/quiled/shield_1"), 7), (uint)EnumItemList.GAMEITEM);			
+			AddItem(w, InitialData.CreateItem(G.conf.ValidID("@item/armor/quilted/shield_1"), 7), (uint)EnumItemList.GAMEITEM);			
 			AddItem(w, InitialData.CreateItem(G.conf.ValidID("@item/weapon/bow/hunting_bow/1"), 7));
 			// With level 1 and amount 3, this gives three potions.
 			AddItem(w, InitialData.CreateItem(G.conf.ValidID("@item/potion/lvl_2"), 1, 3), (uint)EnumItemList.GAMEITEM);
