@@ -127,8 +127,13 @@ namespace game
 			}
 	
 			int id = Random.Range(0, abilities.Count);
-			// Replaces the common pick; needs one_of to already hold an entry, which
-			// AddCommonAbilities adds only for a non-empty list.
+			// Replaces the common pick; adds the pick when one_of holds no entry, since
+			// AddCommonAbilities adds one only for a non-empty list.
+			if(reward.one_of.Count < 1)
+			{
+				reward.one_of.Add(new ConfReward{proto_id = abilities[id]});
+				return;
+			}
 			reward.one_of[0] = new ConfReward{proto_id = abilities[id]};
 		}
 	
