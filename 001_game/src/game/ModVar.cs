@@ -97,9 +97,9 @@ namespace game
       if (persistent)
         persistent_tweak -= rel_tweak;
       --applies;
-      // Snaps float drift to zero. A total of 0.08 becomes 0, but so does a real leftover tweak
-      // under 0.1. persistent_tweak is not snapped.
-      if (Mathf.Abs(total_tweak) <= 0.1f)
+      // Snaps float drift to zero once every tweak is undone. A total of 0.08 then becomes 0.
+      // persistent_tweak is not snapped.
+      if (applies == 0 && Mathf.Abs(total_tweak) <= 0.1f)
       {
         total_tweak = 0;
       }
