@@ -195,6 +195,14 @@ namespace tests
                     Assert.InRange(s.value, 5.2f, 6.4f);
                 }
             }
+
+            // A socket whose chance is 1 of 2 is filled on some items and left empty on others.
+            G.conf.Get<ProtoItem>(SHIELD_5).affix_sockets[1] = new ConfAffixSocket { affix_p = 1, affix_p_max = 2 };
+            int filled = 0;
+            for (int i = 0; i < 100; i++)
+                if (LootSpawn.CreateItem(Id(SHIELD_5), 1, 5).affix_sockets[1].affix_id != 0)
+                    filled++;
+            Assert.InRange(filled, 1, 99);
         }
 
         [Fact]

@@ -126,7 +126,7 @@ namespace game {
 				return true;
 			}
 			// affix_p is a chance out of affix_p_max; equal values always succeed.
-			return socket_conf.affix_p >= UnityEngine.Random.Range(1, (int)socket_conf.affix_p_max);
+			return socket_conf.affix_p >= UnityEngine.Random.Range(1, (int)socket_conf.affix_p_max + 1);
 		}
 
 		static bool CanAddAffix(ProtoAffix affix_proto, InventoryItem item) {
@@ -309,7 +309,8 @@ namespace game {
 				if (cur_range.max < 0.0001f && cur_range.max > -0.0001f) {
 					continue;
 				}
-				float percent = (value - cur_range.min) / (cur_range.max - cur_range.min);
+				float span = cur_range.max - cur_range.min;
+				float percent = span == 0 ? 0 : (value - cur_range.min) / span;
 				var target_range = MakeValueRange(affix_variation, (uint)new_level);
 				if (target_range.max < 0.0001f && target_range.max > -0.0001f) {
 					continue;
