@@ -144,9 +144,8 @@ namespace game {
 			if (this._s != null) {
 				return "(s)" + this._s;
 			} else if (this._o != null) {
-				// Any non-null object is cast to a list, so a generic object from MakeGeneric
-				// makes this throw.
-				return "(a)" + this.a.Count;
+				// A list shows its count; a generic object from MakeGeneric shows its own text.
+				return this._o is List<DynVal> ? "(a)" + this.a.Count : "(o)" + this._o;
 			} else {
 				return "(n)" + this._n + ";" + this._n2 + ";" + this._n3 + ";" + this._n4;
 			}
