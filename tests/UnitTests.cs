@@ -269,6 +269,7 @@ namespace tests
             u.GetHit(Blow(hero, 10));
             u.gameObject.SendMessage("OnTriggerEnter", hero.col_capsule);
             u.flags.is_invincible = 1;
+            u.SetNavTag((EnumNavTag)4);
             var go = u.gameObject;
 
             Entity.Release(u);
@@ -284,6 +285,8 @@ namespace tests
             Assert.Same(go, again.gameObject);
             Assert.Equal(40u, again.combat.HP);
             Assert.Equal(0, again.flags.is_invincible);
+            // The goblin walks no tag of its own, so the one the released unit had is gone.
+            Assert.Equal(0, again.nav_tags_bits);
             Assert.False(again.IsTriggered(hero.gameObject));
             Assert.Null(again.combat.last_hitter);
         }

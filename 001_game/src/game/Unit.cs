@@ -190,8 +190,8 @@ public partial class Unit :
         }
         anim.logWarnings = false;
         modifiers = this.ReuseComponent<Modifiers>();
-        // This handler is added without first removing it, unlike the other event subscriptions in
-        // this method.
+        // Unsubscribe first so repeated Init on a pooled unit never stacks duplicate handlers.
+        modifiers.onExpired -= OnModifierExpired;
         modifiers.onExpired += OnModifierExpired;
         boosters = this.ReuseComponent<Boosters>();
         // Unsubscribe first so repeated Init on a pooled unit never stacks duplicate handlers.
@@ -512,6 +512,7 @@ public partial class Unit :
         tap_frame = 0;
         messages = new FixedStack<Message>();
         ntag = 0;
+        nav_tags_bits = 0;
         interrupt_stamp = 0;
         hit_count = 0;
         debug_msg = null;
