@@ -79,7 +79,7 @@ public partial class Unit {
         var info = G.self.astar.GetNearest(pos, NNConstraint.Default);
         if (dist2_threshold > 0) {
             // Returns an empty result when the nearest node is farther than the squared threshold.
-            if (((Vector3)info.node.position - pos).sqrMagnitude > dist2_threshold) {
+            if (info.node == null || ((Vector3)info.node.position - pos).sqrMagnitude > dist2_threshold) {
                 return default(NNInfo);
             }
         }
