@@ -32,7 +32,12 @@ namespace game
 			{
 				// A treasure dungeon opens once the dungeon named by availible_after has any
 				// difficulty done, or always when availible_after is 0.
-				return tsd.proto.availible_after == 0 || WorldNavigator.FindDungeon(tsd.proto.availible_after).GetDifficultiesDone() != 0;
+				if(tsd.proto.availible_after == 0)
+				{
+					return true;
+				}
+				BaseDungeon after = WorldNavigator.FindDungeon(tsd.proto.availible_after);
+				return after != null && after.GetDifficultiesDone() != 0;
 			}
 
 			Dungeon dng = d as Dungeon;
