@@ -99,8 +99,8 @@ namespace game {
             }
             
             int rr = UnityEngine.Random.Range(0, 100);
-            // Uses > where the XP path uses >=, so a percentage of p drops on p+1 of 100 rolls.
-            if (do_random_roll && rr > gold_config.gold_for_chest.drop_percentage) {
+            // Uses >= like the XP path, so a percentage of p drops on p of 100 rolls.
+            if (do_random_roll && rr >= gold_config.gold_for_chest.drop_percentage) {
                 return new ConfReward();
             }
 			float nominal_dps_for_level = PlayerPowerCalculator.GetNominalDPSForLevel((int)level,EnumWeaponType.MELEE);
