@@ -15,6 +15,9 @@ namespace game {
         public GameObject otherSurf;
         public GameObject mainSurf;
 
+        // origin slot found at drag start, before the item is moved to the top layer
+        private GameObject orig_slot;
+
         /// <summary>
         /// Moves the dragged item to the top layer and raises its panel and widget depths so it
         /// draws above the windows it is dragged over.
@@ -71,6 +74,7 @@ namespace game {
             UI.CloseItemInfo();
             UI.is_dragging=true;
             var orig=GetOrigSlot();
+            orig_slot=orig;
             MoveToTopLevel();
             if (orig!=null) {
                 UpdateItemOnStart(orig);
@@ -110,7 +114,8 @@ namespace game {
         protected override void OnDragDropRelease(GameObject surface)
         {
             UI.is_dragging=false;
-            var orig=GetOrigSlot();
+            var orig=orig_slot!=null ? orig_slot : GetOrigSlot();
+            orig_slot=null;
             if (orig != null) {
                 UI.SetAlpha(orig, 1); // restore origin slot alpha
                 UpdateItemOnRelease(orig, surface);
