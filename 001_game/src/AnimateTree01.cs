@@ -29,6 +29,11 @@ public class AnimateTree01 : MonoBehaviour {
 		enabled = true;
 	}
 
+	void OnDestroy()
+	{
+		if (mesh != null) Destroy(mesh);
+	}
+
     // Update is called once per frame
     void Update() {
 		float t = time_offset + Time.time;

@@ -26,6 +26,11 @@ public class AnimateTree10 : MonoBehaviour {
 		enabled = true;
 	}
 
+	void OnDestroy()
+	{
+		if (mesh != null) Destroy(mesh);
+	}
+
     // Update is called once per frame
     void Update() {
 		float t = time_offset + Time.time;

@@ -42,6 +42,11 @@ public class AnimateWheatUV : MonoBehaviour
 		enabled = true;
 	}
 
+	void OnDestroy()
+	{
+		if (mesh != null) Destroy(mesh);
+	}
+
 	void Update()
 	{
 		float time = time_offset + Time.time;

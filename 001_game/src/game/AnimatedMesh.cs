@@ -33,6 +33,11 @@ public abstract class AnimatedMesh : MonoBehaviour
 		enabled = true;
 	}
 
+	void OnDestroy()
+	{
+		if (mesh != null) Destroy(mesh);
+	}
+
 	void Update()
 	{
 		Animate(mesh);
