@@ -11,7 +11,7 @@ namespace bhl
 		/// that conf. Only the cast type differs, so a change to the pattern here should be made in
 		/// every method.
 		/// </summary>
-		static void dqi (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_StatusEffectSetImmunityTemp (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// The cast is a hard cast, not "as". A node of any other type throws
 			// InvalidCastException, so each method must only be paired with its own node class. A
@@ -30,7 +30,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dqk (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_StatusEffectSetImmunityGuard (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Hard cast: this method must be registered only for StatusEffectSetImmunityGuard
 			// nodes. Any other node type throws.
@@ -41,7 +41,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dqm (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_Say (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for Say nodes. The conf handed to the script is the node's own field,
 			// not a fresh object built here.
@@ -52,7 +52,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dqo (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_SaySimple (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for SaySimple nodes.
 			var node = (game.Node_Script_SaySimple)n;
@@ -62,7 +62,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dqq (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_UnitChange (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for UnitChange nodes.
 			var node = (game.Node_Script_UnitChange)n;
@@ -72,7 +72,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dqs (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_UseWeaponAbility (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for UseWeaponAbility nodes.
 			var node = (game.Node_Script_UseWeaponAbility)n;
@@ -82,7 +82,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dqu (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_FriendRemove (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for FriendRemove nodes.
 			var node = (game.Node_Script_FriendRemove)n;
@@ -92,7 +92,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dqw (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_PartyIs (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for PartyIs nodes.
 			var node = (game.Node_Script_PartyIs)n;
@@ -102,7 +102,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dqy (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_UnitHasItem (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for UnitHasItem nodes. Note that UnitHasItemToEquip has its own method
 			// and its own cast.
@@ -113,7 +113,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dra (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_PointToObject (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_PointToObject)n;
 			var conf = node.conf;
@@ -122,7 +122,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void drc (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ObjectIsActive (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_ObjectIsActive)n;
 			var conf = node.conf;
@@ -131,7 +131,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dre (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_UnitHasItemToEquip (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Casts to UnitHasItemToEquip only. Passing a UnitHasItem node here throws, even
 			// though the names are close.
@@ -142,7 +142,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void drg (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_UnitHasAbilityToEquip (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_UnitHasAbilityToEquip)n;
 			var conf = node.conf;
@@ -151,7 +151,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dri (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ShowItemToEquip (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// The Show* nodes each get a separate method because the cast type must match exactly.
 			var node = (game.Node_Script_ShowItemToEquip)n;
@@ -161,7 +161,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void drk (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ShowAbilityToEquip (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_ShowAbilityToEquip)n;
 			var conf = node.conf;
@@ -170,7 +170,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void drm (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ShowItemToSell (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_ShowItemToSell)n;
 			var conf = node.conf;
@@ -179,7 +179,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dro (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ShowItemToUpgrade (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_ShowItemToUpgrade)n;
 			var conf = node.conf;
@@ -188,7 +188,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void drq (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ShowAbilityToUpgrade (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_ShowAbilityToUpgrade)n;
 			var conf = node.conf;
@@ -197,7 +197,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void drs (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ShowAbilityToExtract (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_ShowAbilityToExtract)n;
 			var conf = node.conf;
@@ -206,7 +206,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dru (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ShowManaToExtract (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_ShowManaToExtract)n;
 			var conf = node.conf;
@@ -215,7 +215,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void drw (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_UnitHasAbilityToUpgrade (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_UnitHasAbilityToUpgrade)n;
 			var conf = node.conf;
@@ -224,7 +224,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dry (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_CountInventoryValue (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for CountInventoryValue nodes.
 			var node = (game.Node_Script_CountInventoryValue)n;
@@ -234,7 +234,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dsa (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_CanStartCraftNow (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for CanStartCraftNow nodes.
 			var node = (game.Node_Script_CanStartCraftNow)n;
@@ -244,7 +244,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dsc (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ShowCraftIngredient (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_ShowCraftIngredient)n;
 			var conf = node.conf;
@@ -253,7 +253,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dse (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_UnitHasEnoughItemsToUpgradeSomething (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for UnitHasEnoughItemsToUpgradeSomething nodes.
 			var node = (game.Node_Script_UnitHasEnoughItemsToUpgradeSomething)n;
@@ -263,7 +263,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dsg (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ShowObject (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_ShowObject)n;
 			var conf = node.conf;
@@ -272,7 +272,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dsi (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_GetPotionCost (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_GetPotionCost)n;
 			var conf = node.conf;
@@ -281,7 +281,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dsk (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_FindVisibleLootChest (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_FindVisibleLootChest)n;
 			var conf = node.conf;
@@ -290,7 +290,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dsm (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_CanAddJob (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// The three job nodes (CanAddJob, HasJobDone and FindJob) each expose their own conf
 			// through separate methods.
@@ -301,7 +301,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dso (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_HasJobDone (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_HasJobDone)n;
 			var conf = node.conf;
@@ -310,7 +310,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dsq (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_FindJob (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_FindJob)n;
 			var conf = node.conf;
@@ -319,7 +319,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dss (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_EventFire (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// EventFire and EventWait are separate node types with separate confs. Resetting one
 			// does not touch the other.
@@ -330,7 +330,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dsv (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_EventWait (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_EventWait)n;
 			var conf = node.conf;
@@ -339,7 +339,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dsx (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ShowUnit (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_ShowUnit)n;
 			var conf = node.conf;
@@ -348,7 +348,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dsz (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_UnitIsShown (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_UnitIsShown)n;
 			var conf = node.conf;
@@ -357,7 +357,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dtb (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_AsyncLoadAssets (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for AsyncLoadAssets nodes. Any reset happens here, synchronously,
 			// before the caller continues.
@@ -368,7 +368,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dtd (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_UnloadAssets (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_UnloadAssets)n;
 			var conf = node.conf;
@@ -377,7 +377,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dtf (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_AsyncPreloadDLCs (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for AsyncPreloadDLCs nodes.
 			var node = (game.Node_Script_AsyncPreloadDLCs)n;
@@ -387,7 +387,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dth (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_CraftUIIsActive (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_CraftUIIsActive)n;
 			var conf = node.conf;
@@ -396,7 +396,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dtj (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_StatsEvent (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_StatsEvent)n;
 			var conf = node.conf;
@@ -405,7 +405,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dtl (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_DungeonIsComplete (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_DungeonIsComplete)n;
 			var conf = node.conf;
@@ -414,7 +414,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dtn (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_LevelIsComplete (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_LevelIsComplete)n;
 			var conf = node.conf;
@@ -423,7 +423,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dtp (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_GateIsOpen (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_GateIsOpen)n;
 			var conf = node.conf;
@@ -432,7 +432,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dtr (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_IsInLocation (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_IsInLocation)n;
 			var conf = node.conf;
@@ -441,7 +441,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dtt (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_GotoActiveArena (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// The Goto* nodes each get a separate method because the cast type must match exactly.
 			var node = (game.Node_Script_GotoActiveArena)n;
@@ -451,7 +451,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dtv (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_GotoLootChest (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_GotoLootChest)n;
 			var conf = node.conf;
@@ -460,7 +460,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dtx (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_GotoNearSelfRand (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_GotoNearSelfRand)n;
 			var conf = node.conf;
@@ -469,7 +469,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dtz (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_SetUIInput (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_SetUIInput)n;
 			var conf = node.conf;
@@ -478,7 +478,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dub (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ClickUIButton (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for ClickUIButton nodes.
 			var node = (game.Node_Script_ClickUIButton)n;
@@ -488,7 +488,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dud (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_UIButtonIsActive (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for UIButtonIsActive nodes.
 			var node = (game.Node_Script_UIButtonIsActive)n;
@@ -498,7 +498,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void duf (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_LookAroundForLoot (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_LookAroundForLoot)n;
 			var conf = node.conf;
@@ -507,7 +507,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void duh (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_PickUpLoot (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_PickUpLoot)n;
 			var conf = node.conf;
@@ -516,7 +516,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void duj (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_SelectItemToEquip (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_SelectItemToEquip)n;
 			var conf = node.conf;
@@ -525,7 +525,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dul (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_TryEquipAnyAbilityFromInventory (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_TryEquipAnyAbilityFromInventory)n;
 			var conf = node.conf;
@@ -534,7 +534,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dun (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ClickUIInventorySlot (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for ClickUIInventorySlot nodes.
 			var node = (game.Node_Script_ClickUIInventorySlot)n;
@@ -544,7 +544,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dup (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_CheckForLootChest (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_CheckForLootChest)n;
 			var conf = node.conf;
@@ -553,7 +553,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dur (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_OpenLootChest (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_OpenLootChest)n;
 			var conf = node.conf;
@@ -562,7 +562,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dut (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_GetPotionCount (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_GetPotionCount)n;
 			var conf = node.conf;
@@ -571,7 +571,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void duv (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_IsHealingPotionReady (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for IsHealingPotionReady nodes.
 			var node = (game.Node_Script_IsHealingPotionReady)n;
@@ -581,7 +581,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dux (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_SelectNextDungeon (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_SelectNextDungeon)n;
 			var conf = node.conf;
@@ -590,7 +590,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void duz (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_UseAbility (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_UseAbility)n;
 			var conf = node.conf;
@@ -599,7 +599,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dvb (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_IsInventoryAboutToBeFull (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_IsInventoryAboutToBeFull)n;
 			var conf = node.conf;
@@ -608,7 +608,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dvd (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_HasInventoryUpgrade (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_HasInventoryUpgrade)n;
 			var conf = node.conf;
@@ -617,7 +617,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dvf (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ClickTownObject (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_ClickTownObject)n;
 			var conf = node.conf;
@@ -626,7 +626,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dvh (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_SelectItemToSell (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_SelectItemToSell)n;
 			var conf = node.conf;
@@ -635,7 +635,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dvj (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_LevelAndEquipment (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_LevelAndEquipment)n;
 			var conf = node.conf;
@@ -644,7 +644,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dvl (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_IsGameOver (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_IsGameOver)n;
 			var conf = node.conf;
@@ -653,7 +653,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dvn (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_EditorPause (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// EditorPause and EditorStop follow the same pattern. Nothing here checks whether the
 			// game runs in the editor.
@@ -664,7 +664,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dvp (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_EditorStop (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_EditorStop)n;
 			var conf = node.conf;
@@ -673,7 +673,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dvr (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ResetGame (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for ResetGame nodes. The reset flag affects only this node's conf, not
 			// the game state.
@@ -684,7 +684,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dvt (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_BotWarning (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// The Bot* nodes follow the same pattern as the other nodes.
 			var node = (game.Node_Script_BotWarning)n;
@@ -694,7 +694,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dvv (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_BotFinishGame (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_BotFinishGame)n;
 			var conf = node.conf;
@@ -703,7 +703,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dvx (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_CommitNewPlayer (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for CommitNewPlayer nodes.
 			var node = (game.Node_Script_CommitNewPlayer)n;
@@ -713,7 +713,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dvz (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_OpenRateGameUI (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_OpenRateGameUI)n;
 			var conf = node.conf;
@@ -722,7 +722,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dwb (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_OpenFriendInfoUI (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_OpenFriendInfoUI)n;
 			var conf = node.conf;
@@ -731,7 +731,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dwd (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_POI_Find (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// The POI_* nodes (Find, GetGoPos, GetGoRot, SetOccupation and ArrangeMeetPoint) each
 			// have their own conf and their own method.
@@ -742,7 +742,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dwf (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_POI_GetGoPos (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_POI_GetGoPos)n;
 			var conf = node.conf;
@@ -751,7 +751,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dwh (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_POI_GetGoRot (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_POI_GetGoRot)n;
 			var conf = node.conf;
@@ -760,7 +760,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dwj (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_POI_SetOccupation (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_POI_SetOccupation)n;
 			var conf = node.conf;
@@ -769,7 +769,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dwl (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_POI_ArrangeMeetPoint (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_POI_ArrangeMeetPoint)n;
 			var conf = node.conf;
@@ -778,7 +778,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dwn (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_StrangerRemove (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_StrangerRemove)n;
 			var conf = node.conf;
@@ -787,7 +787,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dwp (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_MsgSend (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// The Msg* nodes (Send, Broadcast, Peek and Wait) each expose their own conf. A reset
 			// on one leaves the others unchanged.
@@ -798,7 +798,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dwr (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_MsgBroadcast (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_MsgBroadcast)n;
 			var conf = node.conf;
@@ -807,7 +807,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dwt (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_MsgPeek (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_MsgPeek)n;
 			var conf = node.conf;
@@ -816,7 +816,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dwv (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_MsgWait (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_MsgWait)n;
 			var conf = node.conf;
@@ -825,7 +825,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dwx (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_FindLootIcon (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_FindLootIcon)n;
 			var conf = node.conf;
@@ -834,7 +834,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dwz (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_FocusCamera (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for FocusCamera nodes.
 			var node = (game.Node_Script_FocusCamera)n;
@@ -844,7 +844,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dxb (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_ShowHintAccent (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_ShowHintAccent)n;
 			var conf = node.conf;
@@ -853,7 +853,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dxd (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_AchievementUnlock (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for AchievementUnlock nodes.
 			var node = (game.Node_Script_AchievementUnlock)n;
@@ -863,7 +863,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dxf (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_CloseFloaters (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			var node = (game.Node_Script_CloseFloaters)n;
 			var conf = node.conf;
@@ -872,7 +872,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dxh (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_IsBot (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for IsBot nodes.
 			var node = (game.Node_Script_IsBot)n;
@@ -882,7 +882,7 @@ namespace bhl
 				conf.reset ();
 			}
 		}
-		static void dxj (BehaviorTreeNode n, ref DynVal v, bool reset)
+		static void GetConf_CheckRestartGameByBot (BehaviorTreeNode n, ref DynVal v, bool reset)
 		{
 			// Same pattern for CheckRestartGameByBot nodes. As in every method here, a wrong node
 			// type throws at the cast rather than returning quietly.
