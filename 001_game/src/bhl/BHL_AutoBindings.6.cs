@@ -191,7 +191,7 @@ public static partial class BHL_AutoBindings
     /// and calls its "reset" method by name, so renaming either member breaks it at run time, not
     /// at compile time.
     /// </summary>
-    private static void egg(BehaviorTreeNode n, ref DynVal v, bool reset) {
+    private static void GetConfByReflection(BehaviorTreeNode n, ref DynVal v, bool reset) {
         System.Reflection.FieldInfo field = GetField(n, "conf");
         // GetValue on a struct field returns a boxed copy, so a reset would then act on the copy.
         // For a class field it acts on the node's own object.

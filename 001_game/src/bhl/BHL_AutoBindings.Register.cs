@@ -3,7 +3,7 @@ public static partial class BHL_AutoBindings {
 	/// <summary>
 	/// The getter shared by every function BindNode registers (set by the first BindNode call).
 	/// </summary>
-	private static Interpreter.ConfigGetter cux;
+	private static Interpreter.ConfigGetter conf_getter;
 
 	/// <summary>
 	/// Defines in globs every script function the bindings know, X for node Node_Script_X with

@@ -18,10 +18,10 @@ private static void BindNode(GlobalScope globs, string name, string conf_name, s
     // No assembly is given here, so Type.GetType only searches the calling assembly and mscorlib,
     // and the node type must be reachable from there.
     var node_type = GetType("game."+node_name);
-    // cux is built once and shared by every registered function. Only the first BindNode call
-    // creates it, so egg must already be set by then.
-    if (cux == null) {
-        cux = new Interpreter.ConfigGetter(egg);
+    // conf_getter is built once and shared by every registered function. Only the first BindNode call
+    // creates it, so GetConfByReflection must already be set by then.
+    if (conf_getter == null) {
+        conf_getter = new Interpreter.ConfigGetter(GetConfByReflection);
     }
     // The declared return type is "void". The function's output is the node that the creator
     // returns, not a script value.
@@ -45,7 +45,7 @@ private static void BindNode(GlobalScope globs, string name, string conf_name, s
             CallMethod(node_data, "reset");
             return node;
         }),
-        cux
+        conf_getter
     );
     // Functions with arguments take one script argument, named "c", whose type is the settings
     // type. The script type conf_name must already be defined in globs, or the type lookup here is
