@@ -69,7 +69,7 @@ namespace game
 	{
 		static ConfWorld config = null;
 
-		static ConfigCb emc = null;
+		static ConfigCb auto_open_cb = null;
 
 		public static int dbg_stars = 0;
 		public static uint last_dungeon = 0;
@@ -143,12 +143,12 @@ namespace game
 		{
 			ExtensibleConfigs cs = G.conf;
 
-			if(emc == null)
+			if(auto_open_cb == null)
 			{
-				emc = emd;
+				auto_open_cb = AutoOpenRegion;
 			}
 
-			cs.Foreach(emc);
+			cs.Foreach(auto_open_cb);
 
 			BuildDungeonsOrder();
 		}
@@ -453,7 +453,7 @@ namespace game
 		/// For each auto-open region, creates any missing region, dungeon, gate and treasure
 		/// dungeon; entries already present are left alone, so running it again adds nothing new.
 		/// </summary>
-		private static void emd(ConfEntry ce)
+		private static void AutoOpenRegion(ConfEntry ce)
 		{
 			if(ce.class_type != typeof(ProtoWorldRegion))
 			{
