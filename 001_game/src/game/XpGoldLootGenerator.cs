@@ -56,7 +56,7 @@ namespace game {
             min = min <= 1 ? 1 : min;
             max = max <= min + 1 ? min + 1 : max;
             ConfReward reward = new ConfReward();
-            reward.proto_id = 108683766u;
+            reward.proto_id = (uint)EnumStock.GOLD;
             reward.amount = min;
             reward.amount2 = max;
             reward.p = 100;
@@ -115,7 +115,7 @@ namespace game {
             min = min <= 1 ? 1 : min;
             max = max <= min + 1 ? min + 1 : max;
             ConfReward reward = new ConfReward();
-            reward.proto_id = 108683766u;
+            reward.proto_id = (uint)EnumStock.GOLD;
             reward.amount = min;
             reward.amount2 = max;
             reward.p = 100;
