@@ -58,11 +58,11 @@ namespace game
 
         new private void Update()
         {
-            bool flag = lv.Update();
+            bool finished = lv.Update();
             // The fading flag stops FadeOutAndClose from starting again on later frames.
             if (!fading)
             {
-                if (flag && may_close)
+                if (finished && may_close)
                     FadeOutAndClose();
             }
         }

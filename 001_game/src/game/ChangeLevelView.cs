@@ -65,8 +65,8 @@ namespace game
             to_step = total_steps;
             // With fewer than two steps there is no span to divide, so the bar just goes from
             // empty to full and no slots are built.
-            bool flag = total_steps < 2;
-            if (flag)
+            bool single_step = total_steps < 2;
+            if (single_step)
             {
                 this.progress = 0f;
                 this.target_progress = 1f;
@@ -79,8 +79,7 @@ namespace game
                 this.target_progress = (float)(to_step - 1) / (float)(total_steps - 1);
             }
             this.progress_bar.fillAmount = this.progress;
-            bool flag2 = flag;
-            if (flag2)
+            if (single_step)
             {
                 shining.SetActive(false);
                 complete.SetActive(false);
@@ -98,29 +97,26 @@ namespace game
                 {
                     // Steps before the destination use the complete template; the destination and
                     // later steps use the incomplete one.
-                    bool flag3 = j < to_step - 1;
-                    GameObject gameObject = UIWindowBase.CloneTpl(flag3 ? complete : progress_incomplete);
-                    float num = this.LerpX((float)j / (float)(total_steps - 1));
-                    gameObject.transform.localPosition = gameObject.transform.localPosition.X(num);
-                    bool flag4 = j == to_step - 1;
-                    if (flag4)
+                    GameObject slot = UIWindowBase.CloneTpl(j < to_step - 1 ? complete : progress_incomplete);
+                    float x = this.LerpX((float)j / (float)(total_steps - 1));
+                    slot.transform.localPosition = slot.transform.localPosition.X(x);
+                    if (j == to_step - 1)
                     {
                         // The destination keeps an incomplete marker until the tween ends, when
                         // OnTweenDone swaps in the hidden complete copy.
-                        this.new_point_off = gameObject;
+                        this.new_point_off = slot;
                         this.new_point_on = UIWindowBase.CloneTpl(complete);
                         new_point_on.SetActive(false);
-                        this.new_point_on.transform.localPosition = this.new_point_on.transform.localPosition.X(num);
-                        this.shining.transform.localPosition = this.shining.transform.localPosition.X(num);
+                        this.new_point_on.transform.localPosition = this.new_point_on.transform.localPosition.X(x);
+                        this.shining.transform.localPosition = this.shining.transform.localPosition.X(x);
                     }
 
-                    bool flag5 = j == from_step - 1;
-                    if (flag5)
+                    if (j == from_step - 1)
                     {
-                        this.player.transform.localPosition = this.player.transform.localPosition.X(num);
+                        this.player.transform.localPosition = this.player.transform.localPosition.X(x);
                     }
 
-                    this.slots.Add(gameObject);
+                    this.slots.Add(slot);
                 }
                 // The templates are hidden once cloned; only the clones stay visible.
                 complete.SetActive(false);
@@ -144,8 +140,7 @@ namespace game
         /// </summary>
         public void FinishNow()
         {
-            Vector3 value = this.player.transform.localPosition.X(this.LerpX(this.target_progress));
-            this.tween.value = value;
+            this.tween.value = this.player.transform.localPosition.X(this.LerpX(this.target_progress));
         }
 
         private float CalcFillAmount(Vector3 pos)
@@ -157,8 +152,7 @@ namespace game
 
         public bool Update()
         {
-            bool flag = this.tween != null;
-            if (flag)
+            if (this.tween != null)
             {
                 this.progress_bar.fillAmount = this.CalcFillAmount(this.tween.value);
             }
@@ -169,13 +163,11 @@ namespace game
         {
             this.finished = true;
             // Unity's bool conversion is false for destroyed objects as well as null ones.
-            bool flag = this.new_point_on;
-            if (flag)
+            if (this.new_point_on)
             {
                 this.new_point_on.SetActive(true);
             }
-            bool flag2 = this.new_point_off;
-            if (flag2)
+            if (this.new_point_off)
             {
                 this.new_point_off.SetActive(false);
             }
