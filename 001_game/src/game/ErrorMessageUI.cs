@@ -16,7 +16,7 @@ namespace game {
         /// <summary>
         /// Cached so every fatal message shares one quit delegate.
         /// </summary>
-        static Action enm;
+        static Action quit_cb;
 
         void Start() {
             if (show_close) {
@@ -53,7 +53,7 @@ namespace game {
         public static void ShowFatalError() {
             MobileNativeMessage msg = new MobileNativeMessage(L.T("Oops..."), L.T("Looks like something went badly wrong. Please restart the game."), L.T("Quit game"));
             // Acknowledging the native message quits the app; there is no path back into the game.
-            msg.OnComplete = enm ?? (enm = delegate() {
+            msg.OnComplete = quit_cb ?? (quit_cb = delegate() {
                 Application.Quit();
             });
         }

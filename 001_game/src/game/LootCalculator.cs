@@ -68,12 +68,12 @@ namespace game {
         }
 
         private static void RefreshNominalLootLevel() {
-            int real_level = (int)G.self.player_power.GetNominalLevel();
-            int max_real_level = GetSavedMaxAvgNominalLevel();
-            if (real_level <= max_real_level) {
+            int nominal_level = (int)G.self.player_power.GetNominalLevel();
+            int max_nominal_level = GetSavedMaxAvgNominalLevel();
+            if (nominal_level <= max_nominal_level) {
                 return;
             }
-            SaveMaxAvgNominalLevel(real_level);
+            SaveMaxAvgNominalLevel(nominal_level);
             DailyRewards.Recalc();
         }
 

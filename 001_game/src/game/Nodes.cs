@@ -751,12 +751,12 @@ namespace game {
 	public class Node_Script_TutorialShowNameUI : ScriptNode<Script_TutorialShowNameUI>  {
 		public Node_Script_TutorialShowNameUI() {}
 
-		static UI.UIWindowInitializer<NameUI> ena = (w) => {
+		static UI.UIWindowInitializer<NameUI> open_not_floater = (w) => {
 			w.floater = false; 
 		};
 
 		public override BHS execute(object agent) {
-			UI.Open(ena);
+			UI.Open(open_not_floater);
 
 			return BHS.SUCCESS;
 		}
