@@ -15,17 +15,17 @@ public class AnimateVTree11 : game.AnimatedMesh
 
 		float Sinus = Mathf.Sin(time);
 		float Cosinus = Mathf.Cos(time);
-		float start_rotation = 1;
+		float k = 1;
 
-		for (int i = (int)(verts.Length * 0); i < verts.Length; i++)
+		for (int i = verts.Length * 0; i < verts.Length; i++)
 		{
 			Vector3 v = verts_ref[i];
-			v.x += start_rotation * speed_x * Sinus;
-			v.y += start_rotation * speed_y * Cosinus;
+			v.x += k * speed_x * Sinus;
+			v.y += k * speed_y * Cosinus;
 
 			verts[i] = v;
 
-			start_rotation = 1;
+			k = 1;
 		}
 
 		mesh.vertices = verts;
