@@ -166,7 +166,7 @@ public class UIDragDropItem : MonoBehaviour
     var item = this;
     if (cloneOnDrag)
     {
-      var clone = (GameObject)Object.Instantiate(gameObject);
+      var clone = Object.Instantiate(gameObject);
       clone.transform.parent = transform.parent;
       clone.transform.localPosition = transform.localPosition;
       clone.transform.localRotation = transform.localRotation;

@@ -641,7 +641,7 @@ namespace game {
 	public class Node_Script_SetCaptureFrameRate : ScriptNode<Script_SetCaptureFrameRate>  {
 		public Node_Script_SetCaptureFrameRate() {}
 		public override BHS execute(object agent) {
-			Time.captureFramerate = (int) conf.val;
+			Time.captureFramerate = conf.val;
 			return BHS.SUCCESS;
 		}
 	}

@@ -63,7 +63,7 @@ namespace game
         /// </summary>
         public static GameObject CloneTpl(GameObject tpl)
         {
-            var go = (GameObject)UnityEngine.Object.Instantiate(tpl);
+            var go = UnityEngine.Object.Instantiate(tpl);
             go.name = tpl.name;
             go.transform.SetParent(tpl.transform.parent, false);
             go.transform.localPosition = tpl.transform.localPosition;
