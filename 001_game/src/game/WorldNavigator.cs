@@ -141,14 +141,12 @@ namespace game
 		/// </summary>
 		public static void AutoOpenSpots()
 		{
-			ExtensibleConfigs cs = G.conf;
-
 			if(auto_open_cb == null)
 			{
 				auto_open_cb = AutoOpenRegion;
 			}
 
-			cs.Foreach(auto_open_cb);
+			G.conf.Foreach(auto_open_cb);
 
 			BuildDungeonsOrder();
 		}

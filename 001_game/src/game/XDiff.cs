@@ -29,7 +29,6 @@ namespace game
       // Read header
 			
 			var check = (int)Adler32.Compute(0, mmf, 0, mmf_len );
-			var  cp = mmf_len;
 
 			// Header is two little-endian Int32s: Adler-32 of the base, then the base length.
 			var currciksum = input.ReadInt32();
@@ -37,7 +36,7 @@ namespace game
 				return -2;
 
 			size = input.ReadInt32();
-			if (size != cp)
+			if (size != mmf_len)
 				return -20;
 
 			while (input.PeekChar() != -1)
