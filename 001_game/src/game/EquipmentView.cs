@@ -812,7 +812,7 @@ namespace game
             {
                 var ability = eq_source.abilities.At(i);
                 // Healing abilities keep their cooldown. Every other ability is set to 1.
-                if (!ability.is_healing) // See task_3783
+                if (!ability.is_healing)
                     eq_source.abilities.SetCooldown(ability, 1f);
             }
         }
