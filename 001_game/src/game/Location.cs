@@ -349,7 +349,7 @@ namespace game
 					Adjust.trackEvent(AdjustEvent.TUTORIAL_COMPLETE);
 					MATSDK.MATBinding.MeasureEvent("TutorialComplete");
 				}
-				else if(proto.id == G.conf.ValidID("@location/fields/00_tutorial/start"))
+				else if(proto.id == G.conf.ValidID(Settings.TUTORIAL_LOCATION))
 				{
 					NStats.Event("tutorial/begin", 1);
 					AmpStats.Event("/tutorial/begin");
