@@ -8,10 +8,6 @@ namespace game {
 	/// start.
 	/// </summary>
 	public class InitialData {
-		/// <summary>
-		/// Many methods below write 1u directly as player_id instead of using this constant. If the
-		/// constant changes, those items would no longer match w.player.id.
-		/// </summary>
 		const uint INIT_PLAYER_ID = 1;
 
 		public InitialData() {
@@ -49,11 +45,10 @@ namespace game {
 			w.player.id = INIT_PLAYER_ID;
 			w.player.level = 1;
 			
-			// This is added by hand rather than through AddItem, so player_id is given directly as
-			// 1u. It matches INIT_PLAYER_ID only while that constant stays 1.
+			// This is added by hand rather than through AddItem, so player_id is given directly.
 			DataItem d = InitialData.CreateItem(G.conf.ValidID("@item/weapon/sword/old_sword/1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 
 			w.collections.items.Add(d);
 			
@@ -93,22 +88,22 @@ namespace game {
 			r.login.ext_id = "unk:000";
 			
 			DataWorld w = r.world;
-			w.player.id = 1;
+			w.player.id = INIT_PLAYER_ID;
 			w.player.level = 1;
 			
 			DataItem d = InitialData.CreateItem(G.conf.ValidID("@item/weapon/sword/bronze_sword/1"));
 			d.list = 0;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/cloth/shield_1"));
 			d.list = 0;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/cloth/boots_1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			return r;
@@ -124,7 +119,7 @@ namespace game {
 			d.list = 0;
 			d.level = 0;
 			d.amount = amount;
-			d.player_id = 1;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 		}
 
@@ -136,7 +131,7 @@ namespace game {
 			DataItem d = InitialData.CreateItem(G.conf.ValidID(proto_id));
 			d.list = (uint)EnumItemList.GAMEITEM;
 			d.amount = amount;
-			d.player_id = 1;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 		}
 		
@@ -145,7 +140,7 @@ namespace game {
 			r.login.ext_id = "unk:000";
 			
 			DataWorld w = r.world;
-			w.player.id = 1u;
+			w.player.id = INIT_PLAYER_ID;
 			w.player.level = 1;
 			
 			return r;
@@ -163,7 +158,7 @@ namespace game {
 			
 			DataItem d = InitialData.CreateItem(G.conf.ValidID("@item/weapon/bow/short_bow"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			return r;
@@ -179,32 +174,32 @@ namespace game {
 			
 			DataItem d = InitialData.CreateItem(G.conf.ValidID("@item/weapon/staff/_staff/1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/leather/helmet_3"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/leather/pants_1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/leather/body_1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/leather/gloves_1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/leather/boots_1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			return r;
@@ -221,7 +216,7 @@ namespace game {
 			// The second argument is the level, so this axe is made at level 18, with amount 1.
 			DataItem d = InitialData.CreateItem(G.conf.ValidID("@item/weapon/axe/war_axe/2"), 18);
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			// This uses GiveRangersArmor's default level of 6, which is higher than this player's
@@ -241,7 +236,7 @@ namespace game {
 			// This is also a value type: the whole struct is assigned to the world once it is
 			// filled in.
 			DataPotionCraftLevel d2 = default(DataPotionCraftLevel);
-			d2.player_id = 1u;
+			d2.player_id = INIT_PLAYER_ID;
 			d2.level = 1;
 			
 			w.potion_craft_level = d2;
@@ -257,27 +252,27 @@ namespace game {
 		static void GiveRangersArmor(DataWorld w, uint level = 6) {
 			DataItem d = InitialData.CreateItem(G.conf.ValidID("@item/armor/leather/body_1"), level);
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/leather/boots_1"), level);
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/leather/gloves_1"), level);
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/leather/helmet_1"), level);
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/leather/pants_1"), level);
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 		}
@@ -292,37 +287,37 @@ namespace game {
 			
 			DataItem d = InitialData.CreateItem(G.conf.ValidID("@item/weapon/sword/short_sword+/1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/padded/body_1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/padded/boots_1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/padded/pants_1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/padded/helmet_1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/padded/gloves_1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			d = InitialData.CreateItem(G.conf.ValidID("@item/armor/padded/shield_1"));
 			d.list = (uint)EnumItemList.GAMEITEM;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 			
 			//дать 4 зелья
@@ -331,7 +326,7 @@ namespace game {
 			// The amount is set after creation, so this gives a stack of 4 even though CreateItem
 			// made 1.
 			d.amount = 4;
-			d.player_id = 1u;
+			d.player_id = INIT_PLAYER_ID;
 			w.collections.items.Add(d);
 
 			return r;
