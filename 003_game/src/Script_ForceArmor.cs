@@ -52,64 +52,64 @@ namespace game
         public override MetaIoError write(IDataWriter writer)
         {
             MetaIoError metaIoError = writer.BeginArray(getFieldsCount());
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             metaIoError = writeFields(writer);
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             return writer.EndArray();
         }
         public override MetaIoError writeFields(IDataWriter writer)
         {
-            MetaIoError metaIoError = 0;
-            if ((metaIoError = base.writeFields(writer)) != 0) {
+            MetaIoError metaIoError = MetaIoError.OK;
+            if ((metaIoError = base.writeFields(writer)) != MetaIoError.OK) {
                 return metaIoError;
             }
-            if ((metaIoError = target.write(writer)) != 0) {
+            if ((metaIoError = target.write(writer)) != MetaIoError.OK) {
                 return metaIoError;
             }
             // The obscured value is converted to float for writing, so the stream holds the plain
             // number.
-            if ((metaIoError = writer.WriteFloat((float)value)) != 0) {
+            if ((metaIoError = writer.WriteFloat((float)value)) != MetaIoError.OK) {
                 return metaIoError;
             }
             return metaIoError;
         }
         public override MetaIoError read(IDataReader reader)
         {
-            MetaIoError metaIoError = 0;
+            MetaIoError metaIoError = MetaIoError.OK;
             metaIoError = reader.BeginArray();
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 // A BeginArray result of 7 is returned as 8. Other codes pass through unchanged.
-                return metaIoError != (MetaIoError)7 ? metaIoError : (MetaIoError)8;
+                return metaIoError != MetaIoError.NotFound ? metaIoError : MetaIoError.StructIsNull;
             }
             metaIoError = readFields(reader);
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             metaIoError = reader.EndArray();
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             return metaIoError;
         }
         public override MetaIoError readFields(IDataReader reader)
         {
-            MetaIoError metaIoError = 0;
+            MetaIoError metaIoError = MetaIoError.OK;
             reset();
-            if ((metaIoError = base.readFields(reader)) != 0) {
+            if ((metaIoError = base.readFields(reader)) != MetaIoError.OK) {
                 return metaIoError;
             }
-            if ((metaIoError = target.read(reader)) != 0) {
+            if ((metaIoError = target.read(reader)) != MetaIoError.OK) {
                 MetaHelper.LogError("Failed read 'Script_ForceArmor.target', " + metaIoError);
                 return metaIoError;
             }
             // ReadFloat needs a ref float, and an ObscuredFloat field cannot be passed in its
             // place, so the value goes through this local.
             float val = 0f;
-            if ((metaIoError = reader.ReadFloat(ref val)) != 0) {
+            if ((metaIoError = reader.ReadFloat(ref val)) != MetaIoError.OK) {
                 MetaHelper.LogError("Failed read 'Script_ForceArmor.value', " + metaIoError);
                 return metaIoError;
             }

@@ -51,51 +51,51 @@ namespace game
         public override MetaIoError write(IDataWriter writer)
         {
             MetaIoError metaIoError = writer.BeginArray(getFieldsCount());
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             metaIoError = writeFields(writer);
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             return writer.EndArray();
         }
         public override MetaIoError writeFields(IDataWriter writer)
         {
-            MetaIoError metaIoError = 0;
-            if ((metaIoError = base.writeFields(writer)) != 0) {
+            MetaIoError metaIoError = MetaIoError.OK;
+            if ((metaIoError = base.writeFields(writer)) != MetaIoError.OK) {
                 return metaIoError;
             }
             return metaIoError;
         }
         public override MetaIoError read(IDataReader reader)
         {
-            MetaIoError metaIoError = 0;
+            MetaIoError metaIoError = MetaIoError.OK;
             metaIoError = reader.BeginArray();
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 // A BeginArray result of 7 is reported to the caller as 8. Every other error code
                 // passes through unchanged.
-                return metaIoError != (MetaIoError)7 ? metaIoError : (MetaIoError)8;
+                return metaIoError != MetaIoError.NotFound ? metaIoError : MetaIoError.StructIsNull;
             }
             metaIoError = readFields(reader);
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             metaIoError = reader.EndArray();
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             return metaIoError;
         }
         public override MetaIoError readFields(IDataReader reader)
         {
-            MetaIoError metaIoError = 0;
+            MetaIoError metaIoError = MetaIoError.OK;
             // Clearing first means a record that is read again starts from defaults rather than
             // from its old values.
             reset();
             MetaIoError num = base.readFields(reader);
             metaIoError = num;
-            if (num != 0) {
+            if (num != MetaIoError.OK) {
                 return metaIoError;
             }
             return metaIoError;

@@ -55,67 +55,67 @@ namespace game
         public override MetaIoError write(IDataWriter writer)
         {
             MetaIoError metaIoError = writer.BeginArray(getFieldsCount());
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             metaIoError = writeFields(writer);
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             return writer.EndArray();
         }
         public override MetaIoError writeFields(IDataWriter writer)
         {
-            MetaIoError metaIoError = 0;
-            if ((metaIoError = base.writeFields(writer)) != 0) {
+            MetaIoError metaIoError = MetaIoError.OK;
+            if ((metaIoError = base.writeFields(writer)) != MetaIoError.OK) {
                 return metaIoError;
             }
-            if ((metaIoError = target.write(writer)) != 0) {
+            if ((metaIoError = target.write(writer)) != MetaIoError.OK) {
                 return metaIoError;
             }
             // color is written after target. readFields must read them in the same order.
-            if ((metaIoError = color.write(writer)) != 0) {
+            if ((metaIoError = color.write(writer)) != MetaIoError.OK) {
                 return metaIoError;
             }
             return metaIoError;
         }
         public override MetaIoError read(IDataReader reader)
         {
-            MetaIoError metaIoError = 0;
+            MetaIoError metaIoError = MetaIoError.OK;
             metaIoError = reader.BeginArray();
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 // A BeginArray result of 7 is returned as 8. Other codes pass through unchanged.
-                return metaIoError != (MetaIoError)7 ? metaIoError : (MetaIoError)8;
+                return metaIoError != MetaIoError.NotFound ? metaIoError : MetaIoError.StructIsNull;
             }
             metaIoError = readFields(reader);
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             metaIoError = reader.EndArray();
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             return metaIoError;
         }
         public override MetaIoError readFields(IDataReader reader)
         {
-            MetaIoError metaIoError = 0;
+            MetaIoError metaIoError = MetaIoError.OK;
             // Clearing first means that if target fails to read, color stays at its reset default.
             reset();
             MetaIoError num = base.readFields(reader);
             metaIoError = num;
-            if (num != 0) {
+            if (num != MetaIoError.OK) {
                 return metaIoError;
             }
             MetaIoError num2 = target.read(reader);
             metaIoError = num2;
-            if (num2 != 0) {
+            if (num2 != MetaIoError.OK) {
                 MetaHelper.LogError("Failed read 'Script_SetCharacterNickNameLabelColor.target', " + metaIoError);
                 return metaIoError;
             }
             MetaIoError num3 = color.read(reader);
             metaIoError = num3;
-            if (num3 != 0) {
+            if (num3 != MetaIoError.OK) {
                 MetaHelper.LogError("Failed read 'Script_SetCharacterNickNameLabelColor.color', " + metaIoError);
                 return metaIoError;
             }

@@ -54,64 +54,64 @@ namespace game
         public override MetaIoError write(IDataWriter writer)
         {
             MetaIoError metaIoError = writer.BeginArray(getFieldsCount());
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             metaIoError = writeFields(writer);
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             return writer.EndArray();
         }
         public override MetaIoError writeFields(IDataWriter writer)
         {
-            MetaIoError metaIoError = 0;
-            if ((metaIoError = base.writeFields(writer)) != 0) {
+            MetaIoError metaIoError = MetaIoError.OK;
+            if ((metaIoError = base.writeFields(writer)) != MetaIoError.OK) {
                 return metaIoError;
             }
-            if ((metaIoError = target.write(writer)) != 0) {
+            if ((metaIoError = target.write(writer)) != MetaIoError.OK) {
                 return metaIoError;
             }
             // prefab goes after target, matching the order in readFields.
-            if ((metaIoError = writer.WriteString(prefab)) != 0) {
+            if ((metaIoError = writer.WriteString(prefab)) != MetaIoError.OK) {
                 return metaIoError;
             }
             return metaIoError;
         }
         public override MetaIoError read(IDataReader reader)
         {
-            MetaIoError metaIoError = 0;
+            MetaIoError metaIoError = MetaIoError.OK;
             metaIoError = reader.BeginArray();
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 // A BeginArray result of 7 is returned as 8. Other codes pass through unchanged.
-                return metaIoError != (MetaIoError)7 ? metaIoError : (MetaIoError)8;
+                return metaIoError != MetaIoError.NotFound ? metaIoError : MetaIoError.StructIsNull;
             }
             metaIoError = readFields(reader);
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             metaIoError = reader.EndArray();
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             return metaIoError;
         }
         public override MetaIoError readFields(IDataReader reader)
         {
-            MetaIoError metaIoError = 0;
+            MetaIoError metaIoError = MetaIoError.OK;
             // Because of this reset, a failed target read leaves prefab cleared rather than
             // holding its earlier value.
             reset();
-            if ((metaIoError = base.readFields(reader)) != 0) {
+            if ((metaIoError = base.readFields(reader)) != MetaIoError.OK) {
                 return metaIoError;
             }
-            if ((metaIoError = target.read(reader)) != 0) {
+            if ((metaIoError = target.read(reader)) != MetaIoError.OK) {
                 MetaHelper.LogError("Failed read 'Script_SetCharacterTargetSelectionPrefab.target', " + metaIoError);
                 return metaIoError;
             }
             // ReadString writes directly into the field, so no local is needed, unlike the
             // ObscuredFloat fields.
-            if ((metaIoError = reader.ReadString(ref prefab)) != 0) {
+            if ((metaIoError = reader.ReadString(ref prefab)) != MetaIoError.OK) {
                 MetaHelper.LogError("Failed read 'Script_SetCharacterTargetSelectionPrefab.prefab', " + metaIoError);
                 return metaIoError;
             }

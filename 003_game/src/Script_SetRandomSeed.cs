@@ -49,55 +49,55 @@ namespace game
         public override MetaIoError write(IDataWriter writer)
         {
             MetaIoError metaIoError = writer.BeginArray(getFieldsCount());
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             metaIoError = writeFields(writer);
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             return writer.EndArray();
         }
         public override MetaIoError writeFields(IDataWriter writer)
         {
-            MetaIoError metaIoError = 0;
-            if ((metaIoError = base.writeFields(writer)) != 0) {
+            MetaIoError metaIoError = MetaIoError.OK;
+            if ((metaIoError = base.writeFields(writer)) != MetaIoError.OK) {
                 return metaIoError;
             }
             // The value is written as a signed 32-bit integer. readFields reads it back with
             // ReadI32.
-            if ((metaIoError = writer.WriteI32(value)) != 0) {
+            if ((metaIoError = writer.WriteI32(value)) != MetaIoError.OK) {
                 return metaIoError;
             }
             return metaIoError;
         }
         public override MetaIoError read(IDataReader reader)
         {
-            MetaIoError metaIoError = 0;
+            MetaIoError metaIoError = MetaIoError.OK;
             metaIoError = reader.BeginArray();
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 // A BeginArray result of 7 is returned as 8. Other codes pass through unchanged.
-                return metaIoError != (MetaIoError)7 ? metaIoError : (MetaIoError)8;
+                return metaIoError != MetaIoError.NotFound ? metaIoError : MetaIoError.StructIsNull;
             }
             metaIoError = readFields(reader);
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             metaIoError = reader.EndArray();
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             return metaIoError;
         }
         public override MetaIoError readFields(IDataReader reader)
         {
-            MetaIoError metaIoError = 0;
+            MetaIoError metaIoError = MetaIoError.OK;
             reset();
-            if ((metaIoError = base.readFields(reader)) != 0) {
+            if ((metaIoError = base.readFields(reader)) != MetaIoError.OK) {
                 return metaIoError;
             }
             // A plain int can be passed by ref directly, so no temporary is needed here.
-            if ((metaIoError = reader.ReadI32(ref value)) != 0) {
+            if ((metaIoError = reader.ReadI32(ref value)) != MetaIoError.OK) {
                 MetaHelper.LogError("Failed read 'Script_SetRandomSeed.value', " + metaIoError);
                 return metaIoError;
             }

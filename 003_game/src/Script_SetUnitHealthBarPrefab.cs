@@ -54,61 +54,61 @@ namespace game
         public override MetaIoError write(IDataWriter writer)
         {
             MetaIoError metaIoError = writer.BeginArray(getFieldsCount());
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             metaIoError = writeFields(writer);
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             return writer.EndArray();
         }
         public override MetaIoError writeFields(IDataWriter writer)
         {
-            MetaIoError metaIoError = 0;
-            if ((metaIoError = base.writeFields(writer)) != 0) {
+            MetaIoError metaIoError = MetaIoError.OK;
+            if ((metaIoError = base.writeFields(writer)) != MetaIoError.OK) {
                 return metaIoError;
             }
-            if ((metaIoError = target.write(writer)) != 0) {
+            if ((metaIoError = target.write(writer)) != MetaIoError.OK) {
                 return metaIoError;
             }
             // The write order, target then prefab, must match the read order below.
-            if ((metaIoError = writer.WriteString(prefab)) != 0) {
+            if ((metaIoError = writer.WriteString(prefab)) != MetaIoError.OK) {
                 return metaIoError;
             }
             return metaIoError;
         }
         public override MetaIoError read(IDataReader reader)
         {
-            MetaIoError metaIoError = 0;
+            MetaIoError metaIoError = MetaIoError.OK;
             metaIoError = reader.BeginArray();
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 // A BeginArray result of 7 is returned as 8. Other codes pass through unchanged.
-                return metaIoError != (MetaIoError)7 ? metaIoError : (MetaIoError)8;
+                return metaIoError != MetaIoError.NotFound ? metaIoError : MetaIoError.StructIsNull;
             }
             metaIoError = readFields(reader);
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             metaIoError = reader.EndArray();
-            if (metaIoError != 0) {
+            if (metaIoError != MetaIoError.OK) {
                 return metaIoError;
             }
             return metaIoError;
         }
         public override MetaIoError readFields(IDataReader reader)
         {
-            MetaIoError metaIoError = 0;
+            MetaIoError metaIoError = MetaIoError.OK;
             // Clearing first means a failure after the target read leaves prefab cleared.
             reset();
-            if ((metaIoError = base.readFields(reader)) != 0) {
+            if ((metaIoError = base.readFields(reader)) != MetaIoError.OK) {
                 return metaIoError;
             }
-            if ((metaIoError = target.read(reader)) != 0) {
+            if ((metaIoError = target.read(reader)) != MetaIoError.OK) {
                 MetaHelper.LogError("Failed read 'Script_SetUnitHealthBarPrefab.target', " + metaIoError);
                 return metaIoError;
             }
-            if ((metaIoError = reader.ReadString(ref prefab)) != 0) {
+            if ((metaIoError = reader.ReadString(ref prefab)) != MetaIoError.OK) {
                 MetaHelper.LogError("Failed read 'Script_SetUnitHealthBarPrefab.prefab', " + metaIoError);
                 return metaIoError;
             }
