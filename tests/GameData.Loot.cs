@@ -10,7 +10,7 @@ namespace tests
     public partial class GameData
     {
         /// <summary>The gold stock: the proto id gold rewards name (XpGoldLootGenerator).</summary>
-        public const uint GOLD = 108683766u;
+        public const uint GOLD = (uint)EnumStock.GOLD;
         public const string SHIELD_5 = "@item/armor/loot/shield_5";
         public const string SHIELD_8 = "@item/armor/loot/shield_8";
         public const string PROTECTION = "@affix/loot/protection";

@@ -7,7 +7,7 @@ using static tests.TestGame;
 
 namespace tests
 {
-    // The script functions of the first commit, one group each, run through the unit's AI on the
+    // The script functions, one group each, run through the unit's AI on the
     // player of a started game with their settings given as data.
     [Collection("Engine")]
     public class NodeTests

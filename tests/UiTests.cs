@@ -6,7 +6,7 @@ using static tests.TestGame;
 
 namespace tests
 {
-    // The windows of the first commit, opened through the game's window framework on a started game.
+    // The windows, opened through the game's window framework on a started game.
     [Collection("Engine")]
     public class UiTests
     {
