@@ -7,15 +7,14 @@ namespace game
     {
         public bool can_drop;
 
-        GameObject orig;
-
         /// <summary>
         /// The slot the copy was made from: its sibling of the same name, found before the copy
         /// leaves the slot's parent.
         /// </summary>
         protected override GameObject GetOrigSlot()
         {
-            if (orig == null && transform.parent != null)
+            GameObject orig = null;
+            if (transform.parent != null)
                 foreach (Transform t in transform.parent)
                     if (t != transform && t.name == name)
                         orig = t.gameObject;
